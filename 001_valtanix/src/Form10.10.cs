@@ -2,7 +2,6 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using System.Windows.Forms;
-using valtanix.Infrastructure;
 
 namespace valtanix
 {

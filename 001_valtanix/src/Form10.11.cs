@@ -10,7 +10,7 @@ namespace valtanix
         {
         }
 
-        private class BillItem
+        internal class BillItem
         {
             public string ItemName { get; set; }
 
@@ -23,15 +23,6 @@ namespace valtanix
             public string Choice { get; set; }
         }
 
-        /// <summary>
-        /// Field order must match the native GESTURECONFIG layout.
-        /// </summary>
-        public struct GESTURECONFIG
-        {
-            public int dwID;
-            public int dwWant;
-            public int dwBlock;
-        }
 
         public static class printer
         {

@@ -455,7 +455,7 @@ namespace valtanix
             {
             }
         }
-        private byte[] GenerateModernSoftClick()
+        internal static byte[] GenerateModernSoftClick()
         {
             // 44100 × 250 / 1000 = 11025 mono samples. At two bytes each that is 22050 bytes.
             int sampleRate = 44100;
@@ -535,7 +535,7 @@ namespace valtanix
         /// first 8 bytes: 36 + data length. BinaryWriter writes integers little-endian, as RIFF
         /// requires.
         /// </summary>
-        private byte[] CreateWavFile(byte[] audioData, int sampleRate)
+        private static byte[] CreateWavFile(byte[] audioData, int sampleRate)
         {
             using (MemoryStream ms = new MemoryStream())
             {

@@ -22,7 +22,7 @@ namespace valtanix
         private async void button3_Click_1(object sender, EventArgs e)
         {
             BusinessDateManager businessDateManager = new BusinessDateManager();
-            var (businessDate, _, _) = businessDateManager.GetBusinessDate();
+            DateTime businessDate = businessDateManager.GetBusinessDate();
             // The 12-hour time with AM/PM goes into every uptimes column. label11, which has no
             // seconds, goes into the reports times column.
             string currentTime = DateTime.Now.ToString("hh:mm:ss tt");

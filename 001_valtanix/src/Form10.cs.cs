@@ -12,51 +12,6 @@ namespace valtanix
 {
     public partial class Form10 : Form
     {
-        public string qrtext1, label44, label45, label46, label47, label65, kotpri;
-        private string simple;
-        private TextBox SelectedTextBox2;
-        private string date, dep, gst, amt, kot, room, bepso, touch, bicou, mins, dayend, qrtext2, salede, code, ratesa, fixedupiamt, takwgst;
-        public string type, edimode, edivalue, edcuid, label1, label38;
-        private string onlybill, servedatabse, onlineserver, hotelID, tittlefont, addrfont, showgst, showafgst, showdisco, showfinal, savebu, credbut, deparIDon;
-        public string textBox2;
-        private string  systemtype, alwayqr, QRSize,showbillno,showdate, showtime, kotreprint, kotprinter, billreprint, billprinter,AllowZeroStockBilling;
-        private IContainer components;
-        public TextBox textBox4;
-        public TextBox textBox1;
-        private Label label4;
-        private Label label24;
-        private Label label22;
-        private Guna2GradientButton guna2GradientButton4;
-        private Guna2GradientButton guna2GradientButton3;
-        private Guna2GradientButton guna2GradientButton5;
-        private Guna2GradientButton guna2GradientButton7;
-        private DataGridView dataGridView5;
-        public Label label3;
-        public Label label63;
-        private DataGridView dataGridView1;
-        private TextBox textBox3;
-        public TextBox textBox5;
-        private Label label8;
-        private Guna2GradientButton guna2GradientButton8;
-        private Label label10;
-        public Guna2GradientButton guna2GradientButton11;
-        private PictureBox pictureBox2;
-        private PictureBox pictureBox3;
-        private PictureBox pictureBox4;
-        private Guna2GradientButton guna2GradientButton16;
-        public Guna2GradientButton guna2GradientButton12;
-        public DataGridView dataGridView2;
-        public DateTimePicker dateTimePicker1;
-        private DataGridView dataGridView7;
-        private Label label26;
-        private Guna2TextBox guna2TextBox2;
-        private FlowLayoutPanel flowLayoutPanel4;
-        private string label17, label18, peqty;
-        private Panel panel1;
-        private SmoothScrollPanel smoothScrollPanel1;
-        private SmoothScrollPanel smoothScrollPanel2;
-        private DataGridViewTextBoxColumn rate;
-        private DataGridViewTextBoxColumn amount;
 
 
         // ========= Category Button Click ==========

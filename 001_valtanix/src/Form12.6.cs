@@ -9,6 +9,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Threading.Tasks;
 
+using BillItem = valtanix.Form10.BillItem;
 namespace valtanix
 {
     public partial class Form12 : Form

@@ -26,7 +26,7 @@ namespace valtanix
         /// brings this form back to the front. A failure before printing shows a message box and
         /// returns without printing.
         /// </summary>
-        private async Task PrintItemListAsync(string bilprinter)
+        private async Task Menu_Print(string bilprinter)
         {
             // 576 px at 203 DPI is about 2.84 in, roughly 72 mm of printable width.
             int printWidth = 576;     // 203 DPI

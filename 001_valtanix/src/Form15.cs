@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using System.IO;
-using valtanix.cachchier;
 using System.Data.SQLite;
 using System.Threading;
 using System.Web;

@@ -22,6 +22,7 @@ using System.Security.Policy;
 using Microsoft.Reporting.WinForms;
 
 
+using printer = valtanix.Form15.printer;
 namespace valtanix
 {
     public partial class Form16 : Form

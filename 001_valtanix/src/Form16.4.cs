@@ -7,6 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 
+using printer = valtanix.Form15.printer;
 namespace valtanix
 {
     public partial class Form16 : Form

@@ -18,8 +18,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Web;
 using Guna.UI2;
-using valtanix.Datas.Save;
-using valtanix.Datas.Online;
 using OpenQA.Selenium.Chrome;
 using Newtonsoft.Json.Linq;
 using System.Windows.Interop;

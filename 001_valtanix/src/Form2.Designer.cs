@@ -104,7 +104,7 @@ namespace valtanix
 						};
 						localReport.DataSources.Add(rds2);
 						localReport.DataSources.Add(rds1);
-						this.PrintToPrinter(localReport);
+						PrintToPrinter(localReport);
 						sqlconn4.Close();
 					}
 					catch (Exception ex4)
@@ -219,7 +219,7 @@ namespace valtanix
 						};
 						localReport2.DataSources.Add(rds4);
 						localReport2.DataSources.Add(rds3);
-						this.PrintToPrinter(localReport2);
+						PrintToPrinter(localReport2);
 						sqlconn9.Close();
 					}
 					catch (Exception ex9)

@@ -7,7 +7,6 @@ using System.Data.SQLite;
 using System.IO;
 using System.Drawing.Printing;
 using Guna.UI2.WinForms;
-using uPLibrary.Networking.M2Mqtt;
     using System.Text.Json;
 using System.Web;
 using WinFormsDateTimePicker = System.Windows.Forms.DateTimePicker;

@@ -17,7 +17,6 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
-using PdfSharp.Pdf.Printing;
 using QRCoder;
 namespace valtanix
 {

@@ -13,6 +13,7 @@ using Timer = System.Windows.Forms.Timer;
 
 
 
+using BillItem = valtanix.Form10.BillItem;
 namespace valtanix
 {
     public partial class Form37 : Form

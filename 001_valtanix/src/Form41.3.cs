@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 
+using BillItem = valtanix.Form10.BillItem;
 namespace valtanix
 {
     public partial class Form41 : Form

@@ -17,6 +17,7 @@ using Microsoft.Web.WebView2.WinForms;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json.Converters;
 
+using BillItem = valtanix.Form10.BillItem;
 namespace valtanix
 {
     public partial class Form41 : Form

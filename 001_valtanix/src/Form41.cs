@@ -44,6 +44,7 @@ namespace valtanix
         public string label13 = "0";
         public string label12 = "0";
         public string label19 = "0";
+        private string str555, str5551, str555s, at, bt, by;
         public string label34 = "0";
         public string label48 = "0";
         public string label14 = "0";

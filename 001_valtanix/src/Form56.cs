@@ -1763,7 +1763,7 @@ public class Form56 : Form
         guna2GradientButton25.TabIndex = 1814;
         guna2GradientButton25.Text = "Q";
         guna2GradientButton25.Click += new System.EventHandler(guna2GradientButton21_Click);
-        guna2BorderlessForm1.AnimationType = Guna.UI2.WinForms.Guna2BorderlessForm.G2402080114300C350C1C0D2412390C1404.G0112280326160F2B19043D0C211A300B;
+        guna2BorderlessForm1.AnimationType = Guna.UI2.WinForms.Guna2BorderlessForm.AnimateWindowType.AW_BLEND;
         guna2BorderlessForm1.BorderRadius = 15;
         guna2BorderlessForm1.ContainerControl = this;
         guna2BorderlessForm1.DockIndicatorTransparencyValue = 0.6;

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Net.Http;
 
 using System.Windows.Forms;
-using valtanix.Printing;
 
 namespace valtanix
 {

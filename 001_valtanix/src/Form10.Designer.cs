@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form10
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form12
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form132
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

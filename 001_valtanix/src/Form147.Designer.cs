@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form147
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace valtanix
+{
+    partial class Form148
+    {
+        private void InitializeComponent()
+        {
+            this.Name = "Form148";
+            this.Text = "Form148";
+        }
+    }
+}

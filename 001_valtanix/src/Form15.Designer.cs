@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form15
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

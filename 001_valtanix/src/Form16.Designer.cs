@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form16
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace valtanix
+{
+    partial class Form174
+    {
+        private void InitializeComponent()
+        {
+            this.Name = "Form174";
+            this.Text = "Form174";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace valtanix
+{
+    partial class Form175
+    {
+        private void InitializeComponent()
+        {
+            this.Name = "Form175";
+            this.Text = "Form175";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace valtanix
+{
+    partial class Form27
+    {
+        private void InitializeComponent()
+        {
+            this.Name = "Form27";
+            this.Text = "Form27";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace valtanix
+{
+    partial class Form29
+    {
+        private void InitializeComponent()
+        {
+            this.Name = "Form29";
+            this.Text = "Form29";
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace valtanix
+{
+    public partial class Form33 : Form
+    {
+        public Form33()
+        {
+            InitializeComponent();
+        }
+    }
+}

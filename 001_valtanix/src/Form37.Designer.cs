@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form37
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form41
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

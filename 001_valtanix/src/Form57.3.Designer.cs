@@ -1,0 +1,9 @@
+namespace valtanix
+{
+    partial class Form57
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

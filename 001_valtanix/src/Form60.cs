@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace valtanix
+{
+    public partial class Form60 : Form
+    {
+        public Form60()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace valtanix
+{
+    partial class Form83
+    {
+        private void InitializeComponent()
+        {
+            this.Name = "Form83";
+            this.Text = "Form83";
+        }
+    }
+}

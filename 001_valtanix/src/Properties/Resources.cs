@@ -1,0 +1,6 @@
+namespace valtanix.Properties
+{
+    internal class Resources
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace valtanix
+{
+    public enum ScrollMode
+    {
+        Touch,
+        NonTouch
+    }
+}

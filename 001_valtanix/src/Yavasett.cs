@@ -1,0 +1,71 @@
+namespace valtanix
+{
+    public class Yavasett
+    {
+        public int tt { get; set; }
+        public int userID { get; set; }
+        public int HotelID { get; set; }
+        public string takeaway { get; set; }
+        public string dinein { get; set; }
+        public string pickup { get; set; }
+        public string swigy { get; set; }
+        public string zomato { get; set; }
+        public string discamt { get; set; }
+        public string amount { get; set; }
+        public string disc { get; set; }
+        public string copybills { get; set; }
+        public string qrcode { get; set; }
+        public string kot { get; set; }
+        public string port { get; set; }
+        public string types { get; set; }
+        public string @void { get; set; }
+        public string settl { get; set; }
+        public string keysa { get; set; }
+        public string touch { get; set; }
+        public string itemwise { get; set; }
+        public string prebill { get; set; }
+        public string saledet { get; set; }
+        public string ratecha { get; set; }
+        public string simplebil { get; set; }
+        public string sales { get; set; }
+        public string room { get; set; }
+        public string servst { get; set; }
+        public string beepsou { get; set; }
+        public string toubut { get; set; }
+        public string billqty { get; set; }
+        public string billcont { get; set; }
+        public string mins { get; set; }
+        public string stock { get; set; }
+        public string dayend { get; set; }
+        public string codes { get; set; }
+        public string rates { get; set; }
+        public string fixedupiamt { get; set; }
+        public string adminnumber { get; set; }
+        public string whatsapp { get; set; }
+        public string voidwhatsap { get; set; }
+        public string takeaygst { get; set; }
+        public string dineingst { get; set; }
+        public string pickupgst { get; set; }
+        public string prebivoidkot { get; set; }
+        public string date { get; set; }
+        public string times { get; set; }
+        public string PCID { get; set; }
+        public string typesa { get; set; }
+        public string target { get; set; }
+        public string targetvalue { get; set; }
+        public string onlybill { get; set; }
+        public string takwhatsapp { get; set; }
+        public string onlinview { get; set; }
+        public string dataset { get; set; }
+        public string purchasprint { get; set; }
+        public string dashboard { get; set; }
+        public string reportvisible { get; set; }
+        public string updates { get; set; }
+        public string uptimes { get; set; }
+        public string SyncID { get; set; }
+        public string delet { get; set; }
+        public string RazorKeyId { get; set; }
+        public string RazorKeySecret { get; set; }
+        public int PendingUpload { get; set; }
+    }
+}
