@@ -149,6 +149,11 @@ namespace Guna.UI2.WinForms
 
     public class Guna2TextBox : TextBox
     {
+        public Guna2TextBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public Color BorderColor { get; set; }
         public int BorderRadius { get; set; }
         public TextBoxState DisabledState { get; } = new TextBoxState();
