@@ -44,12 +44,8 @@ namespace valtanix
             // dataGridView1 records every dish name tapped, so those buttons can be shown red
             // again when their department is reopened.
             dataGridView1.Rows.Add(tag1);
-            // label13 holds the last dish tapped, and switching to another dish resets the counter
-            // to 0.
-            if (label13 != tag1)
-            {
-                label12 = "0";
-            }
+            // label13 holds the last dish tapped; the counter starts at 0 on every tap.
+            label12 = "0";
             label13 = tag1;
             for (int i = 0; i < dataGridView2.Rows.Count; i++)
             {

@@ -28,7 +28,7 @@ namespace valtanix
         private TextBox SelectedTextBox;
         private TextBox SelectedTextBox2;
         private string rated;
-        private string qtys;
+        private string qtys = "0";
         private string amtout;
         private string label41;
         private string label42;

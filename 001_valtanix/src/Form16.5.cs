@@ -600,13 +600,8 @@ namespace valtanix
 			{
 				tag1
 			});
-			// label12 is reset only when a different item is tapped. A repeat tap on the same item
-			// keeps the value left by the previous tap.
-			bool flag3 = this.label13 != tag1;
-			if (flag3)
-			{
-				this.label12 = "0";
-			}
+			// label12 starts at "0" on every tap.
+			this.label12 = "0";
 			this.label13 = tag1;
 			for (int i = 0; i < this.dataGridView2.Rows.Count; i++)
 			{

@@ -18,7 +18,7 @@ namespace valtanix
         private static int m_currentPageIndex;
         public string label1 = "0", label13 = "0", label12 = "0", label19 = "0", label34 = "0", label48 = "0", label14 = "0", label15 = "0", label16 = "0", label25 = "0", label38 = "0";
         private string dateamt = "0";
-        string simple, typika, onof, label9, rated, qtys, amtout, label41, label42, label43, prits, label37, label39, koin = "1", room, bepso, bicou, mins, dayend, tt1 = "0", qrtext2, qrdo, salede, ratesa;
+        string simple, typika, onof, label9, rated, qtys = "0", amtout, label41, label42, label43, prits, label37, label39, koin = "1", room, bepso, bicou, mins, dayend, tt1 = "0", qrtext2, qrdo, salede, ratesa;
         public string label64, label44, label45, label46, label47, label65, kotpri, label57, label59, label60, label61, label62, label6 = "0";
         private TextBox SelectedTextBox, SelectedTextBox2;
         public string textBox2 = "0", label58 = "0", label40 = "CASH";

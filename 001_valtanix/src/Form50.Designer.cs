@@ -1,11 +1,65 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace valtanix
 {
     partial class Form50
     {
+        private Label label1;
+        private Label label2;
+        private Label label3;
+        private Label label4;
+        private ComboBox comboBox1;
+        private TextBox textBox1;
+        private TextBox textBox2;
+        private TextBox textBox3;
+        private Button button1;
+
         private void InitializeComponent()
         {
+            this.label1 = new Label();
+            this.label2 = new Label();
+            this.label3 = new Label();
+            this.label4 = new Label();
+            this.comboBox1 = new ComboBox();
+            this.textBox1 = new TextBox();
+            this.textBox2 = new TextBox();
+            this.textBox3 = new TextBox();
+            this.button1 = new Button();
+            this.label4.Name = "label4";
+            this.label4.Text = "Total\nMode\nDiscount %\nDiscount\nTo pay\nCustomer\nPhone";
+            this.label4.SetBounds(10, 12, 90, 200);
+            this.label1.Name = "label1";
+            this.label1.SetBounds(110, 10, 150, 22);
+            this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox1.Items.AddRange(new object[] { "CASH", "CARD", "UPI", "CREDIT" });
+            this.comboBox1.Name = "comboBox1";
+            this.comboBox1.SetBounds(110, 36, 150, 25);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.Text = "0";
+            this.textBox1.SetBounds(110, 64, 150, 25);
+            this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.label2.Name = "label2";
+            this.label2.SetBounds(110, 92, 150, 22);
+            this.label3.Font = new Font("Segoe UI", 11F, FontStyle.Bold);
+            this.label3.Name = "label3";
+            this.label3.SetBounds(110, 116, 150, 24);
+            this.textBox2.Name = "textBox2";
+            this.textBox2.SetBounds(110, 142, 150, 25);
+            this.textBox3.Name = "textBox3";
+            this.textBox3.SetBounds(110, 170, 150, 25);
+            this.button1.Name = "button1";
+            this.button1.Text = "Save && Print";
+            this.button1.SetBounds(110, 205, 150, 40);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.AcceptButton = this.button1;
+            this.ClientSize = new Size(280, 260);
+            this.Controls.AddRange(new Control[] { this.label4, this.label1, this.comboBox1, this.textBox1, this.label2, this.label3, this.textBox2, this.textBox3, this.button1 });
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Name = "Form50";
-            this.Text = "Form50";
+            this.Text = "Payment";
+            this.Load += new System.EventHandler(this.Form50_Load);
         }
     }
 }
