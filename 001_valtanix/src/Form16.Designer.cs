@@ -102,24 +102,29 @@ namespace valtanix
             // 
             this.panel1.Controls.AddRange(new Control[] { this.guna2GradientButton6, this.guna2GradientButton3, this.guna2GradientButton5, this.guna2GradientButton4, this.guna2GradientButton8, this.dateTimePicker1, this.label11, this.label3, this.label63 });
             this.panel1.Name = "panel1";
-            this.panel1.SetBounds(0, 0, 1360, 50);
+            this.panel1.SetBounds(0, 0, 1340, 50);
             this.guna2GradientButton6.Name = "guna2GradientButton6";
+            this.guna2GradientButton6.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton6.Text = "Take Away";
             this.guna2GradientButton6.SetBounds(5, 5, 110, 40);
             this.guna2GradientButton6.Click += new System.EventHandler(this.guna2GradientButton6_Click);
             this.guna2GradientButton3.Name = "guna2GradientButton3";
+            this.guna2GradientButton3.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton3.Text = "Pick Up";
             this.guna2GradientButton3.SetBounds(120, 5, 110, 40);
             this.guna2GradientButton3.Click += new System.EventHandler(this.guna2GradientButton3_Click);
             this.guna2GradientButton5.Name = "guna2GradientButton5";
+            this.guna2GradientButton5.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton5.Text = "Dine In";
             this.guna2GradientButton5.SetBounds(235, 5, 110, 40);
             this.guna2GradientButton5.Click += new System.EventHandler(this.guna2GradientButton5_Click);
             this.guna2GradientButton4.Name = "guna2GradientButton4";
+            this.guna2GradientButton4.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton4.Text = "Swiggy";
             this.guna2GradientButton4.SetBounds(350, 5, 110, 40);
             this.guna2GradientButton4.Click += new System.EventHandler(this.guna2GradientButton4_Click);
             this.guna2GradientButton8.Name = "guna2GradientButton8";
+            this.guna2GradientButton8.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton8.Text = "Room";
             this.guna2GradientButton8.SetBounds(465, 5, 110, 40);
             this.guna2GradientButton8.Click += new System.EventHandler(this.guna2GradientButton8_Click);
@@ -133,7 +138,7 @@ namespace valtanix
             this.label3.Name = "label3";
             this.label3.Text = "*";
             this.label3.Visible = false;
-            this.label3.SetBounds(820, 15, 400, 20);
+            this.label3.SetBounds(800, 15, 400, 20);
             this.label63.Name = "label63";
             this.label63.Visible = false;
             // 
@@ -141,19 +146,19 @@ namespace valtanix
             // 
             this.flowLayoutPanel1.AutoScroll = true;
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.SetBounds(0, 50, 170, 670);
+            this.flowLayoutPanel1.SetBounds(0, 50, 170, 660);
             this.flowLayoutPanel2.AutoScroll = true;
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
-            this.flowLayoutPanel2.SetBounds(170, 50, 520, 670);
+            this.flowLayoutPanel2.SetBounds(170, 50, 500, 660);
             // 
             // entry by code, name, quantity and rate
             // 
             this.label4.Name = "label4";
             this.label4.Text = "Code";
-            this.label4.SetBounds(695, 58, 45, 20);
+            this.label4.SetBounds(675, 58, 45, 20);
             this.textBox4.Name = "textBox4";
             this.textBox4.TabIndex = 1;
-            this.textBox4.SetBounds(740, 55, 70, 25);
+            this.textBox4.SetBounds(720, 55, 70, 25);
             this.textBox4.Enter += new System.EventHandler(this.textBox4_Enter);
             this.textBox4.Leave += new System.EventHandler(this.textBox4_Leave);
             this.textBox4.TextChanged += new System.EventHandler(this.textBox4_TextChanged);
@@ -161,43 +166,43 @@ namespace valtanix
             this.textBox4.KeyPress += new KeyPressEventHandler(this.textBox4_KeyPress);
             this.label10.Name = "label10";
             this.label10.Text = "Name";
-            this.label10.SetBounds(820, 58, 50, 20);
+            this.label10.SetBounds(800, 58, 50, 20);
             this.textBox3.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.textBox3.AutoCompleteSource = AutoCompleteSource.CustomSource;
             this.textBox3.Name = "textBox3";
             this.textBox3.TabIndex = 0;
-            this.textBox3.SetBounds(870, 55, 200, 25);
+            this.textBox3.SetBounds(850, 55, 200, 25);
             this.textBox3.Enter += new System.EventHandler(this.textBox3_Enter);
             this.textBox3.Leave += new System.EventHandler(this.textBox3_Leave);
             this.textBox3.KeyDown += new KeyEventHandler(this.textBox3_KeyDown);
             this.label24.Name = "label24";
             this.label24.Text = "Qty";
-            this.label24.SetBounds(1080, 58, 35, 20);
+            this.label24.SetBounds(1060, 58, 35, 20);
             this.textBox1.Name = "textBox1";
             this.textBox1.TabIndex = 2;
-            this.textBox1.SetBounds(1115, 55, 50, 25);
+            this.textBox1.SetBounds(1095, 55, 50, 25);
             this.textBox1.Enter += new System.EventHandler(this.textBox1_Enter);
             this.textBox1.Leave += new System.EventHandler(this.textBox1_Leave);
             this.textBox1.KeyPress += new KeyPressEventHandler(this.textBox1_KeyPress);
             this.label8.Enabled = false;
             this.label8.Name = "label8";
             this.label8.Text = "Rate";
-            this.label8.SetBounds(1170, 58, 40, 20);
+            this.label8.SetBounds(1150, 58, 40, 20);
             this.textBox5.Enabled = false;
             this.textBox5.Name = "textBox5";
             this.textBox5.TabIndex = 3;
-            this.textBox5.SetBounds(1210, 55, 70, 25);
+            this.textBox5.SetBounds(1190, 55, 70, 25);
             this.textBox5.Enter += new System.EventHandler(this.textBox5_Enter);
             this.textBox5.Leave += new System.EventHandler(this.textBox5_Leave);
             this.textBox5.KeyPress += new KeyPressEventHandler(this.textBox5_KeyPress);
             this.button2.Name = "button2";
             this.button2.Text = "Add";
-            this.button2.SetBounds(1290, 53, 65, 28);
+            this.button2.SetBounds(1270, 53, 65, 28);
             this.button2.Click += new System.EventHandler(this.button2_Click);
             this.label5.Name = "label5";
             this.label5.Text = "0";
             this.label5.Visible = false;
-            this.label5.SetBounds(695, 85, 400, 20);
+            this.label5.SetBounds(675, 85, 400, 20);
             // 
             // dataGridView2: the bill; columns in the order the code indexes
             // 
@@ -205,7 +210,7 @@ namespace valtanix
             this.dataGridView2.RowHeadersVisible = false;
             this.dataGridView2.Columns.AddRange(new DataGridViewColumn[] { this.sno, this.name, this.sub, this.qty, this.add, this.rate, this.amount, this.close, this.kit, this.Column2 });
             this.dataGridView2.Name = "dataGridView2";
-            this.dataGridView2.SetBounds(695, 110, 660, 330);
+            this.dataGridView2.SetBounds(675, 110, 660, 330);
             this.dataGridView2.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView2_CellContentClick_1);
             this.sno.HeaderText = "No";
             this.sno.Name = "sno";
@@ -215,12 +220,15 @@ namespace valtanix
             this.name.Width = 200;
             this.sub.HeaderText = "-";
             this.sub.Name = "sub";
+            // The code fills the -, + and x cells with the images' bytes.
+            this.sub.ValueType = typeof(byte[]);
             this.sub.Width = 35;
             this.qty.HeaderText = "Qty";
             this.qty.Name = "qty";
             this.qty.Width = 50;
             this.add.HeaderText = "+";
             this.add.Name = "add";
+            this.add.ValueType = typeof(byte[]);
             this.add.Width = 35;
             this.rate.HeaderText = "Rate";
             this.rate.Name = "rate";
@@ -230,6 +238,7 @@ namespace valtanix
             this.amount.Width = 80;
             this.close.HeaderText = "x";
             this.close.Name = "close";
+            this.close.ValueType = typeof(byte[]);
             this.close.Width = 35;
             this.kit.HeaderText = "Kitchen";
             this.kit.Name = "kit";
@@ -241,35 +250,35 @@ namespace valtanix
             // 
             this.label21.Name = "label21";
             this.label21.Text = "Items";
-            this.label21.SetBounds(695, 448, 45, 20);
+            this.label21.SetBounds(675, 448, 45, 20);
             this.label22.Name = "label22";
             this.label22.Text = "0";
-            this.label22.SetBounds(740, 448, 40, 20);
+            this.label22.SetBounds(720, 448, 40, 20);
             this.label23.Name = "label23";
             this.label23.Text = "Qty";
-            this.label23.SetBounds(785, 448, 35, 20);
+            this.label23.SetBounds(765, 448, 35, 20);
             this.label20.Name = "label20";
             this.label20.Text = "0";
-            this.label20.SetBounds(820, 448, 40, 20);
+            this.label20.SetBounds(800, 448, 40, 20);
             this.label49.Name = "label49";
             this.label49.Text = "GST / CGST / SGST";
-            this.label49.SetBounds(865, 448, 135, 20);
+            this.label49.SetBounds(845, 448, 135, 20);
             this.label50.Name = "label50";
             this.label50.Text = "0";
-            this.label50.SetBounds(1000, 448, 50, 20);
+            this.label50.SetBounds(980, 448, 50, 20);
             this.label51.Name = "label51";
             this.label51.Text = "0";
-            this.label51.SetBounds(1050, 448, 50, 20);
+            this.label51.SetBounds(1030, 448, 50, 20);
             this.label53.Name = "label53";
             this.label53.Text = "0";
-            this.label53.SetBounds(1100, 448, 50, 20);
+            this.label53.SetBounds(1080, 448, 50, 20);
             this.label52.Name = "label52";
             this.label52.Text = "Total";
-            this.label52.SetBounds(1160, 444, 60, 25);
+            this.label52.SetBounds(1140, 444, 60, 25);
             this.label7.Font = new Font("Segoe UI", 14F, FontStyle.Bold);
             this.label7.Name = "label7";
             this.label7.Text = "0";
-            this.label7.SetBounds(1220, 440, 135, 30);
+            this.label7.SetBounds(1200, 440, 135, 30);
             this.label54.Name = "label54";
             this.label54.Visible = false;
             // 
@@ -277,7 +286,7 @@ namespace valtanix
             // 
             this.flowLayoutPanel3.Controls.AddRange(new Control[] { this.guna2GradientButton25, this.guna2GradientButton26, this.guna2GradientButton27, this.guna2GradientButton28, this.guna2GradientButton29, this.guna2GradientButton30, this.guna2GradientButton31, this.guna2GradientButton32, this.guna2GradientButton33, this.guna2GradientButton34, this.guna2GradientButton35, this.guna2GradientButton36, this.guna2GradientButton14, this.guna2GradientButton15, this.guna2GradientButton13 });
             this.flowLayoutPanel3.Name = "flowLayoutPanel3";
-            this.flowLayoutPanel3.SetBounds(695, 475, 255, 245);
+            this.flowLayoutPanel3.SetBounds(675, 475, 255, 245);
             this.guna2GradientButton25.Name = "guna2GradientButton25";
             this.guna2GradientButton25.Text = "7";
             this.guna2GradientButton25.Click += new System.EventHandler(this.guna2GradientButton25_Click);
@@ -326,52 +335,57 @@ namespace valtanix
             foreach (Control key in this.flowLayoutPanel3.Controls)
             {
                 key.Size = new Size(78, 42);
+                key.BackColor = Color.Gainsboro;
             }
             // 
             // actions
             // 
             this.guna2GradientButton1.Name = "guna2GradientButton1";
+            this.guna2GradientButton1.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton1.Text = "Notes";
-            this.guna2GradientButton1.SetBounds(960, 480, 125, 45);
+            this.guna2GradientButton1.SetBounds(940, 480, 125, 45);
             this.guna2GradientButton1.Click += new System.EventHandler(this.guna2GradientButton1_Click);
             this.guna2GradientButton7.Name = "guna2GradientButton7";
+            this.guna2GradientButton7.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton7.Text = "Clear";
-            this.guna2GradientButton7.SetBounds(1090, 480, 125, 45);
+            this.guna2GradientButton7.SetBounds(1070, 480, 125, 45);
             this.guna2GradientButton7.Click += new System.EventHandler(this.guna2GradientButton7_Click);
             this.button1.Name = "button1";
             this.button1.Text = "More";
-            this.button1.SetBounds(960, 530, 125, 45);
+            this.button1.SetBounds(940, 530, 125, 45);
             this.button1.Click += new System.EventHandler(this.button1_Click);
             this.guna2GradientButton9.Name = "guna2GradientButton9";
             this.guna2GradientButton9.Visible = false;
             this.guna2GradientButton9.Click += new System.EventHandler(this.guna2GradientButton9_Click);
             this.guna2GradientButton2.Name = "guna2GradientButton2";
+            this.guna2GradientButton2.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton2.Text = "Save && Print";
-            this.guna2GradientButton2.SetBounds(1090, 530, 125, 45);
+            this.guna2GradientButton2.SetBounds(1070, 530, 125, 45);
             this.guna2GradientButton2.Click += new System.EventHandler(this.guna2GradientButton2_Click);
             this.guna2GradientButton11.Name = "guna2GradientButton11";
+            this.guna2GradientButton11.FillColor = Color.LightSkyBlue;
             this.guna2GradientButton11.Text = "Print";
-            this.guna2GradientButton11.SetBounds(960, 580, 125, 45);
+            this.guna2GradientButton11.SetBounds(940, 580, 125, 45);
             this.guna2GradientButton11.Click += new System.EventHandler(this.guna2GradientButton11_Click);
             this.button3.Name = "button3";
             this.button3.Text = "Save (2 copies)";
-            this.button3.SetBounds(1090, 580, 125, 45);
+            this.button3.SetBounds(1070, 580, 125, 45);
             this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
             // day totals (timer1): sales and expenses of the picker's date
             // 
             this.label30.Name = "label30";
             this.label30.Text = "Sales";
-            this.label30.SetBounds(1225, 485, 60, 20);
+            this.label30.SetBounds(1205, 485, 60, 20);
             this.label29.Name = "label29";
             this.label29.Text = "0";
-            this.label29.SetBounds(1285, 485, 70, 20);
+            this.label29.SetBounds(1265, 485, 70, 20);
             this.label32.Name = "label32";
             this.label32.Text = "Expenses";
-            this.label32.SetBounds(1225, 510, 60, 20);
+            this.label32.SetBounds(1205, 510, 60, 20);
             this.label31.Name = "label31";
             this.label31.Text = "0";
-            this.label31.SetBounds(1285, 510, 70, 20);
+            this.label31.SetBounds(1265, 510, 70, 20);
             // 
             // working grids (hidden): taps, day sales, expenses, kitchens, amounts
             // 
@@ -426,7 +440,7 @@ namespace valtanix
             // 
             // Form16
             // 
-            this.ClientSize = new Size(1360, 720);
+            this.ClientSize = new Size(1340, 710);
             this.Controls.AddRange(new Control[] { this.textBox3, this.textBox4, this.textBox1, this.textBox5, this.panel1, this.flowLayoutPanel1, this.flowLayoutPanel2, this.label4, this.label10, this.label24, this.label8, this.button2, this.label5, this.dataGridView2, this.label21, this.label22, this.label23, this.label20, this.label49, this.label50, this.label51, this.label53, this.label52, this.label7, this.label54, this.flowLayoutPanel3, this.guna2GradientButton1, this.guna2GradientButton7, this.button1, this.guna2GradientButton9, this.guna2GradientButton2, this.guna2GradientButton11, this.button3, this.label30, this.label29, this.label32, this.label31, this.dataGridView1, this.dataGridView3, this.dataGridView4, this.dataGridView5, this.dataGridView6, this.pictureBox2, this.pictureBox3, this.pictureBox4, this.reportViewer1, this.reportViewer2, this.reportViewer3, this.reportViewer4 });
             this.KeyPreview = true;
             this.Name = "Form16";

@@ -102,5 +102,251 @@ namespace valtanix.Tests
             Assert.Equal("630", Sql("select total from [fc].[dbo].[bills] where billno = '1'"));
             Assert.Equal(1, Sql("select count(*) from [fc].[dbo].[kotnum]"));
         }
+            [Fact]
+        public void StandInSelectsTopRowOfADateThroughConvert()
+        {
+            Seed();
+            Sql("insert into [fc].[dbo].[inv] (invs, datesa) values (7, '14-12-2026')");
+            Sql("insert into [fc].[dbo].[inv] (invs, datesa) values (3, '15-12-2026')");
+            Sql("insert into [fc].[dbo].[inv] (invs, datesa) values (4, '15-12-2026')");
+            Assert.Equal(4, Convert.ToInt32(Sql("SELECT TOP 1 invs FROM [fc].[dbo].[inv] where CONVERT(datetime,datesa,103) = CONVERT(datetime,@p0,103) ORDER BY invs DESC;", "15-12-2026")));
+        }
+
+        [Fact]
+        public void StandInStoresBinaryParameters()
+        {
+            Seed();
+            byte[] image = { 0xFF, 0xD8, 0x00, 0x10, 0xFF };
+            using (SqlConnection con = new SqlConnection(Fc))
+            using (SqlCommand cmd = new SqlCommand("insert into [fc].[dbo].[reports] (Invoice,Dates,qrcode) values (@Invoice,@Dates,@IMG);", con))
+            {
+                cmd.Parameters.AddWithValue("@Invoice", "9");
+                cmd.Parameters.AddWithValue("@Dates", Today);
+                cmd.Parameters.Add(new SqlParameter("@IMG", image));
+                con.Open();
+                Assert.Equal(1, cmd.ExecuteNonQuery());
+            }
+            Assert.Equal(image, (byte[])Sql("select qrcode from [fc].[dbo].[reports] where Invoice = @p0", "9"));
+        }
+
+        [Fact]
+        public void StandInCommitsAnUpdateInATransaction()
+        {
+            Seed();
+            Sql("insert into [fc].[dbo].[modes] (dates,modeas,bills,amount) values (@p0,'CASH','1','100')", Today);
+            using (SqlConnection con = new SqlConnection(Fc))
+            {
+                con.Open();
+                SqlTransaction transaction = con.BeginTransaction();
+                SqlCommand cmd = new SqlCommand("update [fc].[dbo].[modes] set bills = @bills, amount = @amount where modeas = 'CASH'", con, transaction);
+                cmd.Parameters.AddWithValue("@bills", "2");
+                cmd.Parameters.AddWithValue("@amount", "250");
+                Assert.Equal(1, cmd.ExecuteNonQuery());
+                transaction.Commit();
+            }
+            Assert.Equal("250", Sql("select amount from [fc].[dbo].[modes] where bills = '2'"));
+        }
+
+        [Fact]
+        public void StandInRollsBackAndReportsErrorsAsSqlErrors()
+        {
+            Seed();
+            using (SqlConnection con = new SqlConnection(Fc))
+            {
+                con.Open();
+                SqlTransaction transaction = con.BeginTransaction();
+                new SqlCommand("insert into [fc].[dbo].[inv] (invs, datesa) values (1, '15-12-2026')", con, transaction).ExecuteNonQuery();
+                Assert.Throws<SqlException>(() => new SqlCommand("insert into [fc].[dbo].[nosuch] (a) values (1)", con, transaction).ExecuteNonQuery());
+                transaction.Rollback();
+            }
+            Assert.Equal(0, Convert.ToInt32(Sql("select count(*) from [fc].[dbo].[inv]")));
+        }
+
+        [Fact]
+        public void Form15LoadsDepartmentsAndHidesSwitchedOffOrderTypes()
+        {
+            Seed();
+            using (Form15 form = Open<Form15>())
+            {
+                Assert.Equal("Starters", Ui.Get<FlowLayoutPanel>(form, "flowLayoutPanel1").Controls[0].Text);
+                Assert.False(Ui.Get<Button>(form, "guna2GradientButton7").Visible);
+                Assert.False(Ui.Get<Button>(form, "guna2GradientButton8").Visible);
+                Assert.True(Ui.Get<Button>(form, "guna2GradientButton3").Visible);
+            }
+        }
+
+        [Fact]
+        public void Form15DayTotalsShowTheDatesSalesAndExpenses()
+        {
+            Seed();
+            Sql("insert into [fc].[dbo].[reports] (Invoice,Dates,amt,modeas) values ('1',@p0,'100','CASH')", Today);
+            Sql("insert into [fc].[dbo].[reports] (Invoice,Dates,amt,modeas) values ('1',@p0,'100','CASH')", Today);
+            Sql("insert into [fc].[dbo].[reports] (Invoice,Dates,amt,modeas) values ('2',@p0,'50','UPI')", Today);
+            Sql("insert into [fc].[dbo].[reports] (Invoice,Dates,amt,modeas) values ('3',@p0,'70','CREDIT')", Today);
+            Sql("insert into [fc].[dbo].[expenditure] (dates,amount) values (@p0,'30')", Today);
+            using (Form15 form = Open<Form15>())
+            {
+                Ui.Call(form, "timer1_Tick", form, EventArgs.Empty);
+                Assert.Equal("150", Ui.Get<Label>(form, "label29").Text);
+                Assert.Equal("30", Ui.Get<Label>(form, "label31").Text);
+            }
+        }
+
+        [Fact]
+        public void Form15AddsByCodeAndByName()
+        {
+            Seed();
+            using (Form15 form = Open<Form15>())
+            {
+                Ui.Get<TextBox>(form, "textBox4").Text = "102";
+                Ui.Call(form, "textBox4_Leave", form, EventArgs.Empty);
+                Ui.Get<TextBox>(form, "textBox1").Text = "3";
+                Ui.Call(form, "button2_Click", form, EventArgs.Empty);
+                Ui.Get<TextBox>(form, "textBox3").Text = "Paneer Tikka";
+                Ui.Call(form, "textBox3_Leave", form, EventArgs.Empty);
+                Ui.Get<TextBox>(form, "textBox1").Text = "2";
+                Ui.Call(form, "button2_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Veg Soup 3 360", "Paneer Tikka 2 480" }, Bill(form).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[3].Value + " " + r.Cells[6].Value));
+            }
+        }
+
+        [Fact]
+        public void Form15PlusMinusAndCloseChangeALine()
+        {
+            Seed();
+            using (Form15 form = Open<Form15>())
+            {
+                Tap(form, "Starters");
+                Tap(form, "Veg Soup");
+                DataGridView bill = Bill(form);
+                bill.CurrentCell = bill.Rows[0].Cells[1];
+                Ui.Call(form, "dataGridView2_CellContentClick_1", bill, new DataGridViewCellEventArgs(4, 0));
+                Ui.Call(form, "dataGridView2_CellContentClick_1", bill, new DataGridViewCellEventArgs(4, 0));
+                Ui.Call(form, "dataGridView2_CellContentClick_1", bill, new DataGridViewCellEventArgs(2, 0));
+                Assert.Equal("2 240", bill.Rows[0].Cells[3].Value + " " + bill.Rows[0].Cells[6].Value);
+                Assert.Equal("252", Ui.Get<Label>(form, "label7").Text);
+                Ui.Call(form, "dataGridView2_CellContentClick_1", bill, new DataGridViewCellEventArgs(7, 0));
+                Assert.Equal(0, bill.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Form15NoteGoesOnTheBillUntilItIsSaved()
+        {
+            Seed();
+            using (Form15 form = Open<Form15>())
+            {
+                using (Form71 notes = new Form71(form))
+                {
+                    notes.Show();
+                    Ui.Get<TextBox>(notes, "textBox1").Text = "Less spicy";
+                    Ui.Call(notes, "button1_Click", notes, EventArgs.Empty);
+                }
+                Assert.Equal("Less spicy", form.label3.Text);
+                Tap(form, "Starters");
+                Tap(form, "Veg Soup");
+                Ui.Call(form, "button3_Click", form, EventArgs.Empty);
+                Assert.Equal("*", form.label3.Text);
+            }
+        }
+
+        [Fact]
+        public void Form15EscClearsTheBill()
+        {
+            Seed();
+            using (Form15 form = Open<Form15>())
+            {
+                Tap(form, "Starters");
+                Tap(form, "Veg Soup");
+                Ui.Call(form, "Form15_KeyDown", form, new KeyEventArgs(Keys.Escape));
+                Assert.Equal(0, Bill(form).Rows.Count);
+                Assert.Equal("0", Ui.Get<Label>(form, "label7").Text);
+            }
+        }
+
+        [Fact]
+        public void Form15SecondSavePathSavesCashBill()
+        {
+            Seed();
+            using (Form15 form = Open<Form15>())
+            {
+                Tap(form, "Starters");
+                Tap(form, "Veg Soup");
+                Ui.Call(form, "button3_Click", form, EventArgs.Empty);
+            }
+            Assert.Empty(Ui.Messages);
+            Assert.Equal("126", Sql("select amt from [fc].[dbo].[reports] where Invoice = '1' and dep = 'Swiggy' and modeas = 'CASH'"));
+            Assert.Equal("126", Sql("select amount from [fc].[dbo].[modes] where modeas = 'CASH'"));
+            Assert.Equal("1", Sql("select swigyqty from [fc].[dbo].[itemwise] where particulars = 'Veg Soup'"));
+        }
+
+        [Fact]
+        public void Form15ZomatoButtonOpensForm16()
+        {
+            Seed();
+            Sql("update [fc].[dbo].[yavsett] set zomato = 'on'");
+            Form15 form = Open<Form15>();
+            Ui.Call(form, "guna2GradientButton7_Click", form, EventArgs.Empty);
+            Ui.Pump(300);
+            Form zomato = Application.OpenForms["Form16"];
+            Assert.NotNull(zomato);
+            Assert.True(form.IsDisposed);
+            zomato.Close();
+        }
+
+        [Fact]
+        public void Form15RepeatTapAfterSaveAddsTheItem()
+        {
+            Seed();
+            using (Form15 form = Open<Form15>())
+            {
+                Tap(form, "Starters");
+                Tap(form, "Veg Soup");
+                Tap(form, "Veg Soup");
+                Ui.Call(form, "button3_Click", form, EventArgs.Empty);
+                Tap(form, "Veg Soup");
+                Assert.Equal(1, Bill(form).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Form16SavesAndPrintsThroughPaymentDialog()
+        {
+            Seed();
+            using (Form16 form = Open<Form16>())
+            {
+                Tap(form, "Starters");
+                Tap(form, "Paneer Tikka");
+                Tap(form, "Veg Soup");
+                using (Form50 pay = new Form50(form) { frs = Ui.Get<Label>(form, "label7").Text })
+                {
+                    pay.Show();
+                    Ui.Get<ComboBox>(pay, "comboBox1").Text = "CARD";
+                    Ui.Call(pay, "button1_Click", pay, EventArgs.Empty);
+                }
+                Ui.Pump(200);
+            }
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(2, Table("select * from [fc].[dbo].[reports] where Invoice = '1' and dep = 'Zomato' and modeas = 'CARD' and amt = '399'").Rows.Count);
+            Assert.Equal("1", Sql("select zomqty from [fc].[dbo].[itemwise] where particulars = 'Paneer Tikka'"));
+            Assert.Equal("399", Sql("select total from [fc].[dbo].[bills] where billno = '1'"));
+        }
+
+        [Fact]
+        public void Form16SecondSavePathAndRepeatTapAfterSave()
+        {
+            Seed();
+            using (Form16 form = Open<Form16>())
+            {
+                Tap(form, "Starters");
+                Tap(form, "Veg Soup");
+                Ui.Call(form, "button3_Click", form, EventArgs.Empty);
+                Tap(form, "Veg Soup");
+                Assert.Equal(1, Bill(form).Rows.Count);
+            }
+            Assert.Empty(Ui.Messages);
+            Assert.Equal("136", Sql("select amt from [fc].[dbo].[reports] where Invoice = '1' and dep = 'Zomato'"));
+            Assert.Equal("1", Sql("select zomqty from [fc].[dbo].[itemwise] where particulars = 'Veg Soup'"));
+        }
     }
 }
