@@ -56,8 +56,7 @@ namespace valtanix
                 }
             }
             // The scan above sets the counter to 2 whenever the dish already has an order row, so
-            // an existing line always gives 3 here. A new dish tapped after a different one gives
-            // 1.
+            // an existing line always gives 3 here. A dish without a row gives 1.
             label12 = (Convert.ToInt32(label12) + 1).ToString();
             int cunt1 = Convert.ToInt32(label12);
             // An empty box or a single space means "add one". Any other text is taken as the
