@@ -313,6 +313,8 @@ namespace valtanix.Tests
         public void Form16SavesAndPrintsThroughPaymentDialog()
         {
             Seed();
+            Sql("update [fc].[dbo].[yavsett] set qrcode = 'on'");
+            Sql("update [fc].[dbo].[settings] set image = 'on', qrtext2 = 'shop@upi'");
             using (Form16 form = Open<Form16>())
             {
                 Tap(form, "Starters");
@@ -330,6 +332,7 @@ namespace valtanix.Tests
             Assert.Equal(2, Table("select * from [fc].[dbo].[reports] where Invoice = '1' and dep = 'Zomato' and modeas = 'CARD' and amt = '399'").Rows.Count);
             Assert.Equal("1", Sql("select zomqty from [fc].[dbo].[itemwise] where particulars = 'Paneer Tikka'"));
             Assert.Equal("399", Sql("select total from [fc].[dbo].[bills] where billno = '1'"));
+            Assert.Equal(2, Table("select * from [fc].[dbo].[reports] where qrcode is not null").Rows.Count);
         }
 
         [Fact]
