@@ -371,7 +371,8 @@ namespace valtanix
                 }
                 if (kk == 1)
                 {
-                    this.Hide();
+                    // Close, not Hide: under Mono a hidden modal dialog leaves its owners disabled.
+                    this.Close();
                     frm.adminok = "ok";
                 }
                 else

@@ -76,5 +76,26 @@ namespace valtanix.Tests
             Assert.Equal(DateTime.Today.AddDays(1), new BusinessDateManager().GetBusinessDate());
             Ui.Exec("delete from bills");
         }
+
+        [Theory]
+        [InlineData("usr", "123", true)]
+        [InlineData("usr", "999", false)]
+        [InlineData("", "", false)]
+        public void LoginOpensMainWindowOnlyForAUserOfUsr(string user, string password, bool opens)
+        {
+            Ui.Start();
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Ui.Get<TextBox>(form, "textBox1").Text = user;
+                Ui.Get<TextBox>(form, "textBox2").Text = password;
+                Ui.Call(form, "button1_Click", form, EventArgs.Empty);
+
+                Form main = Application.OpenForms["Form146"];
+                main?.Close();
+                Assert.Equal(opens, main != null);
+                Assert.Equal(opens ? password : "", Ui.Get<TextBox>(form, "textBox2").Text);
+            }
+        }
     }
 }
