@@ -20,6 +20,11 @@ namespace valtanix
         /// </summary>
         private TextBox SelectedTextBox;
 
+        private void textBox_Enter(object sender, EventArgs e)
+        {
+            SelectedTextBox = (TextBox)sender;
+        }
+
         /// <summary>
         /// stova holds the new stock as text, inv the history number and type the history type
         /// text. All three are set during a save.
@@ -511,8 +516,8 @@ namespace valtanix
 
 
 
-            // The next history number is the highest inv plus one. With no history rows the loop
-            // never runs and inv keeps its previous value, which starts as null.
+            // The next history number is the highest inv plus one, or 1 with no history rows.
+            inv = "1";
             SQLiteConnection sqlcon4 = new SQLiteConnection(DatabaseConfig.ConnectionString);
             SQLiteCommand cmd4 = new SQLiteCommand("select * from adjuststoreitem order by inv desc LIMIT 1;", sqlcon4);
             try
@@ -649,12 +654,11 @@ namespace valtanix
 
 
 
-            if (guna2TextBox2.Text == "" || guna2TextBox2.Text == " " || guna2TextBox2.Text.Length < 0)
+            if (guna2TextBox2.Text != "" && guna2TextBox2.Text != " ")
             {
                 dataGridView1.Refresh();
                 SQLiteConnection sqlcon5 = new SQLiteConnection(DatabaseConfig.ConnectionString);
-                // The name is joined into the LIKE pattern as a parameter, so an empty search
-                // matches every row with a non-null name.
+                // The name is joined into the LIKE pattern as a parameter.
                 SQLiteCommand cmd5 = new SQLiteCommand("select ID,Nameas as 'Name',unit as 'Unit',ministock as 'Minimum Stock' from stockitems where Nameas like '%' || @name || '%' order by CAST(ID AS INTEGER) asc;", sqlcon5);
                 cmd5.Parameters.AddWithValue("@name", guna2TextBox2.Text);
                 try
@@ -682,7 +686,7 @@ namespace valtanix
                 label13.Text = dataGridView1.Rows.Count.ToString();
             }
             else
-            if (guna2TextBox2.Text != "" || guna2TextBox2.Text != " ")
+            if (guna2TextBox2.Text == "" || guna2TextBox2.Text == " ")
             {
                 dataGridView1.Refresh();
                 SQLiteConnection sqlcon5 = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -900,9 +904,9 @@ namespace valtanix
         }
 
         /// <summary>
-        /// label12 is textBox3 times the entered quantity at two decimals, so 4 × 2.5 gives
-        /// "10.00". textBox3 is filled by the row click, so an item must be picked first or the
-        /// conversion throws.
+        /// label12 is the purchase price textBox5 times the entered quantity at two decimals, so
+        /// 4 × 2.5 gives "10.00". textBox5 is filled by the row click, so an item must be picked
+        /// first or the conversion throws.
         /// </summary>
         private void textBox18_TextChanged(object sender, EventArgs e)
         {
@@ -917,7 +921,7 @@ namespace valtanix
                 }
 
 
-                label12.Text = (Convert.ToDecimal(textBox3.Text) * Convert.ToDecimal(textBox18.Text)).ToString("0.00");
+                label12.Text = (Convert.ToDecimal(textBox5.Text) * Convert.ToDecimal(textBox18.Text)).ToString("0.00");
             }
             else
             {
