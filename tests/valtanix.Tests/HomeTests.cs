@@ -134,20 +134,20 @@ namespace valtanix.Tests
             using (Form146 main = OpenMain())
             {
                 Ui.Exec("update settings set printer = 'PDF'");
-                Ui.Exec("delete from items");
-                Ui.Exec("insert into items (ID, Nameas, dineio, ac, deprtment) values (1, 'Masala Dosa', '80', '95', 'Tiffin')");
+                Ui.Exec("delete from items where ID in (9001, 9002)");
+                Ui.Exec("insert into items (ID, Nameas, dineio, ac, deprtment) values (9001, 'Masala Dosa', '80', '95', 'Tiffin')");
                 Form147 home = Page<Form147>(main);
                 DateTime start = DateTime.Now;
 
                 ((Task)Ui.Call(home, "Menu_Print", "PDF")).Wait();
                 int oneItem = Ui.Get<System.Drawing.Bitmap>(home, "billBitmap").Height;
-                Ui.Exec("insert into items (ID, Nameas, dineio, ac, deprtment) values (2, 'Filter Coffee', '30', '35', 'Drinks')");
+                Ui.Exec("insert into items (ID, Nameas, dineio, ac, deprtment) values (9002, 'Filter Coffee', '30', '35', 'Drinks')");
                 ((Task)Ui.Call(home, "Menu_Print", "PDF")).Wait();
 
                 Assert.True(Ui.Get<System.Drawing.Bitmap>(home, "billBitmap").Height > oneItem);
                 Assert.NotNull(NextPdf(start, "224 792]"));
                 Assert.Empty(Ui.Messages);
-                Ui.Exec("delete from items");
+                Ui.Exec("delete from items where ID in (9001, 9002)");
             }
         }
 
