@@ -288,7 +288,7 @@ namespace valtanix
                 {
                     // Waits up to 3000 ms. Any failure, including an exception, reads as offline.
                     // Networks that block ICMP therefore report offline even when browsing works.
-                    var result = ping.Send("8.8.8.8", 3000); // Google DNS
+                    var result = ping.Send(Endpoints.PingHost, 3000);
                     return result.Status == IPStatus.Success;
                 }
             }

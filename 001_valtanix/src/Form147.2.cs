@@ -17,7 +17,7 @@ namespace valtanix
             {
                 string json =
                     await client.DownloadStringTaskAsync(
-                        "http://203.0.113.10/api/sync/settingsdownload?hotelID="
+                        Endpoints.Server + "/api/sync/settingsdownload?hotelID="
                         + hotelID);
 
                 var rows =
@@ -285,7 +285,7 @@ namespace valtanix
 
                         string response =
                             await client.UploadStringTaskAsync(
-                                "http://203.0.113.10/api/sync/yavsettupload",
+                                Endpoints.Server + "/api/sync/yavsettupload",
                                 "POST",
                                 json);
 

@@ -19,7 +19,7 @@ namespace valtanix
             {
                 // 🔹 Download from server
                 string json = await client.DownloadStringTaskAsync(
-                    $"http://203.0.113.10/api/sync/yavsettdownload?hotelID={hotelID}"
+                    $"{Endpoints.Server}/api/sync/yavsettdownload?hotelID={hotelID}"
                 );
 
                 var rows = JsonConvert.DeserializeObject<List<Yavasett>>(json);

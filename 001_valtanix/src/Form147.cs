@@ -157,6 +157,7 @@ namespace valtanix
 
         private void Form147_Load(object sender, EventArgs e)
         {
+            _ = StartAutoSync();
             // Each of the three reads below keeps the values of the last row returned. With an
             // empty table the fields stay null, so the "on" checks further down are false: the
             // form uses non-touch mode and leaves reports enabled.
@@ -997,7 +998,7 @@ namespace valtanix
             {
                 using (Ping ping = new Ping())
                 {
-                    PingReply reply = ping.Send("8.8.8.8", 3000);
+                    PingReply reply = ping.Send(Endpoints.PingHost, 3000);
                     return reply.Status == IPStatus.Success;
                 }
             }
@@ -1067,7 +1068,7 @@ namespace valtanix
                         client.Headers[HttpRequestHeader.ContentType] = "application/json";
 
                         // Send all records
-                        string response = await client.UploadStringTaskAsync("http://203.0.113.10/api/sync/settingupload", "POST", json);
+                        string response = await client.UploadStringTaskAsync(Endpoints.Server + "/api/sync/settingupload", "POST", json);
 
                         // Substring, case-sensitive match against the raw response body.
                         if (response.Contains("SUCCESS"))

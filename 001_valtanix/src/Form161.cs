@@ -70,7 +70,7 @@ namespace valtanix
             {
                 using (WebClient client = new WebClient())
                 {
-                    string apiUrl = $"http://203.0.113.10/api/otpai?hotelID={Uri.EscapeDataString(hotelID)}";
+                    string apiUrl = $"{Endpoints.Server}/api/otpai?hotelID={Uri.EscapeDataString(hotelID)}";
                     string response = await client.DownloadStringTaskAsync(new Uri(apiUrl));
 
                     JObject json = JObject.Parse(response);
@@ -123,7 +123,7 @@ namespace valtanix
         private async void guna2GradientButton9_Click(object sender, EventArgs e)
         {
 
-            if (guna2TextBox1.Text != GeneratedOTP)
+            if (GeneratedOTP == "" || guna2TextBox1.Text != GeneratedOTP)
             {
                 guna2TextBox1.Text = "";
                 guna2TextBox1.BorderColor = Color.FromArgb(225, 29, 72);
@@ -183,7 +183,7 @@ namespace valtanix
             {
                 using (WebClient client = new WebClient())
                 {
-                    string apiUrl = $"https://2factor.in/API/V1/{apiKey}/SMS/{mobileNumber}/{otp}";
+                    string apiUrl = $"{Endpoints.Sms}/API/V1/{apiKey}/SMS/{mobileNumber}/{otp}";
                     string response = await client.DownloadStringTaskAsync(new Uri(apiUrl));
                     return !string.IsNullOrEmpty(response);
                 }
@@ -238,7 +238,7 @@ namespace valtanix
             {
                 using (Ping ping = new Ping())
                 {
-                    var reply = ping.Send("8.8.8.8", 3000);
+                    var reply = ping.Send(Endpoints.PingHost, 3000);
                     return reply.Status == IPStatus.Success;
                 }
             }
@@ -252,7 +252,7 @@ namespace valtanix
             try
             {
                 using (var client = new WebClient())
-                using (client.OpenRead("https://www.google.com"))
+                using (client.OpenRead(Endpoints.NetworkCheck))
                 {
                     return true;
                 }

@@ -144,7 +144,7 @@ namespace valtanix
             // this outside its try blocks. Both values are escaped so spaces or '&' in them cannot
             // break the query string.
             kioskQRCodeUrl =
-      "http://203.0.113.10/WebPage/Menu.html?hotelID=" + Uri.EscapeDataString(hotelID.Trim()) + "&type=" + Uri.EscapeDataString(type.Trim());
+      Endpoints.Server + "/WebPage/Menu.html?hotelID=" + Uri.EscapeDataString(hotelID.Trim()) + "&type=" + Uri.EscapeDataString(type.Trim());
 
             // Each radio switch builds a new code, so the old bitmaps are disposed first rather
             // than left holding GDI handles until finalization.

@@ -734,7 +734,7 @@ namespace valtanix
                             // If the request fails or exceeds the five-minute timeout, the
                             // exception leaves every flag set.
                             var response = await client.PostAsync(
-                                "http://203.0.113.10/api/sync/depupload",
+                                Endpoints.Server + "/api/sync/depupload",
                                 content
                             );
 
@@ -831,7 +831,7 @@ namespace valtanix
                     {
                         client.Timeout = TimeSpan.FromMinutes(5);
                         var content = new StringContent(JsonConvert.SerializeObject(list), System.Text.Encoding.UTF8, "application/json");
-                        var response = await client.PostAsync("http://203.0.113.10/api/sync/itemsupload", content);
+                        var response = await client.PostAsync(Endpoints.Server + "/api/sync/itemsupload", content);
                         string result = await response.Content.ReadAsStringAsync();
 
                         // Only a body containing "SUCCESS" clears the flags.

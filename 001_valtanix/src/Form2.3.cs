@@ -65,7 +65,7 @@ namespace valtanix
                             var jsonString = JsonConvert.SerializeObject(list);
                             var content = new StringContent(jsonString, Encoding.UTF8, "application/json");
                             // Step 1: Send to API
-                            var response = await client.PostAsync(@"http://203.0.113.10/api/sync/Expendupload", content);
+                            var response = await client.PostAsync(Endpoints.Server + @"/api/sync/Expendupload", content);
                             string responseJson = await response.Content.ReadAsStringAsync();
 
 
@@ -134,7 +134,7 @@ namespace valtanix
                             var jsonString = JsonConvert.SerializeObject(list);
                             var content = new StringContent(jsonString, Encoding.UTF8, "application/json");
                             // Step 1: Send to API
-                            var response = await client.PostAsync(@"http://203.0.113.10/api/sync/lobbyupload", content);
+                            var response = await client.PostAsync(Endpoints.Server + @"/api/sync/lobbyupload", content);
                             string responseJson = await response.Content.ReadAsStringAsync();
 
 
@@ -234,7 +234,7 @@ namespace valtanix
                             var jsonString = JsonConvert.SerializeObject(list);
                             var content = new StringContent(jsonString, Encoding.UTF8, "application/json");
                             // Step 1: Send to API
-                            var response = await client.PostAsync(@"http://203.0.113.10/api/sync/Reportupload", content);
+                            var response = await client.PostAsync(Endpoints.Server + @"/api/sync/Reportupload", content);
                             string responseJson = await response.Content.ReadAsStringAsync();
 
 
@@ -306,7 +306,7 @@ namespace valtanix
                             var content = new StringContent(jsonString, Encoding.UTF8, "application/json");
 
                             // Step 1: Send to API
-                            var response = await client.PostAsync(@"http://203.0.113.10/api/sync/Tablesupload", content);
+                            var response = await client.PostAsync(Endpoints.Server + @"/api/sync/Tablesupload", content);
                             string responseJson = await response.Content.ReadAsStringAsync();
 
                             if (responseJson.Contains("SUCCESS"))
@@ -384,7 +384,7 @@ namespace valtanix
                         );
 
                         // Step 1: Send to API
-                        var response = await client.PostAsync(@"http://203.0.113.10/api/sync/settingupload", content);
+                        var response = await client.PostAsync(Endpoints.Server + @"/api/sync/settingupload", content);
 
                         string responseJson = await response.Content.ReadAsStringAsync();
 
@@ -412,7 +412,7 @@ namespace valtanix
             using (HttpClient client = new HttpClient())
             {
                 // Step 1: Download data from server
-                string response = await client.GetStringAsync(@"http://203.0.113.10/api/sync/settingsdownload?hotelID=" + hotelID);
+                string response = await client.GetStringAsync(Endpoints.Server + @"/api/sync/settingsdownload?hotelID=" + hotelID);
                 List<Settings> list = JsonConvert.DeserializeObject<List<Settings>>(response);
 
                 // Step 2: Save to local SQLite

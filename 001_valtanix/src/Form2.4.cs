@@ -116,7 +116,7 @@ namespace valtanix
 
                         var response =
                             await client.PostAsync(
-                                "http://203.0.113.10/api/sync/yavsettupload",
+                                Endpoints.Server + "/api/sync/yavsettupload",
                                 content);
 
                         string result =
@@ -158,7 +158,7 @@ namespace valtanix
             {
                 string json =
     await client.GetStringAsync(
-        "http://203.0.113.10/api/sync/yavsettdownload?hotelID="
+        Endpoints.Server + "/api/sync/yavsettdownload?hotelID="
         + hotelID);
 
                 var list =
@@ -538,6 +538,13 @@ namespace valtanix
                     {
                         await UploadLocalYavsett();
                         await DownloadOnlineYavsett();
+                        await UploadLocalData();
+                        await ItemsData();
+                        await ExpendData();
+                        await lobbyData();
+                        await ReportData();
+                        await TablesData();
+                        await UploadLocalSettings();
                     }
                 }
                 catch (Exception)
@@ -557,7 +564,7 @@ namespace valtanix
                     new System.Net.NetworkInformation.Ping())
                 {
                     var reply =
-                        ping.Send("8.8.8.8", 3000);
+                        ping.Send(Endpoints.PingHost, 3000);
 
                     return reply.Status == System.Net.NetworkInformation.IPStatus.Success;
                 }

@@ -730,7 +730,7 @@ namespace valtanix
                 {
                     // Any exception, such as a missing network stack or blocked ICMP, is treated
                     // the same as no connection and returns false.
-                    var reply = ping.Send("8.8.8.8", 3000); // Google DNS, 3s timeout
+                    var reply = ping.Send(Endpoints.PingHost, 3000); // 3s timeout
                     return reply.Status == System.Net.NetworkInformation.IPStatus.Success;
                 }
             }

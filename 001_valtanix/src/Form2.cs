@@ -268,6 +268,7 @@ namespace valtanix
             timer2.Start();
             timer5.Start();
             timer6.Start();
+            StartAutoSync();
         }
 
 

@@ -749,7 +749,7 @@ namespace valtanix
             {
                 using (Ping ping = new Ping())
                 {
-                    PingReply reply = ping.Send("8.8.8.8", 3000); // Google DNS, 3 sec timeout
+                    PingReply reply = ping.Send(Endpoints.PingHost, 3000); // 3 sec timeout
                     return reply.Status == IPStatus.Success;
                 }
             }

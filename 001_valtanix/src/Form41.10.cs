@@ -208,7 +208,7 @@ namespace valtanix
             {
                 using (var ping = new Ping())
                 {
-                    var reply = ping.Send("8.8.8.8", 3000); // 3 seconds timeout
+                    var reply = ping.Send(Endpoints.PingHost, 3000); // 3 seconds timeout
                     return reply.Status == System.Net.NetworkInformation.IPStatus.Success;
                 }
             }

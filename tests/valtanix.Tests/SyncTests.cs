@@ -1,0 +1,81 @@
+using System;
+using System.Net;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using valtanix;
+using Xunit;
+
+namespace valtanix.Tests
+{
+    /// <summary>
+    /// Sync and the OTP switch-off, through the hotel server stand-in on 127.0.0.1:5080 (.ci/services).
+    /// </summary>
+    public class SyncTests
+    {
+        private static void Run(Task task)
+        {
+            while (!task.IsCompleted)
+            {
+                Ui.Pump(20);
+            }
+            task.GetAwaiter().GetResult();
+        }
+
+        [Fact]
+        public void HomePageSyncUploadsPendingSettingsAndDownloadsByHotel()
+        {
+            Ui.Start();
+            Ui.Exec("update settings set PendingUpload = 1, Headers = 'Uploaded Hotel'");
+            string syncId = Guid.NewGuid().ToString("N");
+            Ui.Exec("update yavsett set PendingUpload = 0");
+            using (WebClient client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                client.UploadString(Endpoints.Server + "/api/sync/yavsettupload", "[{\"tt\":77,\"HotelID\":1,\"SyncID\":\"" + syncId + "\",\"copybills\":\"3\",\"PendingUpload\":1}]");
+            }
+
+            using (Form147 home = new Form147())
+            {
+                Run((Task)Ui.Call(home, "StartAutoSync"));
+            }
+
+            Assert.Equal(0L, Ui.Exec("select PendingUpload from settings"));
+            using (WebClient client = new WebClient())
+            {
+                Assert.Contains("Uploaded Hotel", client.DownloadString(Endpoints.Server + "/api/sync/settingsdownload?hotelID=1"));
+            }
+            Assert.Equal("3", Ui.Exec("select copybills from yavsett where SyncID = @p0", syncId));
+        }
+
+        [Fact]
+        public void OtpSwitchesTheDeviceOffOnlyWhenRight()
+        {
+            Ui.Start();
+            Ui.Exec("delete from tabdevice");
+            Ui.Exec("insert into tabdevice (ID, devicename, status) values ('T1', 'Tab 1', 'on')");
+            using (Form159 device = new Form159 { deviceID = "T1" })
+            using (Form161 otp = new Form161(device) { hotelID = "1" })
+            {
+                // Sending failed: no code was made, and an empty box must not match it.
+                Ui.Call(otp, "guna2GradientButton9_Click", otp, EventArgs.Empty);
+                Assert.Equal("on", Ui.Exec("select status from tabdevice where ID = 'T1'"));
+
+                otp.Show();
+                while (Ui.Get<string>(otp, "GeneratedOTP") == "")
+                {
+                    Ui.Pump(50);
+                }
+                string code = Ui.Get<string>(otp, "GeneratedOTP");
+                TextBox box = Ui.Get<TextBox>(otp, "guna2TextBox1");
+
+                box.Text = code == "1111" ? "2222" : "1111";
+                Ui.Call(otp, "guna2GradientButton9_Click", otp, EventArgs.Empty);
+                Assert.Equal("on", Ui.Exec("select status from tabdevice where ID = 'T1'"));
+
+                box.Text = code;
+                Ui.Call(otp, "guna2GradientButton9_Click", otp, EventArgs.Empty);
+                Assert.Equal("off", Ui.Exec("select status from tabdevice where ID = 'T1'"));
+            }
+        }
+    }
+}
