@@ -82,6 +82,8 @@ namespace valtanix
                 {
                     // With several yavsett rows, the last one read decides dayend.
                     dayend = dr214["dayend"].ToString();
+                    itemty = dr214["itemwise"].ToString();
+                    sales = dr214["sales"].ToString();
                 }
             }
             catch (Exception ex)

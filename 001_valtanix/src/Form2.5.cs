@@ -113,7 +113,7 @@ namespace valtanix
             conn288.Close();
 
             SQLiteConnection conn291 = new SQLiteConnection(DatabaseConfig.ConnectionString);
-            SQLiteCommand cmd291 = new SQLiteCommand("SELECT printer FROM settings;", conn291);
+            SQLiteCommand cmd291 = new SQLiteCommand("SELECT printer, image FROM settings;", conn291);
             try
             {
                 conn291.Open();
@@ -124,6 +124,7 @@ namespace valtanix
                     // printerll is replaced by each job's own printer in the loop below; this
                     // settings value remains only when the queue is empty.
                     printerll = dr["printer"].ToString();
+                    label39 = dr["image"].ToString();
                 }
             }
             catch (Exception ekkk)
