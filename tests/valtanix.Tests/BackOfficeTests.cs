@@ -20,12 +20,6 @@ namespace valtanix.Tests
         /// </summary>
         private static Form2 Open()
         {
-            // The runner loads the program from a shadow copy: its native stand-in goes beside it there.
-            string shadow = Path.Combine(Path.GetDirectoryName(typeof(Form2).Assembly.Location), "libwin32host.so");
-            if (!File.Exists(shadow))
-            {
-                File.Copy(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form2).Assembly.CodeBase).LocalPath), "libwin32host.so"), shadow);
-            }
             Ui.Start();
             Ui.Exec("delete from reports where Invoice like '96__'");
             Ui.Exec("update settings set printer = 'PDF', image = 'off'");
