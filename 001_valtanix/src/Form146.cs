@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace valtanix
@@ -27,6 +28,10 @@ namespace valtanix
         /// </summary>
         public void ShowForm(Form form)
         {
+            // A board opened as a window (Form10's Dine-In) steps aside, as it does for its own
+            // buttons, so the page shows.
+            foreach (Form66 board in Application.OpenForms.OfType<Form66>().Where(f => f.TopLevel).ToList())
+                board.WindowState = FormWindowState.Minimized;
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
@@ -59,6 +64,12 @@ namespace valtanix
 
         public void dineinformload()
         {
+            Form66 window = Application.OpenForms.OfType<Form66>().FirstOrDefault(f => f.TopLevel);
+            if (window != null)
+            {
+                window.WindowState = FormWindowState.Maximized;
+                return;
+            }
             ShowForm(new Form66());
         }
 

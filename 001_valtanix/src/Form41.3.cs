@@ -103,7 +103,7 @@ namespace valtanix
                         // 1. KOT Text (left side)
                         g.DrawString("KOT Ticket", headerFont, brush, 15, y);
                         // 2. KOT Department to the right
-                        float kot = g.MeasureString(kotdep, itemFont).Width;
+                        float kot = g.MeasureString(kotdep, headerFont).Width;
                         float kotx = billWidth - kot - 15; // 15 is margin from right
                         g.DrawString(kotdep, headerFont, brush, kotx, y);
 
@@ -521,6 +521,21 @@ namespace valtanix
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Adds the item found by its code (label5) with the quantity in textBox1, as a tap on
+        /// the item's button does.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (textBox3.Text == "" || textBox3.Text == " ")
+            {
+                MessageBox.Show("Please Enter Item Code.", "Fenrarex FC", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            OnClick1(sender, e, label5.Text);
+            textBox4.Text = "";
         }
 
         private void textBox1_Enter(object sender, EventArgs e)

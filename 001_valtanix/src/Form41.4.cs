@@ -115,8 +115,7 @@ namespace valtanix
 			{
 				Guna.UI2.WinForms.Guna2GradientButton btn =
 					(Guna.UI2.WinForms.Guna2GradientButton)sender;
-				// CanSelect replaces the SelectionLength check used by the other digit keys.
-				if (SelectedTextBox.Text == "0" || SelectedTextBox.CanSelect)
+				if (SelectedTextBox.Text == "0" || SelectedTextBox.SelectionLength > 0)
 				{
 					SelectedTextBox.Text = btn.Text;
 				}

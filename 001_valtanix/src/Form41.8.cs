@@ -325,7 +325,7 @@ namespace valtanix
                 // the back colour stays as it was.
                 if (theor == "Stock On")
                 {
-                    label28.Text = "Last Added : " + label13 + "______Stock : " + prestosc;
+                    label28.Text = "Last Added : " + us + "______Stock : " + prestosc;
 
 
                     if (Convert.ToDecimal(prestosc) > Convert.ToDecimal(minsto))
@@ -346,7 +346,7 @@ namespace valtanix
                 }
                 else
                 {
-                    label28.Text = "Last Added : " + label13;
+                    label28.Text = "Last Added : " + us;
                     label28.BackColor = Color.Black;
                 }
 
@@ -360,11 +360,11 @@ namespace valtanix
                     string uli = (Convert.ToDecimal(tax_amounts0) / Convert.ToDecimal(numss)).ToString("0.00");
 
 
-                    // With stoc "on", the check compares cell 6 as read before this increment
-                    // against the stock. The prompt is shown either way. The new quantity is
+                    // With stoc "on", the new quantity is compared against the stock. The prompt
+                    // is shown when it exceeds the stock. The new quantity is
                     // stored only when AllowZeroStockBilling is "on" and the answer is Yes;
                     // otherwise the row stays unchanged.
-                    if (stoc == "on" && Convert.ToDecimal(percentage) > Convert.ToDecimal(prestosc))
+                    if (stoc == "on" && Convert.ToDecimal(numss) > Convert.ToDecimal(prestosc))
                     {
                         DialogResult datas = MessageBox.Show("There is No Stock.No Bill.Do You Want To Add to Bill", "Fenrarex", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
 
@@ -396,7 +396,7 @@ namespace valtanix
                     string ul = (Convert.ToDecimal(actgst1) / Convert.ToDecimal(numss)).ToString("0.00");
 
 
-                    if (stoc == "on" && Convert.ToDecimal(percentage) > Convert.ToDecimal(prestosc))
+                    if (stoc == "on" && Convert.ToDecimal(numss) > Convert.ToDecimal(prestosc))
                     {
                         DialogResult datas = MessageBox.Show("There is No Stock.No Bill.Do You Want To Add to Bill", "Fenrarex", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
                         if (AllowZeroStockBilling == "on")

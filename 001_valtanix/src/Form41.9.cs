@@ -34,11 +34,9 @@ namespace valtanix
             // Every tap is recorded in dataGridView1, including taps that then open the variant
             // picker.
             dataGridView1.Rows.Add(tag1);
-            // Tapping a different item restarts the tap counter.
-            if (label13 != tag1)
-            {
-                label12 = "0";
-            }
+            // Every tap restarts the tap counter; the line check below raises it for an item
+            // already on the bill.
+            label12 = "0";
             label13 = tag1;
             // Column 1 of dataGridView2 holds the item name; a match sends the tap to the existing
             // line.

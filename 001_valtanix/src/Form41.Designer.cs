@@ -474,6 +474,7 @@ System.Data.SQLite.SQLiteCommand mycommand5 = new System.Data.SQLite.SQLiteComma
                     code = myreader["codes"].ToString();
                     ratesa = myreader["rates"].ToString();
                     dinegst = myreader["dineingst"].ToString();
+                    fixedupiamt = myreader["fixedupiamt"].ToString();
                 }
             }
             catch (Exception ex)

@@ -1119,6 +1119,7 @@ namespace valtanix
                 buttonsound();
             }
 
+            invok = "0";
             SQLiteConnection conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
             SQLiteCommand cmdq = new SQLiteCommand("select invoice from copytables where names = @name;", conn);
             cmdq.Parameters.AddWithValue("@name", name ?? "");

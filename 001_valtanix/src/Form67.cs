@@ -1,7 +1,14 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
 using System.Windows.Forms;
 
 namespace valtanix
 {
+    /// <summary>
+    /// A running table's bill: the unprinted Dine In lines of invoice id for table tb. Add Items
+    /// reopens the table in Form41 for another round on the same invoice.
+    /// </summary>
     public partial class Form67 : Form
     {
         public string id, tb;
@@ -9,6 +16,41 @@ namespace valtanix
         public Form67()
         {
             InitializeComponent();
+        }
+
+        private void Form67_Load(object sender, EventArgs e)
+        {
+            DataTable lines = new DataTable();
+            using (SQLiteConnection con = new SQLiteConnection(DatabaseConfig.ConnectionString))
+            using (SQLiteDataAdapter ada = new SQLiteDataAdapter("SELECT particulars AS Item, quantity AS Qty, rate AS Rate, amount AS Amount FROM reports WHERE Invoice = @invoice AND kit = @table AND dep = 'Dine In' AND prt = 'off' AND (delet IS NULL OR delet != 'true');", con))
+            {
+                ada.SelectCommand.Parameters.AddWithValue("@invoice", id ?? "");
+                ada.SelectCommand.Parameters.AddWithValue("@table", tb ?? "");
+                ada.Fill(lines);
+            }
+            dataGridView1.DataSource = lines;
+            double total = 0;
+            foreach (DataRow line in lines.Rows)
+            {
+                double amount;
+                if (double.TryParse(line["Amount"].ToString(), out amount))
+                    total += amount;
+            }
+            label1.Text = "Table " + tb + "   Bill No " + id;
+            label2.Text = "Total ₹ " + total;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            Form41 f41 = new Form41 { invk = id, tab = tb };
+            f41.FormClosed += (s, ea) => Form146.Instance.dineinformload();
+            Close();
+            Form146.Instance.ShowForm(f41);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
