@@ -28,10 +28,10 @@ namespace valtanix
         /// </summary>
         public void ShowForm(Form form)
         {
-            // A board opened as a window (Form10's Dine-In) steps aside, as it does for its own
-            // buttons, so the page shows.
+            // A board opened as a window (Form10's Dine-In) steps aside so the page shows;
+            // dineinformload brings it back.
             foreach (Form66 board in Application.OpenForms.OfType<Form66>().Where(f => f.TopLevel).ToList())
-                board.WindowState = FormWindowState.Minimized;
+                board.Hide();
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
@@ -67,7 +67,7 @@ namespace valtanix
             Form66 window = Application.OpenForms.OfType<Form66>().FirstOrDefault(f => f.TopLevel);
             if (window != null)
             {
-                window.WindowState = FormWindowState.Maximized;
+                window.Show();
                 return;
             }
             ShowForm(new Form66());

@@ -260,6 +260,7 @@ namespace valtanix
             this.dataGridView2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGridView2_MouseDown);
             this.dataGridView2.MouseMove += new System.Windows.Forms.MouseEventHandler(this.dataGridView2_MouseMove);
             this.dataGridView2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.dataGridView2_MouseUp);
+            // The code fills the -, + and x cells with the images' bytes.
             // Columns: 0 serial, 1 item, 2 minus, 3 quantity, 4 plus, 5 rate, 6 amount, 7 remove,
             // 8 kitchen, 9 tax, 10 spare, 11 note, 12 entered rate, 13 tax per unit.
             this.sno.HeaderText = "#";
@@ -272,12 +273,14 @@ namespace valtanix
             this.name.Width = 142;
             this.sub.HeaderText = "";
             this.sub.Name = "sub";
+            this.sub.ValueType = typeof(byte[]);
             this.sub.Width = 28;
             this.qty.HeaderText = "Qty";
             this.qty.Name = "qty";
             this.qty.Width = 40;
             this.add.HeaderText = "";
             this.add.Name = "add";
+            this.add.ValueType = typeof(byte[]);
             this.add.Width = 28;
             this.rate.HeaderText = "Rate";
             this.rate.Name = "rate";
@@ -289,6 +292,7 @@ namespace valtanix
             this.amount.Width = 70;
             this.close.HeaderText = "";
             this.close.Name = "close";
+            this.close.ValueType = typeof(byte[]);
             this.close.Width = 28;
             this.kit.Name = "kit";
             this.kit.Visible = false;
