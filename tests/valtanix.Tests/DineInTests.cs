@@ -145,6 +145,7 @@ namespace valtanix.Tests
                 Ui.Exec("update copytables set switc = 'on', invoice = 8 where names = 'T1'");
                 Ui.Exec("insert into reports (Invoice, Dates, particulars, quantity, rate, amount, dep, kit, prt) values (8, @p0, 'Soup', 1, 100, 105, 'Dine In', 'T1', 'off')", Today);
                 Assert.Equal(Color.FromArgb(225, 29, 72), Colour(board, "T1"));
+                Assert.Equal("105", Ui.Get<Label>(board, "label5").Text);
 
                 Ui.Call(board, "hower", board, EventArgs.Empty, "T1", "T1");
                 Assert.True(Ui.Get<Control>(board, "guna2Panel1").Visible);
