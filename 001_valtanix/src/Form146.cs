@@ -31,7 +31,9 @@ namespace valtanix
             // A board opened as a window (Form10's Dine-In) steps aside so the page shows;
             // dineinformload brings it back.
             foreach (Form66 board in Application.OpenForms.OfType<Form66>().Where(f => f.TopLevel).ToList())
+            {
                 board.Hide();
+            }
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
