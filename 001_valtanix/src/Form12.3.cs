@@ -158,7 +158,7 @@ namespace valtanix
             }
             // The item name is filled only by a successful lookup on leaving the code box. Without
             // it there is nothing to bill.
-            if (this.textBox3.Text == "" || this.textBox3.Text == " ")
+            else if (this.textBox3.Text == "" || this.textBox3.Text == " ")
             {
                 MessageBox.Show("Please Enter Item Code.", "Fenrarex FC",
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);

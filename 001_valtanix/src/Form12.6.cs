@@ -765,7 +765,7 @@ namespace valtanix
                         // "KOT Ticket" (Left) and Dep (Right)
                         g.DrawString("KOT Ticket", headingFont, brush, 15, y);
 
-                        float depWidth = g.MeasureString(kotdep, ItemNameFont).Width;
+                        float depWidth = g.MeasureString(kotdep, headingFont).Width;
                         float depX = billWidth - depWidth - 15; // 15px padding
                         g.DrawString(kotdep, headingFont, brush, depX, y);
                         y += 40;

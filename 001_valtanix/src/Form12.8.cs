@@ -21,14 +21,9 @@ namespace valtanix
             // and go no further.
             dataGridView1.Rows.Add(tag1);
 
-            // Resetting only when the item changes lets label12 carry over between taps on the
-            // same item. The scan below overrides it with "2" whenever the item already has a bill
-            // row.
-            if (label13 != tag1)
-            {
-                label12 = "0";
-
-            }
+            // label12 starts at "0" on every tap. The scan below sets it to "2" whenever the item
+            // already has a bill row.
+            label12 = "0";
 
             label13 = tag1;
 

@@ -142,7 +142,7 @@ namespace valtanix
         String billprinter;
         String AllowZeroStockBilling;
         String rated;
-        String qtys;
+        String qtys = "0";
         String amtout;
         String label41;
         String label42;
