@@ -44,12 +44,8 @@ namespace valtanix
             // dataGridView1 records every dish name tapped, so those buttons can be shown red
             // again when their department is reopened.
             dataGridView1.Rows.Add(tag1);
-            // label13 holds the last dish tapped, and switching to another dish resets the counter
-            // to 0.
-            if (label13 != tag1)
-            {
-                label12 = "0";
-            }
+            // label13 holds the last dish tapped; the counter starts at 0 on every tap.
+            label12 = "0";
             label13 = tag1;
             for (int i = 0; i < dataGridView2.Rows.Count; i++)
             {
@@ -60,8 +56,7 @@ namespace valtanix
                 }
             }
             // The scan above sets the counter to 2 whenever the dish already has an order row, so
-            // an existing line always gives 3 here. A new dish tapped after a different one gives
-            // 1.
+            // an existing line always gives 3 here. A dish without a row gives 1.
             label12 = (Convert.ToInt32(label12) + 1).ToString();
             int cunt1 = Convert.ToInt32(label12);
             // An empty box or a single space means "add one". Any other text is taken as the
