@@ -5,7 +5,7 @@ namespace valtanix
         private void InitializeComponent()
         {
             this.Name = "Form175";
-            this.Text = "Form175";
+            this.Text = "Select Variation Item";
         }
     }
 }

@@ -14,7 +14,7 @@ namespace valtanix
 {
     public partial class Form176 : Form
     {
-        Form41 frm;
+        Action<object, EventArgs, string> frm;
         string code, ratesa;
         public string variton { get; set; }
         private Point defaultPosition;
@@ -24,11 +24,17 @@ namespace valtanix
         private System.Media.SoundPlayer currentPlayer;
         string systemtype, ac;
 
-        public Form176(Form41 fr)
+        public Form176(Form41 fr) : this(fr.OnClick1)
+        {
+        }
+
+        /// <summary>
+        /// A billing screen's own picker (Form174 for Form10) passes the method that adds the picked item.
+        /// </summary>
+        protected Form176(Action<object, EventArgs, string> onPick)
         {
             InitializeComponent();
-            frm = fr;
-
+            frm = onPick;
         }
 
         protected override void OnShown(EventArgs e)
@@ -310,7 +316,7 @@ namespace valtanix
                         {
                             // A mouse-up that ends a drag scroll does not count as a tap.
                             if (smoothScrollPanel1.IsDraggingScroll) return;
-                            frm.OnClick1(s, es, but.Name);
+                            frm(s, es, but.Name);
                             Close();
                         };
                     }
@@ -333,12 +339,19 @@ namespace valtanix
                         {
                             bkltypelabel1.Text = "₹ " + dreader["ac"].ToString();
                         }
+                        else if (frm.Target is Form37)
+                        {
+                            // The room bill's picker (Form175) shows the room price.
+                            SQLiteCommand roomPrice = new SQLiteCommand("SELECT room FROM items WHERE ID = @id;", conn);
+                            roomPrice.Parameters.AddWithValue("@id", dreader["ID"]);
+                            bkltypelabel1.Text = "₹ " + roomPrice.ExecuteScalar();
+                        }
 
                         but.Controls.Add(bkltypelabel1);
                         bkltypelabel1.MouseUp += (s, es) =>
                         {
                             if (smoothScrollPanel1.IsDraggingScroll) return;
-                            frm.OnClick1(s, es, but.Name);
+                            frm(s, es, but.Name);
                             Close();
                         };
                     }
@@ -367,7 +380,7 @@ namespace valtanix
                     but.MouseUp += (s, es) =>
                     {
                         if (smoothScrollPanel1.IsDraggingScroll) return;
-                        frm.OnClick1(s, es, but.Name);
+                        frm(s, es, but.Name);
                         Close();
                     };
 

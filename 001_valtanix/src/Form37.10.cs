@@ -152,10 +152,11 @@ namespace valtanix
                         string rates = dr1["rate"].ToString();
                         string amount = dr1["amount"].ToString();
                         string kitchen = dr1["kitchen"].ToString();
-                        string gst = dr1["gst"].ToString();
+                        // The line's own tax (cell 9), not the bill's whole GST.
+                        string gst = (Convert.ToDecimal(dr1["peritemtax"]) * Convert.ToDecimal(dr1["quantity"])).ToString();
                         edimode = dr1["modeas"].ToString();
                         edivalue = dr1["amt"].ToString();
-                        edcuid = dr1["custids"].ToString();
+                        edcuid = dr1["customerID"].ToString();
                         string itemtax = dr1["peritemtax"].ToString();
                         string itemrate = dr1["itemrate"].ToString();
 

@@ -39,14 +39,10 @@ namespace valtanix
 			}
 			// dataGridView1 records every tap, including items that go to the variation chooser.
 			dataGridView1.Rows.Add(tag1);
-			// label12 counts taps on the item held in label13. It resets to 0 when a different
-			// item is tapped and is forced to 2 below when the item already has a bill row. The
-			// increment later then gives 3 and takes the update branch, while a fresh item gives 1
-			// and gets a new row.
-			if (label13 != tag1)
-			{
-				label12 = "0";
-			}
+			// label12 starts at 0 on every tap and is forced to 2 below when the item already has
+			// a bill row. The increment later then gives 3 and takes the update branch, while a
+			// fresh item gives 1 and gets a new row.
+			label12 = "0";
 			label13 = tag1;
 			for (int i = 0; i < dataGridView2.Rows.Count; i++)
 			{

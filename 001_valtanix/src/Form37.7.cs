@@ -237,10 +237,11 @@ namespace valtanix
 						sqliteConnection8.Close();
 					}
 					SQLiteConnection sqliteConnection9 = new SQLiteConnection(DatabaseConfig.ConnectionString);
-					// The old bill's count and amount come off the roomwise row for the room in
-					// label24.Text. The new amounts are booked further down under `room`.
+					// The old bill's count and amount (with the service amount, as it was booked) come
+					// off the roomwise row for the room in label24.Text. The new amounts are booked
+					// further down under `room`.
 					SQLiteCommand sqliteCommand9 = new SQLiteCommand("update roomwise set bils = bils - 1,amount = amount - @amount,updates = @updates,uptimes = @uptimes where date(substr(dates,7,4) || '-' || substr(dates,4,2) || '-' || substr(dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2)) and room = @room;", sqliteConnection9);
-					sqliteCommand9.Parameters.AddWithValue("@amount", edivalue);
+					sqliteCommand9.Parameters.AddWithValue("@amount", (Convert.ToDouble(edivalue) + Convert.ToDouble(sercies)).ToString());
 					sqliteCommand9.Parameters.AddWithValue("@updates", dateStr);
 					sqliteCommand9.Parameters.AddWithValue("@uptimes", text2);
 					sqliteCommand9.Parameters.AddWithValue("@date", dateTimePicker1.Text);

@@ -423,7 +423,7 @@ namespace valtanix
 
 
                         gTemp.DrawString("KOT Ticket", headerFont, blackBrush, 15, y);
-                        float kotdepWidth = gTemp.MeasureString(kotdep, itemFont111).Width;
+                        float kotdepWidth = gTemp.MeasureString(kotdep, headerFont).Width;
                         float kotdepX = billWidth - kotdepWidth - 15;
                         gTemp.DrawString(kotdep, headerFont, blackBrush, kotdepX, y);
                         y += 40;
@@ -718,21 +718,17 @@ namespace valtanix
         // Paint event
         private void Pd_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // Pixel units map each bitmap pixel to one device pixel. On a 203 dpi head the 576 px
-            // width covers about 2.84 in.
-            e.Graphics.PageUnit = GraphicsUnit.Pixel;
+            // The bitmap is laid out for a 203 dpi thermal printer (576 px on 3.12 in paper); it is
+            // drawn at that size in points, so a printer of any other resolution prints all of it.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
 
             e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
 
             if (billBitmap != null)
             {
-                e.Graphics.DrawImage(
-                    billBitmap,
-                    new Rectangle(0, 0, billBitmap.Width, billBitmap.Height),
-                    0, 0, billBitmap.Width, billBitmap.Height,
-                    GraphicsUnit.Pixel
-                );
+                e.Graphics.DrawImage(billBitmap, new RectangleF(0, 0, billBitmap.Width * 72 / 203f, billBitmap.Height * 72 / 203f),
+                    new RectangleF(0, 0, billBitmap.Width, billBitmap.Height), GraphicsUnit.Pixel);
             }
 
             e.HasMorePages = false;
