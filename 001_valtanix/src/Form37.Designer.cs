@@ -126,13 +126,13 @@ namespace valtanix
             this.label3.SetBounds(400, 12, 20, 20);
             this.label28.ForeColor = Color.White;
             this.label28.Name = "label28";
-            this.label28.SetBounds(420, 8, 325, 25);
+            this.label28.SetBounds(420, 8, 315, 25);
             this.panel2.Controls.AddRange(new Control[] { this.guna2TextBox2, this.pictureBox5 });
             this.panel2.Name = "panel2";
-            this.panel2.SetBounds(195, 45, 550, 32);
+            this.panel2.SetBounds(195, 45, 540, 32);
             this.guna2TextBox2.Name = "guna2TextBox2";
             this.guna2TextBox2.PlaceholderText = "Search";
-            this.guna2TextBox2.SetBounds(0, 3, 515, 25);
+            this.guna2TextBox2.SetBounds(0, 3, 505, 25);
             this.guna2TextBox2.TextChanged += new System.EventHandler(this.guna2TextBox2_TextChanged);
             this.guna2TextBox2.KeyDown += new KeyEventHandler(this.guna2TextBox2_KeyDown);
             this.guna2TextBox2.KeyPress += new KeyPressEventHandler(this.guna2TextBox2_KeyPress);
@@ -142,24 +142,24 @@ namespace valtanix
             this.pictureBox5.BackColor = Color.Silver;
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Visible = false;
-            this.pictureBox5.SetBounds(520, 4, 24, 24);
+            this.pictureBox5.SetBounds(510, 4, 24, 24);
             this.pictureBox5.Click += new System.EventHandler(this.pictureBox5_Click);
             // 
             // smoothScrollPanel1: categories (dep); smoothScrollPanel2: the category's or the search's items
             // 
             this.smoothScrollPanel1.Name = "smoothScrollPanel1";
-            this.smoothScrollPanel1.SetBounds(5, 45, 185, 690);
+            this.smoothScrollPanel1.SetBounds(5, 45, 185, 670);
             this.smoothScrollPanel2.Name = "smoothScrollPanel2";
-            this.smoothScrollPanel2.SetBounds(195, 80, 550, 655);
+            this.smoothScrollPanel2.SetBounds(195, 80, 540, 635);
             // 
             // entry by code, name, quantity and rate
             // 
             this.label4.Name = "label4";
             this.label4.Text = "Code";
-            this.label4.SetBounds(750, 12, 40, 20);
+            this.label4.SetBounds(740, 12, 40, 20);
             this.textBox4.Name = "textBox4";
             this.textBox4.TabIndex = 1;
-            this.textBox4.SetBounds(790, 9, 60, 25);
+            this.textBox4.SetBounds(780, 9, 60, 25);
             this.textBox4.Enter += new System.EventHandler(this.textBox4_Enter);
             this.textBox4.Leave += new System.EventHandler(this.textBox4_Leave);
             this.textBox4.TextChanged += new System.EventHandler(this.textBox4_TextChanged);
@@ -167,43 +167,43 @@ namespace valtanix
             this.textBox4.KeyPress += new KeyPressEventHandler(this.textBox4_KeyPress);
             this.label10.Name = "label10";
             this.label10.Text = "Name";
-            this.label10.SetBounds(855, 12, 45, 20);
+            this.label10.SetBounds(845, 12, 45, 20);
             this.textBox3.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.textBox3.AutoCompleteSource = AutoCompleteSource.CustomSource;
             this.textBox3.Name = "textBox3";
             this.textBox3.TabIndex = 0;
-            this.textBox3.SetBounds(900, 9, 200, 25);
+            this.textBox3.SetBounds(890, 9, 200, 25);
             this.textBox3.Enter += new System.EventHandler(this.textBox3_Enter);
             this.textBox3.Leave += new System.EventHandler(this.textBox3_Leave);
             this.textBox3.KeyDown += new KeyEventHandler(this.textBox3_KeyDown);
             this.label11.Name = "label11";
             this.label11.Text = "Qty";
-            this.label11.SetBounds(1105, 12, 30, 20);
+            this.label11.SetBounds(1095, 12, 30, 20);
             this.textBox1.Name = "textBox1";
             this.textBox1.TabIndex = 2;
-            this.textBox1.SetBounds(1135, 9, 45, 25);
+            this.textBox1.SetBounds(1125, 9, 45, 25);
             this.textBox1.Enter += new System.EventHandler(this.textBox1_Enter);
             this.textBox1.Leave += new System.EventHandler(this.textBox1_Leave);
             this.textBox1.KeyPress += new KeyPressEventHandler(this.textBox1_KeyPress);
             this.label8.Enabled = false;
             this.label8.Name = "label8";
             this.label8.Text = "Rate";
-            this.label8.SetBounds(1185, 12, 35, 20);
+            this.label8.SetBounds(1175, 12, 35, 20);
             this.textBox5.Enabled = false;
             this.textBox5.Name = "textBox5";
             this.textBox5.TabIndex = 3;
-            this.textBox5.SetBounds(1220, 9, 60, 25);
+            this.textBox5.SetBounds(1210, 9, 55, 25);
             this.textBox5.Enter += new System.EventHandler(this.textBox5_Enter);
             this.textBox5.Leave += new System.EventHandler(this.textBox5_Leave);
             this.textBox5.KeyPress += new KeyPressEventHandler(this.textBox5_KeyPress);
             this.button2.Name = "button2";
             this.button2.Text = "Add";
-            this.button2.SetBounds(1285, 7, 70, 28);
+            this.button2.SetBounds(1270, 7, 65, 28);
             this.button2.Click += new System.EventHandler(this.button2_Click);
             this.label5.Name = "label5";
             this.label5.Text = "0";
             this.label5.Visible = false;
-            this.label5.SetBounds(750, 40, 400, 20);
+            this.label5.SetBounds(740, 40, 400, 20);
             // 
             // dataGridView2: the bill; columns in the order the code indexes (11 holds the line's note)
             // 
@@ -211,7 +211,7 @@ namespace valtanix
             this.dataGridView2.RowHeadersVisible = false;
             this.dataGridView2.Columns.AddRange(new DataGridViewColumn[] { this.sno, this.name, this.sub, this.qty, this.add, this.rate, this.amount, this.close, this.kit, this.Column2, this.Column3, this.Column4, this.Column9, this.Column10 });
             this.dataGridView2.Name = "dataGridView2";
-            this.dataGridView2.SetBounds(750, 62, 605, 368);
+            this.dataGridView2.SetBounds(740, 62, 600, 368);
             // Of the two handlers for the sub, add and close cells, _1 (Form37.4.cs) is the fuller.
             this.dataGridView2.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView2_CellContentClick_1);
             this.dataGridView2.CellClick += new DataGridViewCellEventHandler(this.dataGridView2_CellClick);
@@ -276,41 +276,41 @@ namespace valtanix
             // 
             this.label21.Name = "label21";
             this.label21.Text = "Items";
-            this.label21.SetBounds(750, 438, 40, 20);
+            this.label21.SetBounds(740, 438, 40, 20);
             this.label22.Name = "label22";
             this.label22.Text = "0";
-            this.label22.SetBounds(790, 438, 35, 20);
+            this.label22.SetBounds(780, 438, 35, 20);
             this.label23.Name = "label23";
             this.label23.Text = "Qty";
-            this.label23.SetBounds(825, 438, 30, 20);
+            this.label23.SetBounds(815, 438, 30, 20);
             this.label20.Name = "label20";
             this.label20.Text = "0";
-            this.label20.SetBounds(855, 438, 40, 20);
+            this.label20.SetBounds(845, 438, 40, 20);
             this.label49.Name = "label49";
             this.label49.Text = "GST / CGST / SGST";
-            this.label49.SetBounds(895, 438, 125, 20);
+            this.label49.SetBounds(885, 438, 125, 20);
             this.label50.Name = "label50";
             this.label50.Text = "0";
-            this.label50.SetBounds(1020, 438, 50, 20);
+            this.label50.SetBounds(1010, 438, 50, 20);
             this.label51.Name = "label51";
             this.label51.Text = "0";
-            this.label51.SetBounds(1070, 438, 45, 20);
+            this.label51.SetBounds(1060, 438, 45, 20);
             this.label53.Name = "label53";
             this.label53.Text = "0";
-            this.label53.SetBounds(1115, 438, 45, 20);
+            this.label53.SetBounds(1105, 438, 45, 20);
             this.label52.Name = "label52";
             this.label52.Text = "Total";
-            this.label52.SetBounds(1165, 436, 50, 25);
+            this.label52.SetBounds(1155, 436, 50, 25);
             this.label7.Font = new Font("Segoe UI", 14F, FontStyle.Bold);
             this.label7.Name = "label7";
             this.label7.Text = "0";
-            this.label7.SetBounds(1215, 432, 140, 30);
+            this.label7.SetBounds(1205, 432, 130, 30);
             // 
             // flowLayoutPanel3: keypad for the box last entered
             // 
             this.flowLayoutPanel3.Controls.AddRange(new Control[] { this.guna2GradientButton25, this.guna2GradientButton26, this.guna2GradientButton27, this.guna2GradientButton28, this.guna2GradientButton29, this.guna2GradientButton30, this.guna2GradientButton31, this.guna2GradientButton32, this.guna2GradientButton33, this.guna2GradientButton34, this.guna2GradientButton35, this.guna2GradientButton36, this.guna2GradientButton14, this.guna2GradientButton13, this.guna2GradientButton11 });
             this.flowLayoutPanel3.Name = "flowLayoutPanel3";
-            this.flowLayoutPanel3.SetBounds(750, 470, 255, 245);
+            this.flowLayoutPanel3.SetBounds(740, 470, 255, 245);
             this.guna2GradientButton25.Name = "guna2GradientButton25";
             this.guna2GradientButton25.Text = "7";
             this.guna2GradientButton25.Click += new System.EventHandler(this.guna2GradientButton25_Click);
@@ -366,7 +366,7 @@ namespace valtanix
             // 
             this.panel1.Controls.AddRange(new Control[] { this.flowLayoutPanel4, this.label30, this.label29, this.label32, this.label31 });
             this.panel1.Name = "panel1";
-            this.panel1.SetBounds(1010, 470, 345, 260);
+            this.panel1.SetBounds(1000, 470, 335, 250);
             this.flowLayoutPanel4.Controls.AddRange(new Control[] { this.guna2GradientButton1, this.button1, this.guna2GradientButton6, this.guna2GradientButton2 });
             this.flowLayoutPanel4.Name = "flowLayoutPanel4";
             this.flowLayoutPanel4.SetBounds(0, 0, 270, 110);
@@ -449,10 +449,11 @@ namespace valtanix
             // 
             // Form37
             // 
-            this.ClientSize = new Size(1360, 740);
+            this.ClientSize = new Size(1340, 720);
             this.Controls.AddRange(new Control[] { this.textBox3, this.textBox4, this.textBox1, this.textBox5, this.label26, this.label24, this.dateTimePicker1, this.label27, this.label3, this.label28, this.panel2, this.smoothScrollPanel1, this.smoothScrollPanel2, this.label4, this.label10, this.label11, this.label8, this.button2, this.label5, this.dataGridView2, this.label21, this.label22, this.label23, this.label20, this.label49, this.label50, this.label51, this.label53, this.label52, this.label7, this.flowLayoutPanel3, this.panel1, this.label35, this.label54, this.label63, this.dataGridView1, this.dataGridView3, this.dataGridView4, this.dataGridView5, this.dataGridView6, this.dataGridView7, this.pictureBox2, this.pictureBox3, this.pictureBox4 });
             this.KeyPreview = true;
             this.Name = "Form37";
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Room";
             this.Load += new System.EventHandler(this.Form37_Load);
             this.KeyDown += new KeyEventHandler(this.Form37_KeyDown);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using valtanix;
 using Xunit;
@@ -162,6 +163,27 @@ namespace valtanix.Tests
             form.dataGridView2.CurrentCell = form.dataGridView2.Rows[0].Cells[1];
             Ui.Call(form, "dataGridView2_CellClick", form.dataGridView2, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal("no onion", form.dataGridView2.Rows[0].Cells[11].Value);
+            form.Close();
+        }
+
+        [Fact]
+        public void VariationPickerShowsRoomPricesAndAddsThePick()
+        {
+            Seed();
+            Ui.Exec("update yavsett set codes = 'off', rates = 'on'");
+            Ui.Exec("insert into varition (Nameas) values ('Dosa')");
+            Ui.Exec("insert into items (ID, Nameas, room, tax, deprtment, kitchen, gsttype, variation) values (201, 'Plain Dosa', '80', '0', 'Starters', 'Main', 'Include', 'Dosa'), (202, 'Masala Dosa', '120', '0', 'Starters', 'Main', 'Include', 'Dosa')");
+            Form37 form = OpenRoom();
+            string[] prices = null;
+            OnDialog<Form175>(dialog =>
+            {
+                Control[] picks = ((SmoothScrollPanel)typeof(Form176).GetField("smoothScrollPanel1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Content.Controls.Cast<Control>().ToArray();
+                prices = picks.Select(b => b.Text + " " + b.Controls.OfType<Label>().First().Text).ToArray();
+                Ui.Call(picks.First(b => b.Text == "Masala Dosa"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            });
+            form.OnClick1(form, EventArgs.Empty, "Dosa");
+            Assert.Equal(new[] { "Plain Dosa ₹ 80", "Masala Dosa ₹ 120" }, prices);
+            Assert.Equal("Masala Dosa 120.00", form.dataGridView2.Rows[0].Cells[1].Value + " " + form.dataGridView2.Rows[0].Cells[6].Value);
             form.Close();
         }
     }
