@@ -216,21 +216,17 @@ namespace valtanix
         #region --------------- PRINT PAGE ----------------
         private void Pd_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // Pixel units draw the bitmap at one device pixel per bitmap pixel, so it is not
-            // rescaled to the page.
-            e.Graphics.PageUnit = GraphicsUnit.Pixel;
+            // The bitmap is laid out for a 203 dpi thermal printer (576 px on 3.12 in paper); it is
+            // drawn at that size in points, so a printer of any other resolution prints all of it.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
 
             // With no bitmap a blank page is still printed.
             if (billBitmap != null)
             {
-                e.Graphics.DrawImage(
-                    billBitmap,
-                    new Rectangle(0, 0, billBitmap.Width, billBitmap.Height),
-                    0, 0, billBitmap.Width, billBitmap.Height,
-                    GraphicsUnit.Pixel
-                );
+                e.Graphics.DrawImage(billBitmap, new RectangleF(0, 0, billBitmap.Width * 72 / 203f, billBitmap.Height * 72 / 203f),
+                    new RectangleF(0, 0, billBitmap.Width, billBitmap.Height), GraphicsUnit.Pixel);
             }
 
             // The whole bill is a single image on one page. A bitmap taller than the printable

@@ -349,9 +349,9 @@ namespace valtanix
         // ── Printer side: draw the pre-rendered 576-px bitmap onto the paper ──────────
         private void Pd_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // Pixel units draw one bitmap pixel per device dot. On a 203-dpi head the 576-px width
-            // is 576 / 203 ≈ 2.84 in, about 72 mm.
-            e.Graphics.PageUnit = GraphicsUnit.Pixel;
+            // The bitmap is laid out for a 203 dpi thermal printer (576 px on 3.12 in paper); it is
+            // drawn at that size in points, so a printer of any other resolution prints all of it.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
 
             e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
@@ -359,11 +359,8 @@ namespace valtanix
             // Draw the full bill bitmap onto the page.
             if (billBitmap != null)
             {
-                e.Graphics.DrawImage(
-                    billBitmap,
-                    new Rectangle(0, 0, billBitmap.Width, billBitmap.Height),
-                    0, 0, billBitmap.Width, billBitmap.Height,
-                    GraphicsUnit.Pixel);
+                e.Graphics.DrawImage(billBitmap, new RectangleF(0, 0, billBitmap.Width * 72 / 203f, billBitmap.Height * 72 / 203f),
+                    new RectangleF(0, 0, billBitmap.Width, billBitmap.Height), GraphicsUnit.Pixel);
             }
 
             e.HasMorePages = false;

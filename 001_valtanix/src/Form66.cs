@@ -511,20 +511,16 @@ namespace valtanix
 
         private void Pd_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // Pixel units map the bitmap one to one onto printer dots instead of the default
-            // hundredths of an inch.
-            e.Graphics.PageUnit = GraphicsUnit.Pixel;
+            // The bitmap is laid out for a 203 dpi thermal printer (576 px on 3.12 in paper); it is
+            // drawn at that size in points, so a printer of any other resolution prints all of it.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
             e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
 
             if (billBitmap != null)
             {
-                e.Graphics.DrawImage(
-                    billBitmap,
-                    new Rectangle(0, 0, billBitmap.Width, billBitmap.Height),
-                    0, 0, billBitmap.Width, billBitmap.Height,
-                    GraphicsUnit.Pixel
-                );
+                e.Graphics.DrawImage(billBitmap, new RectangleF(0, 0, billBitmap.Width * 72 / 203f, billBitmap.Height * 72 / 203f),
+                    new RectangleF(0, 0, billBitmap.Width, billBitmap.Height), GraphicsUnit.Pixel);
             }
             // The receipt always fits on a single page.
             e.HasMorePages = false;
