@@ -1,5 +1,6 @@
 // Stand-in for the RDLC ReportViewer for WinForms (Microsoft.Reporting.WinForms): LocalReport lays the report out
-// plainly (report name, parameters, then each data source as a table of its rows) and renders it to EMF or PDF.
+// plainly (report name, parameters, then each data source as a table of its rows in the fields the report declares)
+// and renders it to EMF or PDF.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -91,11 +92,16 @@ namespace Microsoft.Reporting.WinForms
             foreach (ReportDataSource source in DataSources.OrderBy(s => s.Name))
             {
                 List<string[]> rows = Rows(source.Value, out string[] columns);
+                // The fields the report's data set declares, or all columns where none of them is handed.
+                int[] shown = definition.Descendants().Where(e => e.Name.LocalName == "DataSet" && (string)e.Attribute("Name") == source.Name)
+                    .Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => Array.IndexOf(columns, e.Value)).Where(i => i >= 0).ToArray();
+                if (shown.Length == 0)
+                    shown = Enumerable.Range(0, columns.Length).ToArray();
                 Line(9, true, source.Name);
-                Line(8, true, columns);
+                Line(8, true, shown.Select(i => columns[i]).ToArray());
                 Line(8, false);
                 foreach (string[] row in rows)
-                    Line(8, false, row);
+                    Line(8, false, shown.Select(i => row[i]).ToArray());
             }
             return pages;
         }

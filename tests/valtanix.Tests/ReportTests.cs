@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using valtanix;
+using Xunit;
+
+namespace valtanix.Tests
+{
+    /// <summary>
+    /// The report screens: figures of the rows entered here for a date range, refresh on a new To
+    /// date and print.
+    /// </summary>
+    public class ReportTests
+    {
+        private static void Prepare()
+        {
+            Ui.Start();
+            // xunit shadow-copies the program without its native stand-in, which printing calls (SetDefaultPrinter).
+            string folder = Path.GetDirectoryName(typeof(Form28).Assembly.Location);
+            if (!File.Exists(Path.Combine(folder, "libwin32host.so")))
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwin32host.so"), Path.Combine(folder, "libwin32host.so"));
+            }
+            foreach (string table in new[] { "bills", "billolddata", "reports", "reportsolddata", "modes", "modesolddata", "roundingof", "expenditure", "expenditureolddata", "stockitems" })
+            {
+                Ui.Exec("delete from " + table);
+            }
+            Ui.Exec("update settings set printer = 'PDF'");
+            Ui.Exec("insert into bills (Dates, billno, amount, disc, total) values ('10-03-2025', '1', 500, 50, 450), ('12-03-2025', '2', 300, 0, 300), ('20-03-2025', '3', 900, 90, 810)");
+            Ui.Exec("insert into reports (Invoice, Dates, particulars, quantity, rate, amount, amt, modeas, dep, prt) values ('1', '10-03-2025', 'Tea', 2, 20, 40, 450, 'Cash', 'Dine In', 'off'), ('1', '10-03-2025', 'Dosa', 1, 410, 410, 450, 'Cash', 'Dine In', 'off'), ('2', '12-03-2025', 'Tea', 3, 20, 60, 300, 'Card', 'Dine In', 'off'), ('3', '20-03-2025', 'Tea', 9, 20, 180, 810, 'Cash', 'Dine In', 'off')");
+            Ui.Exec("insert into modes (dates, modeas, bills, amount) values ('10-03-2025', 'Payment In', '1', 450), ('12-03-2025', 'Payment In', '2', 300), ('20-03-2025', 'Payment In', '3', 810)");
+            Ui.Exec("insert into roundingof (datesa, increa, decra) values ('12-03-2025', 0.5, 0)");
+            Ui.Exec("insert into expenditure (Accounts, Names, amount, dates) values ('Gas', 'Gas', 100, '10-03-2025'), ('Milk', 'Milk', 70, '12-03-2025')");
+        }
+
+        private static DataTable Source(Form form, string name)
+        {
+            ReportViewer viewer = Ui.Get<ReportViewer>(form, "reportViewer1");
+            return (DataTable)viewer.LocalReport.DataSources.Single(s => s.Name == name).Value;
+        }
+
+        private static IEnumerable<string> Column(DataTable table, string column)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => r[column].ToString());
+        }
+
+        // Picks the dates as a person would and closes the To picker, which refreshes the report.
+        private static void View(Form form, int fromDay, int toDay)
+        {
+            Ui.Get<DateTimePicker>(form, "dateTimePicker1").Value = new DateTime(2025, 3, fromDay);
+            Ui.Get<DateTimePicker>(form, "dateTimePicker2").Value = new DateTime(2025, 3, toDay);
+            Ui.Call(form, "dateTimePicker2_CloseUp", form, EventArgs.Empty);
+        }
+
+        // Prints: the report is rendered to pages and sent to the default printer (the PDF queue).
+        private static void Print(Form form)
+        {
+            Ui.Call(form, "guna2Button1_Click", form, EventArgs.Empty);
+            Assert.Empty(Ui.Messages);
+            Assert.NotEmpty(Ui.Get<List<Stream>>(form, "m_streams"));
+        }
+
+        private static void Shown(Form page, Action<Form> job)
+        {
+            using (page)
+            {
+                page.Show();
+                Ui.Pump(300);
+                job(page);
+            }
+        }
+
+        [Fact]
+        public void BillWiseDiscountShowsBillsModesAndRoundingOfTheRangeAndPrints()
+        {
+            Prepare();
+            Shown(new Form28(), form =>
+            {
+                View(form, 10, 10);
+                Assert.Equal(1, Source(form, "DataSet1").Rows.Count);
+                View(form, 10, 12);
+                Assert.Equal(50.0, Column(Source(form, "DataSet1"), "disc").Sum(double.Parse));
+                Assert.Equal(750.0, Column(Source(form, "DataSet4"), "amount").Sum(double.Parse));
+                Assert.Equal(1, Source(form, "DataSet5").Rows.Count);
+                Print(form);
+            });
+        }
+
+        [Fact]
+        public void ProfitAndLossShowsRevenueLessExpensesPerDayAndPrints()
+        {
+            Prepare();
+            Shown(new Form105(), form =>
+            {
+                View(form, 10, 12);
+                DataTable days = Source(form, "DataSet1");
+                Assert.Equal(new[] { "10-03-2025", "12-03-2025" }, Column(days, "Date"));
+                Assert.Equal(new[] { 350.0, 230.0 }, Column(days, "NetProfit").Select(double.Parse));
+                Print(form);
+            });
+        }
+
+        [Fact]
+        public void ItemWiseSaleSumsEachItemOfTheRangeAndPrints()
+        {
+            Prepare();
+            Shown(new Form19(), form =>
+            {
+                View(form, 10, 12);
+                DataTable items = Source(form, "DataSet1");
+                Assert.Equal(new[] { "Dosa", "Tea" }, Column(items, "items"));
+                Assert.Equal(new[] { 410.0, 100.0 }, Column(items, "amounts").Select(double.Parse));
+                Assert.Equal(1, Source(form, "DataSet4").Rows.Count);
+                Print(form);
+            });
+        }
+
+        [Fact]
+        public void StoreLowStockAndStockBalanceListTheirItemsAndPrint()
+        {
+            Prepare();
+            Ui.Exec("insert into stockitems (Nameas, Unit, ministock, stocks, purchase) values ('Rice', 'kg', 10, 4, 50), ('Oil', 'l', 2, 6, 120), ('Salt', 'kg', 1, 0, 20)");
+            using (Form135 low = new Form135())
+            using (Form136 balance = new Form136())
+            {
+                low.Show();
+                balance.Show();
+                Ui.Pump(300);
+                Assert.Equal(new[] { "Rice", "Salt" }, Column(Source(low, "DataSet1"), "Nameas").OrderBy(n => n));
+                Assert.Equal(new[] { 200.0, 720.0 }, Column(Source(balance, "DataSet1"), "value").Select(double.Parse));
+                Print(low);
+                Print(balance);
+            }
+        }
+    }
+}
