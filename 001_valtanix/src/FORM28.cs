@@ -683,6 +683,8 @@ namespace valtanix
             dateTimePicker2.TabIndex = 10;
             dateTimePicker2.CloseUp += dateTimePicker2_CloseUp;
             dateTimePicker2.ValueChanged += dateTimePicker2_ValueChanged;
+            // Mono's DateTimePicker raises no CloseUp, so a new To date also refreshes the report when it changes.
+            dateTimePicker2.ValueChanged += dateTimePicker2_CloseUp;
             // 
             // label2
             // 

@@ -66,6 +66,8 @@ namespace valtanix
             this.dateTimePicker2.TabIndex = 10;
             this.dateTimePicker2.CloseUp += new System.EventHandler(this.dateTimePicker2_CloseUp);
             this.dateTimePicker2.ValueChanged += new System.EventHandler(this.dateTimePicker2_ValueChanged);
+            // Mono's DateTimePicker raises no CloseUp, so a new To date also refreshes the report when it changes.
+            this.dateTimePicker2.ValueChanged += new System.EventHandler(this.dateTimePicker2_CloseUp);
             // 
             // label2
             // 

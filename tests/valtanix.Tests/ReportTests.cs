@@ -48,12 +48,11 @@ namespace valtanix.Tests
             return table.Rows.Cast<DataRow>().Select(r => r[column].ToString());
         }
 
-        // Picks the dates as a person would and closes the To picker, which refreshes the report.
+        // Picks the dates as a person would; the new To date refreshes the report.
         private static void View(Form form, int fromDay, int toDay)
         {
             Ui.Get<DateTimePicker>(form, "dateTimePicker1").Value = new DateTime(2025, 3, fromDay);
             Ui.Get<DateTimePicker>(form, "dateTimePicker2").Value = new DateTime(2025, 3, toDay);
-            Ui.Call(form, "dateTimePicker2_CloseUp", form, EventArgs.Empty);
         }
 
         // Prints: the report is rendered to pages and sent to the default printer (the PDF queue).
