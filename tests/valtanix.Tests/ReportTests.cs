@@ -19,12 +19,6 @@ namespace valtanix.Tests
         private static void Prepare()
         {
             Ui.Start();
-            // xunit shadow-copies the program without its native stand-in, which printing calls (SetDefaultPrinter).
-            string folder = Path.GetDirectoryName(typeof(Form28).Assembly.Location);
-            if (!File.Exists(Path.Combine(folder, "libwin32host.so")))
-            {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwin32host.so"), Path.Combine(folder, "libwin32host.so"));
-            }
             foreach (string table in new[] { "bills", "billolddata", "reports", "reportsolddata", "modes", "modesolddata", "roundingof", "expenditure", "expenditureolddata", "stockitems" })
             {
                 Ui.Exec("delete from " + table);
