@@ -11,8 +11,8 @@ using Xunit;
 namespace valtanix.Tests
 {
     /// <summary>
-    /// The report screens: figures of the rows entered here for a date range, refresh on a new To
-    /// date and print.
+    /// The report screens: opened from their home-page buttons, figures of the rows entered here for
+    /// a date range, refresh on a new To date, print and Back.
     /// </summary>
     public class ReportTests
     {
@@ -24,6 +24,8 @@ namespace valtanix.Tests
                 Ui.Exec("delete from " + table);
             }
             Ui.Exec("update settings set printer = 'PDF'");
+            Ui.Exec("update billsettings set reportshide = ''");
+            Ui.Exec("update yavsett set itemwise = 'off'");
             Ui.Exec("insert into bills (Dates, billno, amount, disc, total) values ('10-03-2025', '1', 500, 50, 450), ('12-03-2025', '2', 300, 0, 300), ('20-03-2025', '3', 900, 90, 810)");
             Ui.Exec("insert into reports (Invoice, Dates, particulars, quantity, rate, amount, amt, modeas, dep, prt) values ('1', '10-03-2025', 'Tea', 2, 20, 40, 450, 'Cash', 'Dine In', 'off'), ('1', '10-03-2025', 'Dosa', 1, 410, 410, 450, 'Cash', 'Dine In', 'off'), ('2', '12-03-2025', 'Tea', 3, 20, 60, 300, 'Card', 'Dine In', 'off'), ('3', '20-03-2025', 'Tea', 9, 20, 180, 810, 'Cash', 'Dine In', 'off')");
             Ui.Exec("insert into modes (dates, modeas, bills, amount) values ('10-03-2025', 'Payment In', '1', 450), ('12-03-2025', 'Payment In', '2', 300), ('20-03-2025', 'Payment In', '3', 810)");
@@ -57,13 +59,21 @@ namespace valtanix.Tests
             Assert.NotEmpty(Ui.Get<List<Stream>>(form, "m_streams"));
         }
 
-        private static void Shown(Form page, Action<Form> job)
+        // Opens the page from its button on the home page of the main window; Back returns home.
+        private static void Hosted<T>(string button, Action<T> job) where T : Form
         {
-            using (page)
+            using (Form146 main = new Form146())
             {
-                page.Show();
+                main.Show();
+                Panel pages = Ui.Get<Panel>(main, "panel1");
+                Form147 home = pages.Controls.OfType<Form147>().First();
+                Ui.Get<Button>(home, button).PerformClick();
                 Ui.Pump(300);
+                T page = pages.Controls.OfType<T>().First();
                 job(page);
+                Ui.Call(page, "label25_Click", page, EventArgs.Empty);
+                Assert.True(page.IsDisposed);
+                Assert.Equal(0, pages.Controls.GetChildIndex(home));
             }
         }
 
@@ -71,7 +81,7 @@ namespace valtanix.Tests
         public void BillWiseDiscountShowsBillsModesAndRoundingOfTheRangeAndPrints()
         {
             Prepare();
-            Shown(new Form28(), form =>
+            Hosted<Form28>("guna2GradientButton35", form =>
             {
                 View(form, 10, 10);
                 Assert.Equal(1, Source(form, "DataSet1").Rows.Count);
@@ -87,7 +97,7 @@ namespace valtanix.Tests
         public void ProfitAndLossShowsRevenueLessExpensesPerDayAndPrints()
         {
             Prepare();
-            Shown(new Form105(), form =>
+            Hosted<Form105>("guna2GradientButton43", form =>
             {
                 View(form, 10, 12);
                 DataTable days = Source(form, "DataSet1");
@@ -101,7 +111,7 @@ namespace valtanix.Tests
         public void ItemWiseSaleSumsEachItemOfTheRangeAndPrints()
         {
             Prepare();
-            Shown(new Form19(), form =>
+            Hosted<Form19>("guna2GradientButton30", form =>
             {
                 View(form, 10, 12);
                 DataTable items = Source(form, "DataSet1");
