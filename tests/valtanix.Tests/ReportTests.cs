@@ -123,20 +123,28 @@ namespace valtanix.Tests
         }
 
         [Fact]
-        public void StoreLowStockAndStockBalanceListTheirItemsAndPrint()
+        public void StoreLowStockAndStockBalanceOpenFromTheBackOfficeListTheirItemsAndPrint()
         {
             Prepare();
             Ui.Exec("insert into stockitems (Nameas, Unit, ministock, stocks, purchase) values ('Rice', 'kg', 10, 4, 50), ('Oil', 'l', 2, 6, 120), ('Salt', 'kg', 1, 0, 20)");
-            using (Form135 low = new Form135())
-            using (Form136 balance = new Form136())
+            using (Form2 office = new Form2())
             {
-                low.Show();
-                balance.Show();
+                // The back office's timers run other jobs: stopped, so only its menus act here.
+                for (int i = 1; i <= 8; i++)
+                {
+                    Ui.Get<Timer>(office, "timer" + i).Stop();
+                }
+                office.Show();
+                Ui.Get<ToolStripMenuItem>(office, "issueReportToolStripMenuItem").PerformClick();
+                Ui.Get<ToolStripMenuItem>(office, "stockBalanceReportToolStripMenuItem1").PerformClick();
                 Ui.Pump(300);
+                Form low = Application.OpenForms.OfType<Form135>().Single(), balance = Application.OpenForms.OfType<Form136>().Single();
                 Assert.Equal(new[] { "Rice", "Salt" }, Column(Source(low, "DataSet1"), "Nameas").OrderBy(n => n));
                 Assert.Equal(new[] { 200.0, 720.0 }, Column(Source(balance, "DataSet1"), "value").Select(double.Parse));
                 Print(low);
                 Print(balance);
+                low.Close();
+                balance.Close();
             }
         }
     }
