@@ -528,6 +528,7 @@ namespace valtanix
             this.sub.FillWeight = 30F;
             this.sub.HeaderText = "";
             this.sub.Name = "sub";
+            this.sub.ValueType = typeof(byte[]);
             // 
             // qty
             // 
@@ -540,6 +541,7 @@ namespace valtanix
             this.add.FillWeight = 30F;
             this.add.HeaderText = "";
             this.add.Name = "add";
+            this.add.ValueType = typeof(byte[]);
             // 
             // rate
             // 
@@ -560,6 +562,7 @@ namespace valtanix
             this.close.FillWeight = 30F;
             this.close.HeaderText = "";
             this.close.Name = "close";
+            this.close.ValueType = typeof(byte[]);
             // 
             // kit
             // 
