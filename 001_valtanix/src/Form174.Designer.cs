@@ -5,7 +5,7 @@ namespace valtanix
         private void InitializeComponent()
         {
             this.Name = "Form174";
-            this.Text = "Form174";
+            this.Text = "Select Variation Item";
         }
     }
 }

@@ -14,7 +14,7 @@ namespace valtanix
 {
     public partial class Form176 : Form
     {
-        Form41 frm;
+        Action<object, EventArgs, string> frm;
         string code, ratesa;
         public string variton { get; set; }
         private Point defaultPosition;
@@ -24,11 +24,17 @@ namespace valtanix
         private System.Media.SoundPlayer currentPlayer;
         string systemtype, ac;
 
-        public Form176(Form41 fr)
+        public Form176(Form41 fr) : this(fr.OnClick1)
+        {
+        }
+
+        /// <summary>
+        /// A billing screen's own picker (Form174 for Form10) passes the method that adds the picked item.
+        /// </summary>
+        protected Form176(Action<object, EventArgs, string> onPick)
         {
             InitializeComponent();
-            frm = fr;
-
+            frm = onPick;
         }
 
         protected override void OnShown(EventArgs e)
@@ -310,7 +316,7 @@ namespace valtanix
                         {
                             // A mouse-up that ends a drag scroll does not count as a tap.
                             if (smoothScrollPanel1.IsDraggingScroll) return;
-                            frm.OnClick1(s, es, but.Name);
+                            frm(s, es, but.Name);
                             Close();
                         };
                     }
@@ -338,7 +344,7 @@ namespace valtanix
                         bkltypelabel1.MouseUp += (s, es) =>
                         {
                             if (smoothScrollPanel1.IsDraggingScroll) return;
-                            frm.OnClick1(s, es, but.Name);
+                            frm(s, es, but.Name);
                             Close();
                         };
                     }
@@ -367,7 +373,7 @@ namespace valtanix
                     but.MouseUp += (s, es) =>
                     {
                         if (smoothScrollPanel1.IsDraggingScroll) return;
-                        frm.OnClick1(s, es, but.Name);
+                        frm(s, es, but.Name);
                         Close();
                     };
 
