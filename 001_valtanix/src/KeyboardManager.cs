@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace valtanix
@@ -7,5 +8,21 @@ namespace valtanix
         public static frmKeyboard Keyboard { get; set; }
         public static frmnumkeypad NumericKeyboard { get; set; }
         public static Control CurrentTextBox { get; set; }
+
+        /// <summary>
+        /// Types one key into the target as the physical key would: key down, then the character, so the
+        /// box's own KeyDown/KeyPress handlers (filters, Enter to add or search) run; the keypad keeps the focus.
+        /// </summary>
+        public static void Press(Control target, Keys key, char ch)
+        {
+            if (target == null || target.IsDisposed)
+            {
+                return;
+            }
+            Message down = Message.Create(target.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+            target.WindowTarget.OnMessage(ref down);
+            Message typed = Message.Create(target.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero);
+            target.WindowTarget.OnMessage(ref typed);
+        }
     }
 }
