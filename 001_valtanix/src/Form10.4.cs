@@ -54,9 +54,9 @@ namespace valtanix
                     label58 = Math.Round(Convert.ToDouble(label58)).ToString();
                 }
 
-                textBox2 = "1";
                 if (type != "Edit")
                 {
+                    textBox2 = "1";
                     // With bicou "on", numbering runs on across all dates: the highest invs in the
                     // whole table plus one. Otherwise it restarts each day and only rows for the
                     // picker's date count. For example, a last number of 57 gives 58. When no row

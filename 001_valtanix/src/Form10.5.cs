@@ -504,7 +504,7 @@ namespace valtanix
                         Brush brush = Brushes.Black;
 
 						g.DrawString("KOT Ticket", fontHeader, brush, 15, y);
-						float textWidth = g.MeasureString(kotdep, smallBoldFont1).Width;
+						float textWidth = g.MeasureString(kotdep, fontHeader).Width;
                         float startX = width - textWidth - 15;
                         g.DrawString(kotdep, fontHeader, brush, startX, y);
 						y += 40;
@@ -792,16 +792,16 @@ namespace valtanix
 
         private void Pd_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // With pixel units the bitmap is drawn one pixel to one printer dot, which is what the
-            // 576 px width and 203 dpi height maths rely on.
-            e.Graphics.PageUnit = GraphicsUnit.Pixel;
+            // The bitmap is laid out for a 203 dpi thermal printer (576 px on 3.12 in paper); it is
+            // drawn at that size in points, so a printer of any other resolution prints all of it.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
 
             if (billBitmap != null)
             {
-                e.Graphics.DrawImage(billBitmap, new Rectangle(0, 0, billBitmap.Width, billBitmap.Height),
-                    0, 0, billBitmap.Width, billBitmap.Height, GraphicsUnit.Pixel);
+                e.Graphics.DrawImage(billBitmap, new RectangleF(0, 0, billBitmap.Width * 72 / 203f, billBitmap.Height * 72 / 203f),
+                    new RectangleF(0, 0, billBitmap.Width, billBitmap.Height), GraphicsUnit.Pixel);
             }
             // The whole bill is a single page, whatever its height.
             e.HasMorePages = false;

@@ -561,7 +561,7 @@ namespace valtanix
                                 string ok = dr["rate"].ToString();
                                 string on = dr["amount"].ToString();
                                 string or = dr["kitchen"].ToString();
-                                string rb = dr["gst"].ToString();
+                                string rb = (Convert.ToDecimal(dr["peritemtax"]) * Convert.ToDecimal(dr["quantity"])).ToString();
 
                                 // These are overwritten on every row, so after the loop they hold
                                 // the values from the last row read.
