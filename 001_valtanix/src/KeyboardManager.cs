@@ -20,6 +20,12 @@ namespace valtanix
                 return;
             }
             Message down = Message.Create(target.Handle, 0x0100, (IntPtr)key, IntPtr.Zero);
+            // As the message loop does, Enter goes first to the box and its parents as a dialog key
+            // (a grid cell's editor ends the edit on it).
+            if (key == Keys.Enter && target.PreProcessMessage(ref down))
+            {
+                return;
+            }
             target.WindowTarget.OnMessage(ref down);
             Message typed = Message.Create(target.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero);
             target.WindowTarget.OnMessage(ref typed);
