@@ -266,6 +266,8 @@ namespace valtanix.Tests
             }
             using (Form10 edit = new Form10 { type = "Edit", textBox2 = "2" })
             {
+                // Edit mode has no caller yet: the caller hands over the bill number and its date.
+                edit.dateTimePicker1.Text = Value("select Dates from bills where billno = '2'");
                 edit.Show();
                 Ui.Pump(300);
                 Assert.Equal(2, edit.dataGridView2.Rows.Count);
