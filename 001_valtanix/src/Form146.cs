@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace valtanix
@@ -27,6 +28,12 @@ namespace valtanix
         /// </summary>
         public void ShowForm(Form form)
         {
+            // A board opened as a window (Form10's Dine-In) steps aside so the page shows;
+            // dineinformload brings it back.
+            foreach (Form66 board in Application.OpenForms.OfType<Form66>().Where(f => f.TopLevel).ToList())
+            {
+                board.Hide();
+            }
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
@@ -59,6 +66,12 @@ namespace valtanix
 
         public void dineinformload()
         {
+            Form66 window = Application.OpenForms.OfType<Form66>().FirstOrDefault(f => f.TopLevel);
+            if (window != null)
+            {
+                window.Show();
+                return;
+            }
             ShowForm(new Form66());
         }
 

@@ -339,6 +339,13 @@ namespace valtanix
                         {
                             bkltypelabel1.Text = "₹ " + dreader["ac"].ToString();
                         }
+                        else if (frm.Target is Form37)
+                        {
+                            // The room bill's picker (Form175) shows the room price.
+                            SQLiteCommand roomPrice = new SQLiteCommand("SELECT room FROM items WHERE ID = @id;", conn);
+                            roomPrice.Parameters.AddWithValue("@id", dreader["ID"]);
+                            bkltypelabel1.Text = "₹ " + roomPrice.ExecuteScalar();
+                        }
 
                         but.Controls.Add(bkltypelabel1);
                         bkltypelabel1.MouseUp += (s, es) =>
