@@ -162,6 +162,7 @@ public class Form25 : Form
         {
             connection.Open();
             SQLiteDataReader dr = cmd.ExecuteReader();
+            label3.Text = "...";
             while (dr.Read())
             {
                 textBox2.Text = dr["Passwords"].ToString();
@@ -257,6 +258,7 @@ public class Form25 : Form
         {
             connection.Open();
             SQLiteDataReader dr = cmd.ExecuteReader();
+            label4.Text = "...";
             while (dr.Read())
             {
                 textBox3.Text = dr["Passwords"].ToString();

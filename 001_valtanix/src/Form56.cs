@@ -213,6 +213,7 @@ public class Form56 : Form
         {
             new Form57().Show();
             Close();
+            return;
         }
         else
         {
@@ -221,8 +222,8 @@ public class Form56 : Form
             guna2TextBox1.Text = "";
             MessageBox.Show("The UserName and Password is InCorrect!", "EDR Error Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
-        // This check runs after either branch. The counter starts at "0", so it reads "3" at the
-        // fourth submission and the process ends then. A match also advances it.
+        // This check runs after a wrong password. The counter starts at "0", so it reads "3" at
+        // the fourth wrong submission and the process ends then.
         if (label5.Text == "3")
         {
             Environment.Exit(0);
@@ -263,6 +264,7 @@ public class Form56 : Form
         {
             new Form57().Show();
             Close();
+            return;
         }
         else
         {

@@ -219,10 +219,10 @@ namespace valtanix
                 }
                 else
                 {
-                    guna2TextBox2.BorderColor = Color.FromArgb(225, 29, 72);
+                    guna2TextBox6.BorderColor = Color.FromArgb(225, 29, 72);
                     System.Windows.Forms.MessageBox.Show("The UserName and Passwords is InCorrect!", "Fenrarex", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    guna2TextBox2.Text = "";
-                    guna2TextBox2.Focus();
+                    guna2TextBox6.Text = "";
+                    guna2TextBox6.Focus();
                 }
                 ordercon.Close();
             }
@@ -591,10 +591,10 @@ namespace valtanix
                 }
                 else
                 {
-                    guna2TextBox2.BorderColor = Color.FromArgb(225, 29, 72);
+                    guna2TextBox7.BorderColor = Color.FromArgb(225, 29, 72);
                     System.Windows.Forms.MessageBox.Show("The UserName and Passwords is InCorrect!", "Fenrarex", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    guna2TextBox2.Text = "";
-                    guna2TextBox2.Focus();
+                    guna2TextBox7.Text = "";
+                    guna2TextBox7.Focus();
                 }
                 ordercon.Close();
             }
