@@ -550,7 +550,7 @@ namespace valtanix
             tabPage8.Controls.Add(guna2GradientPanel26);
             tabPage8.Controls.Add(label50);
             tabPage8.Name = "tabPage8";
-            tabPage8.Text = "Void & Settle";
+            tabPage8.Text = "Void and Settle";
             label50.AutoSize = true;
             label50.Font = new Font("Segoe UI", 14.25F, FontStyle.Bold);
             label50.Location = new Point(32, 23);
@@ -695,6 +695,8 @@ namespace valtanix
             guna2TextBox7.KeyDown += guna2TextBox7_KeyDown;
             guna2TextBox7.Leave += guna2TextBox7_Leave;
             guna2Button6.Location = new Point(219, 70);
+            guna2Button6.FillColor = Color.FromArgb(225, 29, 72);
+            guna2Button6.ForeColor = Color.White;
             guna2Button6.Name = "guna2Button6";
             guna2Button6.Size = new Size(80, 30);
             guna2Button6.Text = "Go";
@@ -715,6 +717,8 @@ namespace valtanix
             guna2CheckBox3.Text = "UPI 2";
             guna2CheckBox3.Visible = false;
             guna2Button5.Location = new Point(11, 150);
+            guna2Button5.FillColor = Color.FromArgb(225, 29, 72);
+            guna2Button5.ForeColor = Color.White;
             guna2Button5.Name = "guna2Button5";
             guna2Button5.Size = new Size(160, 34);
             guna2Button5.Text = "Manage Old Bills";
@@ -741,6 +745,8 @@ namespace valtanix
             label67.Name = "label67";
             label67.Text = "Days";
             guna2Button4.Location = new Point(189, 76);
+            guna2Button4.FillColor = Color.FromArgb(225, 29, 72);
+            guna2Button4.ForeColor = Color.White;
             guna2Button4.Name = "guna2Button4";
             guna2Button4.Size = new Size(110, 34);
             guna2Button4.Text = "Save";
@@ -755,6 +761,10 @@ namespace valtanix
             flowLayoutPanel2.Location = new Point(14, 60);
             flowLayoutPanel2.Name = "flowLayoutPanel2";
             flowLayoutPanel2.Size = new Size(1066, 580);
+            guna2GradientButton30.FillColor = Color.White;
+            guna2GradientButton30.Font = new Font("Calibri", 14.25F, FontStyle.Bold);
+            guna2GradientButton30.ForeColor = Color.FromArgb(68, 68, 68);
+            guna2GradientButton30.Margin = new Padding(20, 10, 3, 10);
         }
     }
 }
