@@ -121,6 +121,18 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void ReportButtonOpensItsScreenInTheMainWindow()
+        {
+            Ui.Start();
+            using (Form146 main = new Form146())
+            using (Form57 form = new Form57())
+            {
+                Ui.Call(form, "guna2GradientButton32_Click", form, EventArgs.Empty);
+                Assert.Single(Ui.Get<Panel>(main, "panel1").Controls.OfType<Form21>());
+            }
+        }
+
+        [Fact]
         public void DeveloperLoginOpensSettingsEvenAfterThreeWrongTries()
         {
             Ui.Start();
