@@ -21,8 +21,8 @@ namespace valtanix
         }
 
         /// <summary>
-        /// Lays out one switch card: its title, what it does, the switch and the stored value
-        /// (value label), starting at top within the card.
+        /// Lays out one switch card: its title, the switch, the stored value beside it and what it
+        /// does below, starting at top within the card.
         /// </summary>
         private static void SwitchCard(Control card, Label value, Label about, Label title, Guna2ToggleSwitch toggle, int top = 0)
         {
