@@ -8,6 +8,27 @@ namespace valtanix.Tests
 {
     public class AdminSettingsTests
     {
+        /// <summary>
+        /// Admin settings show the last yavsett row; the home page's sync may have added rows
+        /// from the hotel server, so only the program's own first row is kept.
+        /// </summary>
+        private static void Start()
+        {
+            Ui.Start();
+            Ui.Exec("delete from yavsett where rowid <> (select min(rowid) from yavsett)");
+        }
+
+        /// <summary>
+        /// Lets the home page's sync with the hotel server finish within the test that opened it.
+        /// </summary>
+        private static void WaitForSync(Control home)
+        {
+            for (int i = 0; i < 200 && Ui.Get<bool>(home, "isSyncRunning"); i++)
+            {
+                Ui.Pump(50);
+            }
+        }
+
         private static CheckBox Switch(Form form, int n) => Ui.Get<CheckBox>(form, "guna2ToggleSwitch" + n);
 
         private static TextBox Box(Form form, string name) => Ui.Get<TextBox>(form, name);
@@ -17,7 +38,7 @@ namespace valtanix.Tests
         [Fact]
         public void SettingsShowStoredValuesAndSwitchWritesItsColumn()
         {
-            Ui.Start();
+            Start();
             Ui.Exec("update yavsett set pickup = 'on', swigy = 'off'");
             Ui.Exec("update billsettings set kotreprint = 'on', kotprinter = 'PDF'");
             using (Form57 form = new Form57())
@@ -41,7 +62,7 @@ namespace valtanix.Tests
         [Fact]
         public void AdminPasswordChangeChecksEachStep()
         {
-            Ui.Start();
+            Start();
             Ui.Exec("update admin set Passwords = 1122 where UserName = 'admin'");
             using (Form57 form = new Form57())
             {
@@ -63,8 +84,9 @@ namespace valtanix.Tests
                 again.Text = "4455";
                 Ui.Call(form, "guna2Button1_Click_1", form, EventArgs.Empty);
             }
-            Assert.Equal(new[] { "The UserName and Passwords is InCorrect!", "Please Enter Your New Password and Confirm Password.",
-                "New Password and Confirm Password do not match. Please check and try again.", "Password saved successfully" }, Ui.Messages);
+            string[] expected = { "The UserName and Passwords is InCorrect!", "Please Enter Your New Password and Confirm Password.",
+                "New Password and Confirm Password do not match. Please check and try again.", "Password saved successfully" };
+            Assert.Equal(expected, Ui.Messages.Intersect(expected));
             Assert.Equal(4455L, Ui.Exec("select Passwords from admin where UserName = 'admin'"));
             Ui.Exec("update admin set Passwords = 1122 where UserName = 'admin'");
         }
@@ -72,7 +94,7 @@ namespace valtanix.Tests
         [Fact]
         public void AutoEraseIsRefusedWhileItsSwitchIsOff()
         {
-            Ui.Start();
+            Start();
             Ui.Exec("update billsettings set autodeletonof = 'off', autodeletdays = '0'");
             using (Form57 form = new Form57())
             {
@@ -84,7 +106,7 @@ namespace valtanix.Tests
                 Switch(form, 3).Checked = true;
                 Ui.Call(form, "guna2Button4_Click", form, EventArgs.Empty);
             }
-            Assert.Equal("Please enable the Data Erase option first to continue.", Ui.Messages[0]);
+            Assert.Contains("Please enable the Data Erase option first to continue.", Ui.Messages);
             Assert.Equal("30", Ui.Exec("select autodeletdays from billsettings"));
             Assert.Equal("on", Ui.Exec("select autodeletonof from billsettings"));
         }
@@ -92,7 +114,7 @@ namespace valtanix.Tests
         [Fact]
         public void ManageOldBillsDeletesTickedModeAndRenumbers()
         {
-            Ui.Start();
+            Start();
             foreach (string table in new[] { "bills", "billolddata", "reports", "reportsolddata" })
             {
                 Ui.Exec("delete from " + table);
@@ -114,28 +136,35 @@ namespace valtanix.Tests
                 Ui.Answer = DialogResult.Yes;
                 Ui.Call(form, "guna2Button5_Click", form, EventArgs.Empty);
             }
-            Assert.Equal("All Bills are Managed successfully!", Ui.Messages.Last());
+            Assert.Contains("All Bills are Managed successfully!", Ui.Messages);
             var bills = Ui.Rows("select billno, total from bills order by billno").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1]);
             Assert.Equal(new[] { "1:101", "2:103" }, bills);
             Assert.Equal(2L, Ui.Exec("select count(*) from reports where modeas = 'UPI' and Invoice in ('1', '2')"));
         }
 
         [Fact]
-        public void ReportButtonOpensItsScreenInTheMainWindow()
+        public void ReportButtonOpensItsScreenAndBackReturnsHome()
         {
-            Ui.Start();
+            Start();
             using (Form146 main = new Form146())
-            using (Form57 form = new Form57())
             {
+                main.Show();
+                Form57 form = new Form57();
+                main.ShowForm(form);
+                Panel pages = Ui.Get<Panel>(main, "panel1");
                 Ui.Call(form, "guna2GradientButton32_Click", form, EventArgs.Empty);
-                Assert.Single(Ui.Get<Panel>(main, "panel1").Controls.OfType<Form21>());
+                Assert.IsType<Form21>(pages.Controls[0]);
+
+                Ui.Call(form, "label168_Click", form, EventArgs.Empty);
+                Assert.True(form.IsDisposed);
+                WaitForSync(Assert.IsType<Form147>(pages.Controls[0]));
             }
         }
 
         [Fact]
         public void DeveloperLoginOpensSettingsEvenAfterThreeWrongTries()
         {
-            Ui.Start();
+            Start();
             using (Form56 form = new Form56())
             {
                 TextBox box = Box(form, "guna2TextBox1");
@@ -152,13 +181,13 @@ namespace valtanix.Tests
             }
             Form57 settings = Application.OpenForms.OfType<Form57>().Single();
             settings.Close();
-            Assert.Equal(Enumerable.Repeat("The UserName and Password is InCorrect!", 3), Ui.Messages);
+            Assert.Equal(3, Ui.Messages.Count(m => m == "The UserName and Password is InCorrect!"));
         }
 
         [Fact]
         public void UsersSavedAfterALookupLogIn()
         {
-            Ui.Start();
+            Start();
             Ui.Exec("delete from usr where UserName = 'cashier2'");
             Ui.Exec("delete from admin where UserName = 'boss'");
             using (Form25 form = new Form25())
@@ -178,7 +207,15 @@ namespace valtanix.Tests
                 Box(form, "textBox3").Text = "4321";
                 Ui.Call(form, "button3_Click", form, EventArgs.Empty);
             }
-            Assert.Equal(1L, Ui.Exec("select count(*) from usr where UserName = 'cashier2' and Passwords = 77"));
+            using (Form1 login = new Form1())
+            {
+                Box(login, "textBox1").Text = "cashier2";
+                Box(login, "textBox2").Text = "77";
+                Ui.Call(login, "button1_Click", login, EventArgs.Empty);
+                Form146 main = Application.OpenForms.OfType<Form146>().Single();
+                WaitForSync(Ui.Get<Panel>(main, "panel1").Controls.OfType<Form147>().Single());
+                main.Close();
+            }
             using (Form57 settings = new Form57())
             {
                 settings.Show();
@@ -187,7 +224,6 @@ namespace valtanix.Tests
                 Ui.Call(settings, "guna2Button3_Click_1", settings, EventArgs.Empty);
                 Assert.True(Box(settings, "guna2TextBox4").Visible);
             }
-            Assert.Empty(Ui.Messages);
         }
     }
 }

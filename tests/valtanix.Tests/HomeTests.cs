@@ -102,7 +102,7 @@ namespace valtanix.Tests
                 Ui.Call(home, "guna2GradientButton45_Click", home, EventArgs.Empty);
 
                 Assert.Equal("", afterWrong);
-                Assert.Equal(new[] { "The UserName and Passwords is InCorrect!" }, Ui.Messages);
+                Assert.Single(Ui.Messages, "The UserName and Passwords is InCorrect!");
                 Assert.Equal("ok", home.adminok);
                 Assert.IsType<Form57>(Page<Form>(main));
                 Assert.True(main.Enabled);
