@@ -1,16 +1,44 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using valtanix;
 using Xunit;
 
 namespace valtanix.Tests
 {
     /// <summary>
-    /// Sync and the OTP switch-off, through the hotel server stand-in on 127.0.0.1:5080 (.ci/services).
+    /// The hotel server stand-in on 127.0.0.1:5080, on fresh data, for these tests only: while it
+    /// runs, every home page syncs with it.
     /// </summary>
-    public class SyncTests
+    public sealed class HotelServer : IDisposable
+    {
+        private readonly Process server;
+
+        public HotelServer()
+        {
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/HotelServer/bin/Debug/net48/HotelServer.exe"));
+            string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" 5080 \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            server.StandardOutput.ReadLine();
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+
+    /// <summary>
+    /// Sync and the OTP switch-off, through the hotel server stand-in.
+    /// </summary>
+    public class SyncTests : IClassFixture<HotelServer>
     {
         private static void Run(Task task)
         {
@@ -26,25 +54,39 @@ namespace valtanix.Tests
         {
             Ui.Start();
             Ui.Exec("update settings set PendingUpload = 1, Headers = 'Uploaded Hotel'");
+            Dictionary<string, object> row = new Dictionary<string, object>();
+            DataRow local = Ui.Rows("select * from yavsett").Rows[0];
+            foreach (DataColumn column in local.Table.Columns)
+            {
+                row[column.ColumnName] = local[column];
+            }
             string syncId = Guid.NewGuid().ToString("N");
-            Ui.Exec("update yavsett set PendingUpload = 0");
+            row["SyncID"] = syncId;
+            row["copybills"] = "3";
             using (WebClient client = new WebClient())
             {
                 client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                client.UploadString(Endpoints.Server + "/api/sync/yavsettupload", "[{\"tt\":77,\"HotelID\":1,\"SyncID\":\"" + syncId + "\",\"copybills\":\"3\",\"PendingUpload\":1}]");
+                client.UploadString(Endpoints.Server + "/api/sync/yavsettupload", JsonConvert.SerializeObject(new[] { row }));
             }
 
-            using (Form147 home = new Form147())
+            try
             {
-                Run((Task)Ui.Call(home, "StartAutoSync"));
-            }
+                using (Form147 home = new Form147())
+                {
+                    Run((Task)Ui.Call(home, "StartAutoSync"));
+                }
 
-            Assert.Equal(0L, Ui.Exec("select PendingUpload from settings"));
-            using (WebClient client = new WebClient())
-            {
-                Assert.Contains("Uploaded Hotel", client.DownloadString(Endpoints.Server + "/api/sync/settingsdownload?hotelID=1"));
+                Assert.Equal(0L, Ui.Exec("select PendingUpload from settings"));
+                using (WebClient client = new WebClient())
+                {
+                    Assert.Contains("Uploaded Hotel", client.DownloadString(Endpoints.Server + "/api/sync/settingsdownload?hotelID=1"));
+                }
+                Assert.Equal("3", Ui.Exec("select copybills from yavsett where SyncID = @p0", syncId));
             }
-            Assert.Equal("3", Ui.Exec("select copybills from yavsett where SyncID = @p0", syncId));
+            finally
+            {
+                Ui.Exec("delete from yavsett where SyncID = @p0", syncId);
+            }
         }
 
         [Fact]
@@ -75,6 +117,9 @@ namespace valtanix.Tests
                 box.Text = code;
                 Ui.Call(otp, "guna2GradientButton9_Click", otp, EventArgs.Empty);
                 Assert.Equal("off", Ui.Exec("select status from tabdevice where ID = 'T1'"));
+
+                // Its network check ticks on after the form is gone; the stand-in goes away with this class.
+                Ui.Get<Timer>(otp, "timer").Stop();
             }
         }
     }
