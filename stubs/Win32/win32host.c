@@ -1,6 +1,7 @@
 /* Stand-in for the Windows host calls the program makes (user32.dll, winspool.drv), bound by
    <dllmap> in valtanix.exe.config. Each call does the plain equivalent on this host. */
 #include <dlfcn.h>
+#include <fcntl.h>
 #include <stdint.h>
 #include <sys/wait.h>
 #include <unistd.h>
@@ -12,6 +13,7 @@ int SetDefaultPrinter(const char *name)
     int status = 0;
     if (pid == 0)
     {
+        dup2(open("/dev/null", O_WRONLY), 1);
         execlp("lpoptions", "lpoptions", "-d", name, (char *)0);
         _exit(127);
     }

@@ -30,7 +30,11 @@ namespace valtanix.Tests
 
         public void Dispose()
         {
-            server.Kill();
+            // One already running on the port (the README's) keeps serving; this one then has ended.
+            if (!server.HasExited)
+            {
+                server.Kill();
+            }
             server.WaitForExit();
         }
     }
