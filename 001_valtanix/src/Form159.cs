@@ -42,14 +42,7 @@ namespace valtanix
                 con.Open();
                 otp.hotelID = Convert.ToString(cmd.ExecuteScalar());
             }
-            otp.ShowDialog(this);
-            // Form161 closes this form on the right OTP, but Mono ignores Close() on a form that its
-            // open dialog keeps disabled: reload once the dialog is gone and close if the device is off.
-            Form159_Load(this, EventArgs.Empty);
-            if (label1.Text.EndsWith("  off"))
-            {
-                Close();
-            }
+            otp.Show();
         }
     }
 }

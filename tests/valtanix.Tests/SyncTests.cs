@@ -99,20 +99,21 @@ namespace valtanix.Tests
             Ui.Start();
             Ui.Exec("delete from tabdevice");
             Ui.Exec("insert into tabdevice (ID, devicename, status) values ('T1', 'Tab 1', 'on')");
-            using (Form159 device = new Form159 { deviceID = "T1" })
-            using (Form161 otp = new Form161(device) { hotelID = "1" })
+            using (Form158 devices = new Form158())
             {
-                // Sending failed: no code was made, and an empty box must not match it.
-                Ui.Call(otp, "guna2GradientButton9_Click", otp, EventArgs.Empty);
-                Assert.Equal("on", Ui.Exec("select status from tabdevice where ID = 'T1'"));
-
-                otp.Show();
+                devices.Show();
+                Ui.Call(devices, "button1_Click", devices, EventArgs.Empty);
+                Form159 device = (Form159)Application.OpenForms["Form159"];
+                Ui.Call(device, "button1_Click", device, EventArgs.Empty);
+                Form161 otp = (Form161)Application.OpenForms["Form161"];
                 while (Ui.Get<string>(otp, "GeneratedOTP") == "")
                 {
                     Ui.Pump(50);
                 }
                 string code = Ui.Get<string>(otp, "GeneratedOTP");
                 TextBox box = Ui.Get<TextBox>(otp, "guna2TextBox1");
+                // Its network check ticks on after the form is gone; the stand-in goes away with this class.
+                Ui.Get<Timer>(otp, "timer").Stop();
 
                 box.Text = code == "1111" ? "2222" : "1111";
                 Ui.Call(otp, "guna2GradientButton9_Click", otp, EventArgs.Empty);
@@ -121,9 +122,17 @@ namespace valtanix.Tests
                 box.Text = code;
                 Ui.Call(otp, "guna2GradientButton9_Click", otp, EventArgs.Empty);
                 Assert.Equal("off", Ui.Exec("select status from tabdevice where ID = 'T1'"));
+                Assert.True(device.IsDisposed && otp.IsDisposed);
+                Assert.Equal("off", ((DataTable)Ui.Get<DataGridView>(devices, "dataGridView1").DataSource).Rows[0]["status"]);
+            }
 
-                // Its network check ticks on after the form is gone; the stand-in goes away with this class.
-                Ui.Get<Timer>(otp, "timer").Stop();
+            // Sending failed: no code was made, and an empty box must not match it.
+            Ui.Exec("update tabdevice set status = 'on'");
+            using (Form159 device = new Form159 { deviceID = "T1" })
+            using (Form161 otp = new Form161(device) { hotelID = "1" })
+            {
+                Ui.Call(otp, "guna2GradientButton9_Click", otp, EventArgs.Empty);
+                Assert.Equal("on", Ui.Exec("select status from tabdevice where ID = 'T1'"));
             }
         }
     }
