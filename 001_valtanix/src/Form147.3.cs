@@ -664,8 +664,10 @@ namespace valtanix
         {
             try
             {
-                // 🔥 CRITICAL: Disable scaling and force 1:1 pixel rendering
-                e.Graphics.PageUnit = GraphicsUnit.Pixel;
+                // The list is laid out for a 203 dpi thermal printer (576 px on 3.12 in paper); it is
+                // drawn at that size in points, so a printer of any other resolution prints all of it.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(72 / 203f, 72 / 203f);
                 e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                 e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.None;
 
@@ -677,7 +679,7 @@ namespace valtanix
 
                 // Page height (thermal printer max height)
                 int pageWidth = e.PageBounds.Width;
-                int pageHeight = e.PageBounds.Height;
+                int pageHeight = e.PageBounds.Height * 203 / 100;
 
                 // Calculate how much is left to print
                 int remaining = billBitmap.Height - printY;
