@@ -374,6 +374,18 @@ namespace valtanix
             guna2TabControl1.Location = new Point(0, 50);
             guna2TabControl1.Name = "guna2TabControl1";
             guna2TabControl1.Size = new Size(1284, 681);
+            tabPage2.AutoScroll = true;
+            tabPage3.AutoScroll = true;
+            tabPage4.AutoScroll = true;
+            tabPage5.AutoScroll = true;
+            tabPage6.AutoScroll = true;
+            tabPage8.AutoScroll = true;
+            tabPage14.AutoScroll = true;
+            tabPage15.AutoScroll = true;
+            tabPage16.AutoScroll = true;
+            tabPage9.AutoScroll = true;
+            tabPage1.AutoScroll = true;
+            tabPage10.AutoScroll = true;
             tabPage2.Controls.Add(flowLayoutPanel1);
             tabPage2.Controls.Add(label2);
             tabPage2.Name = "tabPage2";
