@@ -33,19 +33,6 @@ namespace valtanix.Tests
             return form;
         }
 
-        /// <summary>
-        /// Whether the printer stand-in wrote a page (a PDF in ~/PDF) since the given time, waiting for it.
-        /// </summary>
-        private static bool PrintedSince(DateTime since)
-        {
-            DirectoryInfo folder = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
-            for (int i = 0; i < 60 && !folder.GetFiles("*.pdf").Any(f => f.LastWriteTime >= since); i++)
-            {
-                Ui.Pump(500);
-            }
-            return folder.GetFiles("*.pdf").Any(f => f.LastWriteTime >= since);
-        }
-
         [Fact]
         public void Timer1ShowsTodaysCreditSalesAndRepairsDates()
         {
@@ -81,7 +68,7 @@ namespace valtanix.Tests
                 Ui.Call(form, "timer2_Tick", form, EventArgs.Empty);
 
                 Assert.Equal(0L, Ui.Exec("select count(*) from vdkot where billno = 9602"));
-                Assert.True(PrintedSince(start));
+                Assert.NotEmpty(Ui.PdfsSince(start, 1));
                 Assert.Empty(Ui.Messages);
             }
         }
@@ -98,7 +85,7 @@ namespace valtanix.Tests
                 Ui.Call(form, "timer2_Tick", form, EventArgs.Empty);
 
                 Assert.Equal(0L, Ui.Exec("select count(*) from cprint where Invoice = 9603"));
-                Assert.True(PrintedSince(start));
+                Assert.NotEmpty(Ui.PdfsSince(start, 1));
                 Assert.Empty(Ui.Messages);
             }
         }
@@ -117,7 +104,7 @@ namespace valtanix.Tests
                 Assert.Equal(0L, Ui.Exec("select count(*) from clientbill where inv = '9604'"));
                 ReportDataSource shown = Ui.Get<ReportViewer>(form, "reportViewer5").LocalReport.DataSources.First(d => d.Name == "DataSet1");
                 Assert.Equal("BILLMARK6", ((System.Data.DataTable)shown.Value).Rows[0]["particulars"]);
-                Assert.True(PrintedSince(start));
+                Assert.NotEmpty(Ui.PdfsSince(start, 1));
                 Assert.Empty(Ui.Messages);
             }
         }
@@ -134,7 +121,7 @@ namespace valtanix.Tests
                 Ui.Call(form, "timer3_Tick", form, EventArgs.Empty);
 
                 Assert.Equal(0L, Ui.Exec("select count(*) from clientbill where inv = '9605'"));
-                Assert.True(PrintedSince(start));
+                Assert.NotEmpty(Ui.PdfsSince(start, 1));
                 Assert.Empty(Ui.Messages);
             }
         }
@@ -193,7 +180,7 @@ namespace valtanix.Tests
                 DateTime start = DateTime.Now;
                 Ui.Get<ToolStripMenuItem>(form, "printMenuToolStripMenuItem").PerformClick();
 
-                Assert.True(PrintedSince(start));
+                Assert.NotEmpty(Ui.PdfsSince(start, 1));
                 Assert.Empty(Ui.Messages);
             }
         }

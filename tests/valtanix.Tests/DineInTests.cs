@@ -68,13 +68,6 @@ namespace valtanix.Tests
             return Ui.Get<SmoothScrollPanel>(board, "smoothScrollPanel1").Content.Controls.OfType<Button>().First(b => b.Text == table).BackColor;
         }
 
-        private static string[] PdfsSince(DateTime start)
-        {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            Ui.Pump(3000);
-            return Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start).ToArray();
-        }
-
         [Fact]
         public void KotRoundsWriteRowsPrintPerKitchenAndTurnTheTableRed()
         {
@@ -93,7 +86,7 @@ namespace valtanix.Tests
                     Assert.Equal("230", Ui.Get<Label>(order, "label7").Text);
                     Ui.Call(order, "guna2GradientButton2_Click", order, EventArgs.Empty);
                 }
-                Assert.True(PdfsSince(start).Length >= 2);
+                Assert.True(Ui.PdfsSince(start, 2).Length >= 2);
                 var rows = Ui.Rows("select particulars, quantity, kot, kit, Invoice from reports where dep = 'Dine In' and (delet is null or delet != 'true') order by particulars");
                 Assert.Equal("Soup 2 1 T1|Tea 1 1 T1", string.Join("|", rows.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2] + " " + r[3])));
                 string invoice = rows.Rows[0]["Invoice"].ToString();
@@ -109,7 +102,7 @@ namespace valtanix.Tests
                     order.OnClick1(null, EventArgs.Empty, "Tea");
                     Ui.Call(order, "guna2GradientButton2_Click", order, EventArgs.Empty);
                 }
-                Assert.NotEmpty(PdfsSince(start));
+                Assert.NotEmpty(Ui.PdfsSince(start, 1));
                 var tea = Ui.Rows("select quantity, kot from reports where particulars = 'Tea' and Invoice = @p0 and (delet is null or delet != 'true')", invoice);
                 Assert.Equal("2 2", tea.Rows[0][0] + " " + tea.Rows[0][1]);
             }
@@ -130,7 +123,7 @@ namespace valtanix.Tests
             Assert.Equal(2L, Ui.Exec("select count(*) from reports where prt = 'on' and modeas = 'CASH' and amt = '125'"));
             Assert.Equal("1 125", Ui.Exec("select bills || ' ' || amount from modes where modeas = 'CASH'"));
             Assert.Equal("125", Ui.Exec("select amount from bills").ToString());
-            Assert.NotEmpty(PdfsSince(start));
+            Assert.NotEmpty(Ui.PdfsSince(start, 1));
         }
 
         [Fact]

@@ -40,16 +40,6 @@ namespace valtanix.Tests
             Ui.Call(form, "OnClick1", form, EventArgs.Empty, item);
         }
 
-        private static int Pdfs() => Directory.GetFiles("/root/PDF", "*.pdf").Length;
-
-        private static void WaitForPdfs(int count)
-        {
-            for (int i = 0; i < 100 && Pdfs() < count; i++)
-            {
-                Ui.Pump(100);
-            }
-        }
-
         [Fact]
         public void TapsCodeAndSearchAddLines()
         {
@@ -118,7 +108,7 @@ namespace valtanix.Tests
             {
                 Tap(form, "Tea");
                 Tap(form, "Dosa");
-                int before = Pdfs();
+                DateTime start = DateTime.Now;
                 using (Form48 pay = new Form48(form) { frs = Ui.Get<Label>(form, "label7").Text })
                 {
                     pay.Show();
@@ -135,8 +125,7 @@ namespace valtanix.Tests
                 Assert.Equal("73", Ui.Exec("select amount from modes where modeas = 'UPI'").ToString());
                 // Every line of the first bill is counted item-wise.
                 Assert.Equal(2L, Ui.Exec("select count(*) from itemwise where pickqty = '1' and Dates = @p0", Today));
-                WaitForPdfs(before + 2);
-                Assert.True(Pdfs() >= before + 2, "a KOT and a receipt");
+                Assert.True(Ui.PdfsSince(start, 2).Length >= 2, "a KOT and a receipt");
                 Assert.Equal(0, form.dataGridView2.Rows.Count);
             }
         }

@@ -13,8 +13,6 @@ namespace valtanix.Tests
     /// </summary>
     public class RoomTests
     {
-        private static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-
         /// <summary>
         /// Room R101; category Starters: Paneer Tikka (101, room price 200, 5% on top, kitchen Main, 10 in stock) and
         /// Veg Soup (102, room price 100, 5% included, kitchen Bar); everything prints to the PDF queue.
@@ -112,11 +110,7 @@ namespace valtanix.Tests
             Assert.Equal("2", Value("select pickqty from itemwise where particulars = 'Paneer Tikka'"));
             Assert.Equal("8", Value("select stocks from items where ID = 101"));
             // A KOT for each of the two kitchens, then the receipt.
-            for (int i = 0; i < 100 && Directory.GetFiles(PdfFolder, "*.pdf").Count(f => File.GetLastWriteTime(f) >= start) < 3; i++)
-            {
-                Ui.Pump(200);
-            }
-            Assert.True(Directory.GetFiles(PdfFolder, "*.pdf").Count(f => File.GetLastWriteTime(f) >= start) >= 3);
+            Assert.True(Ui.PdfsSince(start, 3).Length >= 3);
         }
 
         [Fact]

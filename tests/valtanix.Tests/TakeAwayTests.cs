@@ -10,8 +10,6 @@ namespace valtanix.Tests
 {
     public class TakeAwayTests
     {
-        private static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-
         /// <summary>
         /// Category "Snacks": Lemon Tea (code 901, 20, kitchen K1, 5% added on top) and Veg Puff (902, 15, kitchen K2,
         /// no tax, 3 in stock, no billing past stock); both kitchens and the bill print to the PDF queue.
@@ -70,15 +68,6 @@ namespace valtanix.Tests
             form.OnClick1(form, EventArgs.Empty, item);
         }
 
-        private static string[] NewPdfs(DateTime since, int atLeast)
-        {
-            for (int i = 0; i < 100 && Directory.GetFiles(PdfFolder, "*.pdf").Count(f => File.GetLastWriteTime(f) >= since) < atLeast; i++)
-            {
-                Ui.Pump(200);
-            }
-            return Directory.GetFiles(PdfFolder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= since).ToArray();
-        }
-
         [Fact]
         public void TappedItemsPaidWithDiscountAreSavedAndPrintedWithKots()
         {
@@ -107,7 +96,7 @@ namespace valtanix.Tests
                 Assert.Equal("2", Value("select stocks from items where ID = 902"));
                 Assert.Equal("0", Ui.Get<Label>(form, "label22").Text);
                 // The receipt and one KOT for each of the two kitchens.
-                Assert.True(NewPdfs(start, 3).Length >= 3);
+                Assert.True(Ui.PdfsSince(start, 3).Length >= 3);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -94,6 +95,20 @@ namespace valtanix.Tests
         {
             FieldInfo info = target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
             return (T)info.GetValue(target);
+        }
+
+        /// <summary>
+        /// The PDFs the printer stand-in (CUPS queue PDF) wrote since the given time, waiting up to
+        /// 20 seconds for at least the given number.
+        /// </summary>
+        public static string[] PdfsSince(DateTime since, int atLeast)
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            for (int i = 0; i < 100 && Directory.GetFiles(folder, "*.pdf").Count(f => File.GetLastWriteTime(f) >= since) < atLeast; i++)
+            {
+                Pump(200);
+            }
+            return Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= since).ToArray();
         }
 
         /// <summary>
