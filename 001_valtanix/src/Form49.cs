@@ -6,12 +6,30 @@ namespace valtanix
     public partial class Form49 : Form
     {
         public string frs;
-        private readonly Form15 form15;
+        private readonly Action<string, string, string, string, string, string> save;
 
         public Form49(Form15 form15)
+            : this((mode, discount, discountAmount, amount, name, phone) =>
+            {
+                form15.label40 = mode;
+                form15.label57 = discount;
+                form15.label59 = discountAmount;
+                form15.label58 = amount;
+                form15.label61 = name;
+                form15.label62 = phone;
+                form15.guna2GradientButton2.PerformClick();
+            })
+        {
+        }
+
+        /// <summary>
+        /// save takes mode, discount %, discount amount, amount to pay, customer name and phone, and
+        /// saves the caller's bill.
+        /// </summary>
+        protected Form49(Action<string, string, string, string, string, string> save)
         {
             InitializeComponent();
-            this.form15 = form15;
+            this.save = save;
         }
 
         private void Form49_Load(object sender, EventArgs e)
@@ -37,14 +55,8 @@ namespace valtanix
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            form15.label40 = comboBox1.Text;
-            form15.label57 = textBox1.Text;
-            form15.label59 = label2.Text;
-            form15.label58 = label3.Text;
-            form15.label61 = textBox2.Text;
-            form15.label62 = textBox3.Text;
             Close();
-            form15.guna2GradientButton2.PerformClick();
+            save(comboBox1.Text, textBox1.Text, label2.Text, label3.Text, textBox2.Text, textBox3.Text);
         }
     }
 }

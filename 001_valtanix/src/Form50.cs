@@ -1,50 +1,23 @@
-using System;
-using System.Windows.Forms;
-
 namespace valtanix
 {
-    public partial class Form50 : Form
+    /// <summary>
+    /// Form16's payment: Form49's dialog, saving Form16's bill.
+    /// </summary>
+    public partial class Form50 : Form49
     {
-        public string frs;
-        private readonly Form16 form16;
-
         public Form50(Form16 form16)
+            : base((mode, discount, discountAmount, amount, name, phone) =>
+            {
+                form16.label40 = mode;
+                form16.label57 = discount;
+                form16.label59 = discountAmount;
+                form16.label58 = amount;
+                form16.label61 = name;
+                form16.label62 = phone;
+                form16.guna2GradientButton2.PerformClick();
+            })
         {
             InitializeComponent();
-            this.form16 = form16;
-        }
-
-        private void Form50_Load(object sender, EventArgs e)
-        {
-            label1.Text = frs;
-            comboBox1.SelectedIndex = 0;
-            textBox1_TextChanged(sender, e);
-        }
-
-        /// <summary>
-        /// The discount is a percentage of the bill total; the amount to pay is shown rounded as the bill rounds it.
-        /// </summary>
-        private void textBox1_TextChanged(object sender, EventArgs e)
-        {
-            double.TryParse(textBox1.Text, out double disc);
-            double off = Math.Round(Convert.ToDouble(frs) * disc / 100);
-            label2.Text = off.ToString();
-            label3.Text = (Math.Round(Convert.ToDouble(frs)) - off).ToString();
-        }
-
-        /// <summary>
-        /// Hands mode, discount, amount and customer to the bill and saves it through its save button.
-        /// </summary>
-        private void button1_Click(object sender, EventArgs e)
-        {
-            form16.label40 = comboBox1.Text;
-            form16.label57 = textBox1.Text;
-            form16.label59 = label2.Text;
-            form16.label58 = label3.Text;
-            form16.label61 = textBox2.Text;
-            form16.label62 = textBox3.Text;
-            Close();
-            form16.guna2GradientButton2.PerformClick();
         }
     }
 }

@@ -5,17 +5,25 @@ namespace valtanix
 {
     public partial class Form71 : Form
     {
-        private readonly Form15 form15;
+        private readonly Label note;
 
         public Form71(Form15 form15)
+            : this(form15.label3)
+        {
+        }
+
+        /// <summary>
+        /// note is the bill's label3.
+        /// </summary>
+        protected Form71(Label note)
         {
             InitializeComponent();
-            this.form15 = form15;
+            this.note = note;
         }
 
         private void Form71_Load(object sender, EventArgs e)
         {
-            textBox1.Text = form15.label3.Text == "*" ? "" : form15.label3.Text;
+            textBox1.Text = note.Text == "*" ? "" : note.Text;
         }
 
         /// <summary>
@@ -23,8 +31,8 @@ namespace valtanix
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            form15.label3.Text = textBox1.Text == "" ? "*" : textBox1.Text;
-            form15.label3.Visible = textBox1.Text != "";
+            note.Text = textBox1.Text == "" ? "*" : textBox1.Text;
+            note.Visible = textBox1.Text != "";
             Close();
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using valtanix;
 using Xunit;
@@ -171,7 +170,7 @@ namespace valtanix.Tests
             string[] prices = null;
             OnDialog<Form175>(dialog =>
             {
-                Control[] picks = ((SmoothScrollPanel)typeof(Form176).GetField("smoothScrollPanel1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Content.Controls.Cast<Control>().ToArray();
+                Control[] picks = Ui.Get<SmoothScrollPanel>(dialog, "smoothScrollPanel1").Content.Controls.Cast<Control>().ToArray();
                 prices = picks.Select(b => b.Text + " " + b.Controls.OfType<Label>().First().Text).ToArray();
                 Ui.Call(picks.First(b => b.Text == "Masala Dosa"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             });

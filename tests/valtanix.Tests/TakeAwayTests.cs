@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using valtanix;
 using Xunit;
@@ -209,7 +208,7 @@ namespace valtanix.Tests
                 Ui.Exec("insert into items (ID, Nameas, takeaway, tax, deprtment, kitchen, gsttype, variation) values (903, 'Apple Juice', '50', '0', 'Snacks', 'K1', 'Include', 'Juice'), (904, 'Orange Juice', '40', '0', 'Snacks', 'K1', 'Include', 'Juice')");
                 OnDialog<Form174>(dialog =>
                 {
-                    SmoothScrollPanel list = (SmoothScrollPanel)typeof(Form176).GetField("smoothScrollPanel1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                    SmoothScrollPanel list = Ui.Get<SmoothScrollPanel>(dialog, "smoothScrollPanel1");
                     Ui.Call(list.Content.Controls["Orange Juice"], "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 });
                 Tap(form, "Juice");

@@ -87,13 +87,24 @@ namespace valtanix.Tests
         /// </summary>
         public static object Call(object target, string method, params object[] args)
         {
-            MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+            Type type = target.GetType();
+            MethodInfo info;
+            // A form built on another (Form174 on Form176) keeps its handlers in the base class.
+            while ((info = type.GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly)) == null)
+            {
+                type = type.BaseType;
+            }
             return info.Invoke(target, args);
         }
 
         public static T Get<T>(object target, string field)
         {
-            FieldInfo info = target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+            Type type = target.GetType();
+            FieldInfo info;
+            while ((info = type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly)) == null)
+            {
+                type = type.BaseType;
+            }
             return (T)info.GetValue(target);
         }
 
