@@ -65,7 +65,7 @@ namespace Bootstrapper.Tests
         [Fact]
         public void KeyAbsent_RunsSetupWhichCreatesKey()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Setup), Path.Combine(targetDir, Setup));
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(InstallerClassTests).Assembly.Location), Setup), Path.Combine(targetDir, Setup));
 
             Install(targetDir);
 
