@@ -1368,10 +1368,11 @@ namespace valtanix
                                     conn56.Close();
 
                                     // The combined quantity is the earlier row's quantity plus
-                                    // this round's, priced at the earlier row's rate. Example: 2
-                                    // earlier at 150 plus 1 now gives quantity 3 and amount 450.
+                                    // this round's, priced at the earlier row's rate plus the per-unit
+                                    // tax (column 13) and rounded, as one round prices it. Example: 1
+                                    // earlier at 220 with 5 % plus 1 now gives quantity 2 and amount 462.
                                     string newQty = (Convert.ToDecimal(qtls) + Convert.ToDecimal(dataGridView2.Rows[i].Cells[3].Value)).ToString();
-                                    string newAmount = (Convert.ToDecimal(newQty) * Convert.ToDecimal(ratel)).ToString();
+                                    string newAmount = Math.Round(Convert.ToDecimal(newQty) * (Convert.ToDecimal(ratel) + Convert.ToDecimal(dataGridView2.Rows[i].Cells[13].Value)), 0).ToString("0.00");
 
                                     SQLiteConnection conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
                                     // After the soft delete and the insert above, the only live
@@ -1587,9 +1588,9 @@ namespace valtanix
 
 
                                     // Same combined quantity as above: earlier quantity plus this
-                                    // round's, priced at the earlier row's rate.
+                                    // round's, priced at the earlier row's rate plus the per-unit tax.
                                     string newQty = (Convert.ToDecimal(qtls) + Convert.ToDecimal(dataGridView2.Rows[i].Cells[3].Value)).ToString();
-                                    string newAmount = (Convert.ToDecimal(newQty) * Convert.ToDecimal(ratel)).ToString();
+                                    string newAmount = Math.Round(Convert.ToDecimal(newQty) * (Convert.ToDecimal(ratel) + Convert.ToDecimal(dataGridView2.Rows[i].Cells[13].Value)), 0).ToString("0.00");
 
 
                                     SQLiteConnection conn = new SQLiteConnection(DatabaseConfig.ConnectionString);

@@ -7,6 +7,7 @@ namespace valtanix
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button button3;
 
         private void InitializeComponent()
         {
@@ -15,6 +16,7 @@ namespace valtanix
             this.label2 = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
+            this.button3 = new System.Windows.Forms.Button();
             this.SuspendLayout();
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Inter SemiBold", 12F, System.Drawing.FontStyle.Bold);
@@ -42,6 +44,11 @@ namespace valtanix
             this.button2.Size = new System.Drawing.Size(110, 36);
             this.button2.Text = "Close";
             this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.button3.Location = new System.Drawing.Point(126, 390);
+            this.button3.Name = "button3";
+            this.button3.Size = new System.Drawing.Size(110, 36);
+            this.button3.Text = "Print Bill";
+            this.button3.Click += new System.EventHandler(this.button3_Click);
             this.CancelButton = this.button2;
             this.ClientSize = new System.Drawing.Size(480, 438);
             this.Controls.Add(this.label1);
@@ -49,6 +56,7 @@ namespace valtanix
             this.Controls.Add(this.label2);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.button2);
+            this.Controls.Add(this.button3);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "Form67";
             this.Text = "Running Table";

@@ -176,6 +176,46 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void TwoKotRoundsAreBilledFromTheBoardWithTheFoldedLineTaxedAndFreeTheTable()
+        {
+            Seed();
+            DateTime start = DateTime.Now;
+            using (Form66 board = Board())
+            {
+                using (Form41 order = Ordered("Soup", "Tea"))
+                    Ui.Call(order, "guna2GradientButton2_Click", order, EventArgs.Empty);
+                string invoice = Ui.Exec("select invoice from copytables where names = 'T1'").ToString();
+                using (Form41 order = Order("T1", invoice))
+                {
+                    order.OnClick1(null, EventArgs.Empty, "Soup");
+                    Ui.Call(order, "guna2GradientButton2_Click", order, EventArgs.Empty);
+                }
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form47 bill = Application.OpenForms.OfType<Form47>().FirstOrDefault(f => f.Visible);
+                    if (bill != null)
+                    {
+                        timer.Dispose();
+                        Ui.Call(bill, "button1_Click", bill, EventArgs.Empty);
+                    }
+                };
+                timer.Start();
+                using (Form67 table = new Form67 { id = invoice, tb = "T1" })
+                {
+                    table.Show();
+                    Ui.Call(table, "button3_Click", table, EventArgs.Empty);
+                }
+                // Three KOTs (two kitchens, then one) and the receipt.
+                Assert.True(Ui.PdfsSince(start, 4).Length >= 4);
+                Assert.Equal("1 230", Ui.Exec("select bills || ' ' || amount from modes where modeas = 'CASH'"));
+                Assert.Equal("230", Ui.Exec("select amount from bills where billno = @p0", invoice).ToString());
+                Assert.Equal("off 0", Ui.Exec("select switc || ' ' || invoice from copytables where names = 'T1'"));
+                Assert.Equal(Color.White, Colour(board, "T1"));
+            }
+        }
+
+        [Fact]
         public void OrderTakesItemsByCodeNotesQuantityButtonsEscAndKeypad()
         {
             Seed();
