@@ -190,6 +190,7 @@ namespace valtanix
             {
                 MessageBox.Show("Please Enter Item Code.", "Fenrarex FC", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 SelectedTextBox2.Focus();
+                return;
             }
             // A quantity of 0 removes the item's line from the bill.
             if(textBox1.Text == "0")

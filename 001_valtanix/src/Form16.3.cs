@@ -167,6 +167,7 @@ namespace valtanix
       {
         int num1 = (int) MessageBox.Show("Please Enter Item Code.", "Fenrarex FC", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         this.SelectedTextBox2.Focus();
+        return;
       }
       // A quantity of "0" removes the line whose name matches label5. It also removes that name
       // from dataGridView1 and restores the colours of the flowLayoutPanel2 control with the same

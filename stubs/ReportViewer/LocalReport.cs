@@ -1,14 +1,16 @@
 // Stand-in for the RDLC ReportViewer for WinForms (Microsoft.Reporting.WinForms): LocalReport lays the report out
-// plainly (report name, parameters, then each data source as a table of its rows in the fields the report declares)
-// and renders it to EMF or PDF.
+// plainly (report name, parameters, then the body's text boxes, tables and images from the top down, then each data
+// source no table shows as a table of its rows in the fields the report declares) and renders it to EMF or PDF.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace Microsoft.Reporting.WinForms
@@ -89,20 +91,75 @@ namespace Microsoft.Reporting.WinForms
             Line(10, true, ReportName);
             foreach (KeyValuePair<string, string> parameter in parameters)
                 Line(8, false, parameter.Key + ": " + parameter.Value);
-            foreach (ReportDataSource source in DataSources.OrderBy(s => s.Name))
+            void Table(ReportDataSource source, string[] fields, string[] headers)
             {
-                List<string[]> rows = Rows(source.Value, out string[] columns);
+                List<object[]> rows = Rows(source.Value, out string[] columns);
+                int[] shown = fields.Select(f => Array.IndexOf(columns, f)).Where(i => i >= 0).ToArray();
                 // The fields the report's data set declares, or all columns where none of them is handed.
-                int[] shown = definition.Descendants().Where(e => e.Name.LocalName == "DataSet" && (string)e.Attribute("Name") == source.Name)
-                    .Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => Array.IndexOf(columns, e.Value)).Where(i => i >= 0).ToArray();
                 if (shown.Length == 0)
                     shown = Enumerable.Range(0, columns.Length).ToArray();
-                Line(9, true, source.Name);
-                Line(8, true, shown.Select(i => columns[i]).ToArray());
-                Line(8, false);
-                foreach (string[] row in rows)
-                    Line(8, false, shown.Select(i => row[i]).ToArray());
+                // A table of the body is headed by its header row where it has one, a data source by its name and fields.
+                if (headers == null)
+                    Line(9, true, source.Name);
+                if (headers == null || headers.Length > 0)
+                {
+                    Line(8, true, headers ?? shown.Select(i => columns[i]).ToArray());
+                    Line(8, false);
+                }
+                foreach (object[] row in rows)
+                    Line(8, false, shown.Select(i => Convert.ToString(row[i])).ToArray());
             }
+
+            // An image is drawn as filled rules over its dark pixels (runs of a pixel row, joined down the rows they
+            // repeat in), which every page writer here draws.
+            void Picture(byte[] bytes, float x, float size)
+            {
+                using (var image = new Bitmap(new MemoryStream(bytes)))
+                {
+                    float scale = size / image.Width;
+                    if (pages.Count == 0 || y + image.Height * scale > bottom)
+                    {
+                        pages.Add(new List<PageItem>());
+                        y = top;
+                    }
+                    var open = new Dictionary<long, PageItem>();
+                    for (int row = 0; row < image.Height; row++)
+                    {
+                        var next = new Dictionary<long, PageItem>();
+                        for (int start = 0, end; start < image.Width; start = end + 1)
+                        {
+                            for (end = start; end < image.Width && image.GetPixel(end, row).GetBrightness() < 0.5f; end++) { }
+                            if (end == start)
+                                continue;
+                            if (open.TryGetValue(start * 65536L + end, out PageItem rule))
+                                rule.Height += scale;
+                            else
+                                pages[pages.Count - 1].Add(rule = new PageItem { X = x + start * scale, Y = y + row * scale, Width = (end - start) * scale, Height = scale });
+                            next[start * 65536L + end] = rule;
+                        }
+                        open = next;
+                    }
+                    y += image.Height * scale;
+                }
+            }
+
+            var tabled = new HashSet<string>();
+            foreach (XElement item in definition.Descendants().Where(e => e.Name.LocalName == "Body").Elements().Where(e => e.Name.LocalName == "ReportItems").Elements()
+                .OrderBy(e => Points(Child(e, "Top"), 0)))
+            {
+                string[] values = item.Descendants().Where(e => e.Name.LocalName == "Value").Select(e => e.Value).ToArray();
+                ReportDataSource source = DataSources.FirstOrDefault(d => d.Name == Child(item, "DataSetName"));
+                if (item.Name.LocalName == "Tablix" && source != null && tabled.Add(source.Name))
+                    Table(source, values.Select(v => Regex.Match(v, @"^=Fields!(\w+)\.Value$")).Where(m => m.Success).Select(m => DataField(definition, source.Name, m.Groups[1].Value)).ToArray(),
+                        values.Where(v => !v.StartsWith("=")).ToArray());
+                else if (item.Name.LocalName == "Image" && Evaluate(definition, values.FirstOrDefault()) is byte[] bytes && bytes.Length > 0)
+                    Picture(bytes, left + Points(Child(item, "Left"), 0), Points(Child(item, "Width"), 72));
+                else if (item.Name.LocalName == "Textbox")
+                    Line(8, item.Descendants().Any(e => e.Name.LocalName == "FontWeight" && e.Value == "Bold"), Convert.ToString(Evaluate(definition, values.FirstOrDefault())));
+            }
+            foreach (ReportDataSource source in DataSources.Where(s => !tabled.Contains(s.Name)).OrderBy(s => s.Name))
+                Table(source, definition.Descendants().Where(e => e.Name.LocalName == "DataSet" && (string)e.Attribute("Name") == source.Name)
+                    .Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => e.Value).ToArray(), null);
             return pages;
         }
 
@@ -123,7 +180,12 @@ namespace Microsoft.Reporting.WinForms
 
         private static float Length(XElement info, XDocument definition, string infoName, string definitionName, float fallback)
         {
-            string text = ((string)info.Element(infoName) ?? (string)definition.Descendants().FirstOrDefault(e => e.Name.LocalName == definitionName))?.Trim();
+            return Points((string)info.Element(infoName) ?? (string)definition.Descendants().FirstOrDefault(e => e.Name.LocalName == definitionName), fallback);
+        }
+
+        private static float Points(string text, float fallback)
+        {
+            text = text?.Trim();
             if (string.IsNullOrEmpty(text) || text.Length < 3)
                 return fallback;
             float value = float.Parse(text.Substring(0, text.Length - 2), CultureInfo.InvariantCulture);
@@ -142,16 +204,57 @@ namespace Microsoft.Reporting.WinForms
             }
         }
 
-        private static List<string[]> Rows(object value, out string[] columns)
+        private static string Child(XElement element, string name) => (string)element.Elements().FirstOrDefault(e => e.Name.LocalName == name);
+
+        // The column a field of the named data set reads, or where no data set declares it, the column of that name.
+        private static string DataField(XDocument definition, string dataSet, string field) =>
+            definition.Descendants().Where(e => e.Name.LocalName == "DataSet" && (dataSet == null || (string)e.Attribute("Name") == dataSet)).Descendants()
+                .Where(e => e.Name.LocalName == "Field" && (string)e.Attribute("Name") == field).Select(e => Child(e, "DataField")).FirstOrDefault() ?? field;
+
+        // A text box's value: text, or an expression joining with & quoted text, parameters, fields (of the first row)
+        // and First, Sum or Count of a field over a data set (the one named, or the one that declares the field).
+        private object Evaluate(XDocument definition, string expression)
+        {
+            if (expression == null || !expression.StartsWith("="))
+                return expression;
+            var parts = new List<object>();
+            foreach (Match part in Regex.Matches(expression, @"""([^""]*)""|Parameters!(\w+)\.Value|(?:(\w+)\()?Fields!(\w+)\.Value(?:,\s*""(\w+)"")?\)?"))
+            {
+                if (part.Groups[2].Success)
+                {
+                    parts.Add(parameters.TryGetValue(part.Groups[2].Value, out string parameter) ? parameter : "");
+                    continue;
+                }
+                if (!part.Groups[4].Success)
+                {
+                    parts.Add(part.Groups[1].Value);
+                    continue;
+                }
+                string set = part.Groups[5].Success ? part.Groups[5].Value : (string)definition.Descendants().FirstOrDefault(e => e.Name.LocalName == "Field"
+                    && (string)e.Attribute("Name") == part.Groups[4].Value)?.Ancestors().FirstOrDefault(e => e.Name.LocalName == "DataSet")?.Attribute("Name");
+                ReportDataSource source = DataSources.FirstOrDefault(d => d.Name == set);
+                string[] columns = new string[0];
+                List<object[]> rows = source == null ? new List<object[]>() : Rows(source.Value, out columns);
+                int column = Array.IndexOf(columns, DataField(definition, set, part.Groups[4].Value));
+                object[] cells = column < 0 ? new object[0] : rows.Select(r => r[column]).ToArray();
+                if (part.Groups[3].Value == "Sum")
+                    parts.Add(cells.Sum(c => double.TryParse(Convert.ToString(c), out double number) ? number : 0));
+                else
+                    parts.Add(part.Groups[3].Value == "Count" ? cells.Length : cells.FirstOrDefault());
+            }
+            return parts.Count == 1 ? parts[0] : string.Concat(parts.Select(p => Convert.ToString(p)));
+        }
+
+        private static List<object[]> Rows(object value, out string[] columns)
         {
             object list = value is IListSource source ? source.GetList() : value;
             IEnumerable items = list as IEnumerable ?? (list == null ? new object[0] : new[] { list });
             PropertyDescriptorCollection properties = (list as ITypedList)?.GetItemProperties(null);
-            var rows = new List<string[]>();
+            var rows = new List<object[]>();
             foreach (object item in items)
             {
                 properties = properties ?? TypeDescriptor.GetProperties(item);
-                rows.Add(properties.Cast<PropertyDescriptor>().Select(p => Convert.ToString(p.GetValue(item))).ToArray());
+                rows.Add(properties.Cast<PropertyDescriptor>().Select(p => p.GetValue(item)).ToArray());
             }
             columns = properties?.Cast<PropertyDescriptor>().Select(p => p.Name).ToArray() ?? new string[0];
             return rows;

@@ -1,8 +1,12 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using valtanix;
 using Xunit;
 
@@ -74,6 +78,16 @@ namespace valtanix.Tests
 
         private static DataGridView Bill(Form form) => Ui.Get<DataGridView>(form, "dataGridView2");
 
+        private static string Run(string tool, string arguments)
+        {
+            using (Process process = Process.Start(new ProcessStartInfo(tool, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
         [Fact]
         public void Form15SavesAndPrintsThroughPaymentDialog()
         {
@@ -94,6 +108,12 @@ namespace valtanix.Tests
                     Ui.Call(pay, "button1_Click", pay, EventArgs.Empty);
                 }
                 Ui.Pump(200);
+                // The receipt printed and shown, rendered to PDF as the program does to send it.
+                string pdf = Path.GetTempFileName();
+                File.WriteAllBytes(pdf, Ui.Get<ReportViewer>(form, "reportViewer1").LocalReport.Render("PDF", null, out _, out _, out _, out _, out _));
+                string receipt = Run("pdftotext", "-layout " + pdf + " -");
+                receipt = string.Join(" ", receipt.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+                Assert.Contains("Paneer Tikka 2 240 480 Veg Soup 1 120 120 Sub Total 600 CGST 15 SGST 15 GST 30 After GST Amount 630 Discount %10 63 Bill Total UPI ₹ 567", receipt);
             }
             Assert.Empty(Ui.Messages);
             Assert.Equal(2, Table("select * from [fc].[dbo].[reports] where Invoice = '1' and dep = 'Swiggy' and modeas = 'UPI' and amt = '567' and disamount = '63'").Rows.Count);
@@ -160,6 +180,21 @@ namespace valtanix.Tests
                 transaction.Rollback();
             }
             Assert.Equal(0, Convert.ToInt32(Sql("select count(*) from [fc].[dbo].[inv]")));
+        }
+
+        [Fact]
+        public void Form15WarnsOfAnUnknownItemName()
+        {
+            Seed();
+            using (Form15 form = Open<Form15>())
+            {
+                Ui.Get<TextBox>(form, "textBox3").Text = "Masala Dosa";
+                Ui.Call(form, "textBox3_Leave", form, EventArgs.Empty);
+                Ui.Get<TextBox>(form, "textBox1").Text = "1";
+                Ui.Call(form, "button2_Click", form, EventArgs.Empty);
+                Assert.Equal(new[] { "Please Enter Item Code." }, Ui.Messages);
+                Assert.Equal(0, Bill(form).Rows.Count);
+            }
         }
 
         [Fact]
@@ -315,6 +350,7 @@ namespace valtanix.Tests
             Seed();
             Sql("update [fc].[dbo].[yavsett] set qrcode = 'on'");
             Sql("update [fc].[dbo].[settings] set image = 'on', qrtext2 = 'shop@upi'");
+            DateTime start = DateTime.Now.AddSeconds(-1);
             using (Form16 form = Open<Form16>())
             {
                 Tap(form, "Starters");
@@ -333,6 +369,14 @@ namespace valtanix.Tests
             Assert.Equal("1", Sql("select zomqty from [fc].[dbo].[itemwise] where particulars = 'Paneer Tikka'"));
             Assert.Equal("399", Sql("select total from [fc].[dbo].[bills] where billno = '1'"));
             Assert.Equal(2, Table("select * from [fc].[dbo].[reports] where qrcode is not null").Rows.Count);
+            // The receipt with the QR code, after the two KOTs: its QR scans once its 3 x 8.3 in page, which the
+            // program stretches over the queue's paper, is drawn at its own size again.
+            string page = Path.GetTempFileName();
+            Run("pdftoppm", "-scale-to-x 600 -scale-to-y 1660 -png -singlefile " + Ui.PdfsSince(start, 3).OrderBy(File.GetLastWriteTime).Last() + " " + page);
+            using (Bitmap scan = new Bitmap(page + ".png"))
+            {
+                Assert.StartsWith("upi://pay?pa=shop@upi", new ZXing.BarcodeReader().Decode(scan)?.Text);
+            }
         }
 
         [Fact]
