@@ -426,8 +426,8 @@ namespace valtanix
 					sqliteConnection13.Close();
 				}
 				// From here on, the bill amount is the rounded whole value of label7. Math.Round
-				// rounds halves to even, so 245.5 → "246" but 244.5 → "244". Reports, bills and
-				// modes all store this value.
+				// rounds halves to even, so 245.5 → "246" but 244.5 → "244". The amount to pay after
+				// the discount is label58.
 				label7.Text = Math.Round(Convert.ToDouble(label7.Text)).ToString();
 				if (label63.Text == "on")
 				{
@@ -441,7 +441,7 @@ namespace valtanix
 						}
 						else if (fixedupiamt == "on")
 						{
-							qrdo = "upi://pay?pa=" + qrtext2 + "&pn=" + label64 + "&am=" + label7.Text ?? "";
+							qrdo = "upi://pay?pa=" + qrtext2 + "&pn=" + label64 + "&am=" + label58 ?? "";
 						}
 						else
 						{
@@ -487,7 +487,7 @@ namespace valtanix
 						sqliteCommand18.Parameters.AddWithValue("@gst", label50.Text);
 						sqliteCommand18.Parameters.AddWithValue("@cgst", label51.Text);
 						sqliteCommand18.Parameters.AddWithValue("@sgst", label53.Text);
-						sqliteCommand18.Parameters.AddWithValue("@amt", label7.Text);
+						sqliteCommand18.Parameters.AddWithValue("@amt", label58);
 						sqliteCommand18.Parameters.AddWithValue("@disc", label57);
 						sqliteCommand18.Parameters.AddWithValue("@disamount", label59);
 						sqliteCommand18.Parameters.AddWithValue("@billamount", label7.Text);
@@ -587,7 +587,7 @@ namespace valtanix
 						sqliteCommand21.Parameters.AddWithValue("@gst", label50.Text);
 						sqliteCommand21.Parameters.AddWithValue("@cgst", label51.Text);
 						sqliteCommand21.Parameters.AddWithValue("@sgst", label53.Text);
-						sqliteCommand21.Parameters.AddWithValue("@amt", label7.Text);
+						sqliteCommand21.Parameters.AddWithValue("@amt", label58);
 						sqliteCommand21.Parameters.AddWithValue("@disc", label57);
 						sqliteCommand21.Parameters.AddWithValue("@disamount", label59);
 						sqliteCommand21.Parameters.AddWithValue("@billamount", label7.Text);
@@ -652,14 +652,14 @@ namespace valtanix
 					}
 				}
 				SQLiteConnection sqliteConnection20 = new SQLiteConnection(DatabaseConfig.ConnectionString);
-				// One bills row is written per invoice, with paids '0'. Both amount and total are
-				// the rounded bill amount from label7.
+				// One bills row is written per invoice, with paids '0'. amount is the rounded bill
+				// amount from label7, total the amount to pay (label58).
 				SQLiteCommand sqliteCommand24 = new SQLiteCommand("insert into bills (Dates,billno,amount,disc,total,rooms,paids,updates,uptimes) values (@Dates,@billno,@amount,@disc,@total,@rooms,'0',@updates,@uptimes);", sqliteConnection20);
 				sqliteCommand24.Parameters.AddWithValue("@Dates", dateTimePicker1.Text);
 				sqliteCommand24.Parameters.AddWithValue("@billno", textBox2);
 				sqliteCommand24.Parameters.AddWithValue("@amount", label7.Text);
 				sqliteCommand24.Parameters.AddWithValue("@disc", label59);
-				sqliteCommand24.Parameters.AddWithValue("@total", label7.Text);
+				sqliteCommand24.Parameters.AddWithValue("@total", label58);
 				sqliteCommand24.Parameters.AddWithValue("@rooms", room);
 				sqliteCommand24.Parameters.AddWithValue("@updates", dateStr);
 				sqliteCommand24.Parameters.AddWithValue("@uptimes", text2);
@@ -784,7 +784,7 @@ namespace valtanix
 				// total further down does not. For example, a bill of 246 with sercies 20 gives
 				// billTotal 266. A room already at 500 then becomes 766, and its bill count goes
 				// from "3" to "4".
-				string billTotal = (Convert.ToDouble(label7.Text) + Convert.ToDouble(sercies)).ToString();
+				string billTotal = (Convert.ToDouble(label58) + Convert.ToDouble(sercies)).ToString();
 				string newRoomAmount = (Convert.ToDouble(roomAmount) + Convert.ToDouble(billTotal)).ToString();
 				string newRoomBills = (Convert.ToDouble(roomBills) + 1.0).ToString();
 				if (roomName == "0")
@@ -855,7 +855,7 @@ namespace valtanix
 				// label41 is parsed as an integer, so the bills column must hold a whole-number
 				// string.
 				string modeBills = (Convert.ToInt32(label41) + 1).ToString();
-				double modeAmount = Convert.ToDouble(label42) + Convert.ToDouble(label7.Text);
+				double modeAmount = Convert.ToDouble(label42) + Convert.ToDouble(label58);
 				if (label41 == "0")
 				{
 					SQLiteConnection sqliteConnection26 = new SQLiteConnection(DatabaseConfig.ConnectionString);

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace valtanix
 {
     /// <summary>
-    /// Room bill settle: the bill total (frs) less a discount in percent; Save hands mode, discount and customer to
-    /// Form37 and runs its save and print. CREDIT books the bill on the credit customer (creditcu) of that phone,
-    /// whose balance Form37's edit takes off again.
+    /// Room bill settle: the bill total (frs) less a discount in percent gives the amount to pay; Save hands mode,
+    /// discount, amount and customer to Form37 and runs its save and print. CREDIT books the amount on the credit
+    /// customer (creditcu) of that phone, whose balance Form37's edit takes off again.
     /// </summary>
     public partial class Form43 : Form
     {
@@ -52,9 +52,9 @@ namespace valtanix
                         MessageBox.Show("No credit customer with this phone.", "Fenrarex FC", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    // The amount Form37 books for the bill (its rounded total), which its edit takes off again.
+                    // The amount to pay, which Form37 books for the bill and its edit takes off again.
                     SQLiteCommand book = new SQLiteCommand("update creditcu set balance = ifnull(balance, 0) + @amount, PendingUpload = '1' where ID = @id;", con);
-                    book.Parameters.AddWithValue("@amount", Math.Round(Convert.ToDouble(frs)));
+                    book.Parameters.AddWithValue("@amount", label4.Text);
                     book.Parameters.AddWithValue("@id", customerId);
                     book.ExecuteNonQuery();
                 }
@@ -62,6 +62,7 @@ namespace valtanix
             form37.label40 = comboBox1.Text;
             form37.label57 = textBox1.Text == "" ? "0" : textBox1.Text;
             form37.label59 = discount.ToString();
+            form37.label58 = label4.Text;
             form37.label60 = customerId;
             form37.label61 = textBox2.Text;
             form37.label62 = textBox3.Text;

@@ -101,14 +101,14 @@ namespace valtanix.Tests
 
             Assert.True(form.IsDisposed);
             Assert.Empty(Ui.Messages);
-            Assert.Equal(2L, Ui.Exec("select count(*) from reports where Invoice = '1' and dep = 'Room' and room = 'R101' and staff = 'Ravi' and servicesa = '20' and modeas = 'UPI' and disc = '10' and disamount = '52' and amt = '520'"));
-            Assert.Equal("540", Value("select amount from roomwise where room = 'R101'"));
-            Assert.Equal("520", Value("select amount from modes where modeas = 'UPI'"));
-            Assert.Equal("520", Value("select total from bills where billno = '1' and rooms = 'R101'"));
+            Assert.Equal(2L, Ui.Exec("select count(*) from reports where Invoice = '1' and dep = 'Room' and room = 'R101' and staff = 'Ravi' and servicesa = '20' and modeas = 'UPI' and disc = '10' and disamount = '52' and amt = '468' and billamount = '520'"));
+            Assert.Equal("488", Value("select amount from roomwise where room = 'R101'"));
+            Assert.Equal("468", Value("select amount from modes where modeas = 'UPI'"));
+            Assert.Equal("468", Value("select total from bills where billno = '1' and rooms = 'R101'"));
             Assert.Equal(2L, Ui.Exec("select count(*) from kotsbills where inv = '1' and dep = 'Room'"));
             Assert.Equal("2", Value("select pickqty from itemwise where particulars = 'Paneer Tikka'"));
             Assert.Equal("8", Value("select stocks from items where ID = 101"));
-            // A KOT for each of the two kitchens, then the receipt.
+            // A KOT for each of the two kitchens, then the receipt, whose Bill Total is the reports' amt.
             Assert.True(Ui.PdfsSince(start, 3).Length >= 3);
         }
 
@@ -119,8 +119,8 @@ namespace valtanix.Tests
             Form37 form = OpenRoom();
             form.OnClick1(form, EventArgs.Empty, "Paneer Tikka");
             form.OnClick1(form, EventArgs.Empty, "Paneer Tikka");
-            Settle(form, "CREDIT", "", "9000000007");
-            Assert.Equal("420", Value("select balance from creditcu where ID = 7"));
+            Settle(form, "CREDIT", "10", "9000000007");
+            Assert.Equal("378", Value("select balance from creditcu where ID = 7"));
 
             form = new Form37 { room = "R101", staf = "Ravi", sercies = "20", type = "Edit", textBox2 = "1" };
             form.Show();
