@@ -497,6 +497,8 @@ namespace valtanix
                 // Print() returns once the page has been spooled. Focus is set right away, and
                 // EndPrint retries it afterwards.
                 pd.Print();
+                // A QR asked for on one bill is printed on that bill only, as in Form10.
+                printqr = "";
 
                 SelectedTextBox2.Focus(); // Set focus on textBox2
             }

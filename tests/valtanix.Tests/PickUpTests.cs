@@ -15,9 +15,10 @@ namespace valtanix.Tests
         private static readonly string Today = DateTime.Now.ToString("dd-MM-yyyy");
 
         /// <summary>
-        /// Two items of department PU1 (kitchen K1, printer PDF) and Form12 shown on them.
+        /// Two items of department PU1 (kitchen K1, printer PDF) and Form12 shown on them, its QR
+        /// flag as given.
         /// </summary>
-        private static Form12 Open()
+        private static Form12 Open(string qrcode = "off")
         {
             Ui.Start();
             foreach (string table in new[] { "dep", "items", "kit", "reports", "itemwise", "bills", "modes", "kotsbills" })
@@ -29,6 +30,7 @@ namespace valtanix.Tests
             Ui.Exec("insert into kit (Nameas, printer) values ('K1', 'PDF')");
             Ui.Exec("update settings set printer = 'PDF'");
             Ui.Exec("update billsettings set savebut = 'on'");
+            Ui.Exec("update yavsett set qrcode = @p0", qrcode);
             Form12 form = new Form12();
             form.Show();
             Ui.Pump(300);
@@ -144,6 +146,28 @@ namespace valtanix.Tests
                 Ui.Call(form, "button3_Click", form, EventArgs.Empty);
                 Assert.Equal(2L, Ui.Exec("select count(*) from bills"));
                 Assert.Equal("2", Ui.Exec("select pickqty from itemwise where particulars = 'Tea'").ToString());
+            }
+        }
+
+        [Fact]
+        public void QrAskedForOnOneBillIsNotPrintedOnTheNext()
+        {
+            using (Form12 form = Open("on"))
+            {
+                Tap(form, "Tea");
+                using (Form48 pay = new Form48(form) { frs = Ui.Get<Label>(form, "label7").Text })
+                {
+                    pay.Show();
+                    Ui.Get<CheckBox>(pay, "checkBox1").Checked = true;
+                    Ui.Call(pay, "button1_Click", pay, EventArgs.Empty);
+                }
+                Ui.Pump(300);
+                int withQr = Ui.Get<System.Drawing.Bitmap>(form, "billBitmap").Height;
+                Tap(form, "Tea");
+                form.guna2GradientButton2.PerformClick();
+                Ui.Pump(300);
+                // The same bill again, saved without the payment dialog: its receipt is shorter by the QR.
+                Assert.True(Ui.Get<System.Drawing.Bitmap>(form, "billBitmap").Height < withQr);
             }
         }
     }

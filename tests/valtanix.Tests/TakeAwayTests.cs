@@ -241,8 +241,9 @@ namespace valtanix.Tests
         }
 
         [Fact]
-        public void EditRewritesItsOwnBillWithEachLinesTax()
+        public void BillsListOpensABillWhoseEditReplacesIt()
         {
+            DateTime start = DateTime.Now.AddSeconds(-1);
             using (Form10 form = Open())
             {
                 Tap(form, "Veg Puff");
@@ -251,20 +252,26 @@ namespace valtanix.Tests
                 Tap(form, "Lemon Tea");
                 Tap(form, "Veg Puff");
                 form.guna2GradientButton2.PerformClick();
-            }
-            using (Form10 edit = new Form10 { type = "Edit", textBox2 = "2" })
-            {
-                // Edit mode has no caller yet: the caller hands over the bill number and its date.
-                edit.dateTimePicker1.Text = Value("select Dates from bills where billno = '2'");
-                edit.Show();
-                Ui.Pump(300);
-                Assert.Equal(2, edit.dataGridView2.Rows.Count);
-                Assert.Equal("2", Ui.Get<Label>(edit, "label50").Text);
-                Tap(edit, "Lemon Tea");
-                Ui.Call(edit, "Form10_KeyDown", edit, new KeyEventArgs(Keys.Subtract));
+                Ui.Call(form, "button1_Click", form, EventArgs.Empty);
+                Form11 bills = Application.OpenForms.OfType<Form11>().Single();
+                DataGridView list = Ui.Get<DataGridView>(bills, "dataGridView1");
+                Assert.Equal("2|57", list.Rows[1].Cells[0].Value + "|" + list.Rows[1].Cells[3].Value);
+                Ui.Call(bills, "dataGridView1_CellClick", list, new DataGridViewCellEventArgs(0, 1));
+                using (Form10 edit = Application.OpenForms.OfType<Form10>().Single(f => f.type == "Edit"))
+                {
+                    Ui.Pump(300);
+                    Assert.Equal(2, edit.dataGridView2.Rows.Count);
+                    Assert.Equal("2", Ui.Get<Label>(edit, "label50").Text);
+                    edit.dataGridView2.CurrentCell = edit.dataGridView2.Rows[1].Cells[1];
+                    Ui.Call(edit, "dataGridView2_CellContentClick", edit.dataGridView2, new DataGridViewCellEventArgs(7, 1));
+                    Ui.Call(edit, "Form10_KeyDown", edit, new KeyEventArgs(Keys.Subtract));
+                }
                 Assert.Equal(1L, Ui.Exec("select count(*) from reports where Invoice = '1' and delet is null"));
-                Assert.Equal("3", Value("select quantity from reports where Invoice = '2' and particulars = 'Lemon Tea' and delet is null"));
-                Assert.Equal(1L, Ui.Exec("select count(*) from bills where billno = '2'"));
+                Assert.Equal("Lemon Tea", Value("select group_concat(particulars) from reports where Invoice = '2' and delet is null"));
+                Assert.Equal("1|42.0", Value("select count(*) || '|' || total from bills where billno = '2'"));
+                Assert.Equal("57", Value("select amount from modes where modeas = 'CASH'"));
+                // Two receipts with three KOTs, then the edited bill's receipt alone.
+                Assert.True(Ui.PdfsSince(start, 6).Length >= 6);
             }
         }
     }
