@@ -420,6 +420,33 @@ namespace valtanix
             }
             con202.Close();
 
+            // The day's other tiles as modes holds the payments: UPI through dataGridView9 and
+            // mode(), then Cash, Card, every other mode but CREDIT, and the day's expenditure.
+            string day = "date(substr(dates,7,4) || '-' || substr(dates,4,2) || '-' || substr(dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2))";
+            SQLiteConnection con205 = new SQLiteConnection(DatabaseConfig.ConnectionString);
+            SQLiteCommand cmd205 = new SQLiteCommand("select amount from modes where " + day + " and modeas = 'UPI';", con205);
+            cmd205.Parameters.AddWithValue("@date", dateTimePicker1.Text);
+            SQLiteCommand cmd206 = new SQLiteCommand("with m as (select modeas, amount from modes where " + day + ") select (select total(amount) from m where modeas = 'CASH'), (select total(amount) from m where modeas = 'CARD'), (select total(amount) from m where modeas not in ('CASH', 'CARD', 'UPI', 'CREDIT')), (select total(amount) from expenditure where (delet IS NULL OR delet != 'true') and " + day + ");", con205);
+            cmd206.Parameters.AddWithValue("@date", dateTimePicker1.Text);
+            try
+            {
+                DataTable dt9 = new DataTable();
+                new SQLiteDataAdapter(cmd205).Fill(dt9);
+                dataGridView9.DataSource = dt9;
+                mode();
+                con205.Open(); SQLiteDataReader dr206 = cmd206.ExecuteReader();
+                dr206.Read();
+                label4.Text = dr206[0].ToString();
+                label16.Text = dr206[1].ToString();
+                label21.Text = dr206[2].ToString();
+                label3.Text = dr206[3].ToString();
+                dr206.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "YV13");
+            }
+            con205.Close();
 
             tota();
 

@@ -530,6 +530,24 @@ namespace valtanix
         {
             await Task.Delay(10000);
 
+            // The downloads ask for this hotel's rows; read as Form147 reads it before its sync.
+            SQLiteConnection conn41 = new SQLiteConnection(DatabaseConfig.ConnectionString);
+            SQLiteCommand cmd41 = new SQLiteCommand("select HotelID from settings;", conn41);
+            try
+            {
+                conn41.Open();
+                SQLiteDataReader dr = cmd41.ExecuteReader();
+                while (dr.Read())
+                {
+                    hotelID = dr["HotelID"].ToString();
+                }
+            }
+            catch (Exception ex11)
+            {
+                System.Windows.Forms.MessageBox.Show(ex11.Message);
+            }
+            conn41.Close();
+
             while (true)
             {
                 try

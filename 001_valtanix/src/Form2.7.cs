@@ -511,7 +511,9 @@ namespace valtanix
 
         private void billWiseDiscountReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            Form28 f = new Form28();
+            f.TopMost = true;
+            f.Show();
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -56,6 +56,25 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void Timer1FillsTheDayTilesAndTotal()
+        {
+            using (Form2 form = Open())
+            {
+                Ui.Exec("delete from modes");
+                Ui.Exec("delete from reports where modeas = 'CREDIT'");
+                Ui.Exec("delete from expenditure");
+                Ui.Exec("insert into modes (dates, modeas, bills, amount) values (@p0, 'CASH', 1, 175), (@p0, 'UPI', 1, 110), (@p0, 'CARD', 1, 180), (@p0, 'UPI 2', 1, 30)", Today);
+                Ui.Exec("insert into expenditure (Names, amount, dates) values ('Milk', 40, @p0)", Today);
+
+                Ui.Call(form, "timer1_Tick", form, EventArgs.Empty);
+
+                // Cash, Card, UPI, Others, Expenditure, Total.
+                Assert.Equal(new[] { "175", "180", "110", "30", "40", "455" }, new[] { "label4", "label16", "label13", "label21", "label3", "label5" }.Select(l => Ui.Get<Label>(form, l).Text));
+                Assert.Empty(Ui.Messages);
+            }
+        }
+
+        [Fact]
         public void Timer2PrintsVoidKotToItsKitchenPrinterAndRemovesIt()
         {
             using (Form2 form = Open())
@@ -189,6 +208,7 @@ namespace valtanix.Tests
         [InlineData("kOTCopyBillsToolStripMenuItem", "Form106")]
         [InlineData("supplierToolStripMenuItem", "Form116")]
         [InlineData("datewiseSalesSummaryToolStripMenuItem", "Form140")]
+        [InlineData("billWiseDiscountReportToolStripMenuItem", "Form28")]
         public void MenusOpenTheirScreens(string item, string screen)
         {
             using (Form2 form = Open())

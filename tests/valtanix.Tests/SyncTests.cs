@@ -94,6 +94,42 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void BackOfficeSyncDownloadsTheHotelsRowsFromAnotherDevice()
+        {
+            Ui.Start();
+            DataTable device = Ui.Rows("select * from yavsett limit 1");
+            string syncId = Guid.NewGuid().ToString("N");
+            device.Rows[0]["SyncID"] = syncId;
+            device.Rows[0]["copybills"] = "4";
+            using (WebClient client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                client.UploadString(Endpoints.Server + "/api/sync/yavsettupload", JsonConvert.SerializeObject(device));
+            }
+
+            try
+            {
+                using (Form2 office = new Form2())
+                {
+                    for (int i = 1; i <= 8; i++)
+                    {
+                        Ui.Get<Timer>(office, "timer" + i).Stop();
+                    }
+                    // Its loop waits 10 seconds before the first sync.
+                    for (int i = 0; i < 300 && Ui.Exec("select count(*) from yavsett where SyncID = @p0", syncId).Equals(0L); i++)
+                    {
+                        Ui.Pump(100);
+                    }
+                }
+                Assert.Equal("4", Ui.Exec("select copybills from yavsett where SyncID = @p0", syncId));
+            }
+            finally
+            {
+                Ui.Exec("delete from yavsett where SyncID = @p0", syncId);
+            }
+        }
+
+        [Fact]
         public void OtpSwitchesTheDeviceOffOnlyWhenRight()
         {
             Ui.Start();
