@@ -916,8 +916,8 @@ namespace valtanix
         }
 
         /// <summary>
-        /// Reads HotelID, then runs the four settings and yavsett uploads and downloads
-        /// concurrently. isSyncRunning is true only while they run, and their failures are
+        /// Reads HotelID, then runs the settings and yavsett uploads together, and the two
+        /// downloads after them. isSyncRunning is true only while they run, and their failures are
         /// discarded.
         /// </summary>
         private async Task StartAutoSync()
@@ -962,15 +962,17 @@ namespace valtanix
 
                 try
                 {
-                    // All four tasks are started before any is awaited, so they overlap and work
-                    // against the same database.
+                    // The uploads finish before the downloads start, so a download cannot
+                    // overwrite a row that is still pending upload.
                     Task tUp = UploadLocalSettings();
-                    Task tDown = DownloadOnlineSettings();
                     Task tUpa = UploadLocalYavsett();
+                    await Task.WhenAll(tUp, tUpa);
+                    Task tDown = DownloadOnlineSettings();
                     Task tDowna = DownloadOnlineYavsett();
 
                     // WhenAll waits for every task even if one faults. The catch below then
-                    // discards the failure, so a failed upload just leaves its rows pending.
+                    // discards the failure, so a failed upload just leaves its rows pending
+                    // (the first WhenAll then throws, and the downloads do not run).
                     await Task.WhenAll(tUp, tDown,tUpa,tDowna);
                 }
                 catch (Exception)

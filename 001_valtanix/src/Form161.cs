@@ -227,7 +227,7 @@ namespace valtanix
                 if (frm143 == null || frm143.IsDisposed)
                 {
                     frm143 = new Form143();
-                    frm143.ShowDialog(this);
+                    frm143.Show(this);
                 }
             }
         }

@@ -18,12 +18,20 @@ namespace valtanix.Tests
     /// </summary>
     public sealed class HotelServer : IDisposable
     {
-        private readonly Process server;
+        private readonly string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private Process server;
 
         public HotelServer()
         {
+            Start();
+        }
+
+        /// <summary>
+        /// Starts it, or starts it again after Dispose, on the same data.
+        /// </summary>
+        public void Start()
+        {
             string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/HotelServer/bin/Debug/net48/HotelServer.exe"));
-            string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" 5080 \"{data}\"") { UseShellExecute = false, RedirectStandardOutput = true });
             server.StandardOutput.ReadLine();
         }
@@ -44,6 +52,13 @@ namespace valtanix.Tests
     /// </summary>
     public class SyncTests : IClassFixture<HotelServer>
     {
+        private readonly HotelServer server;
+
+        public SyncTests(HotelServer server)
+        {
+            this.server = server;
+        }
+
         private static void Run(Task task)
         {
             while (!task.IsCompleted)
@@ -90,6 +105,63 @@ namespace valtanix.Tests
             finally
             {
                 Ui.Exec("delete from yavsett where SyncID = @p0", syncId);
+            }
+        }
+
+        [Fact]
+        public void QrTextsSavedInAdminSettingsSurviveTheHomePageSyncThatUploadsThem()
+        {
+            Ui.Start();
+            Ui.Exec("update settings set PendingUpload = 1");
+            using (Form147 home = new Form147())
+            {
+                // The server now holds this PC's settings row as it was before the save.
+                Run((Task)Ui.Call(home, "StartAutoSync"));
+            }
+            using (Form57 admin = new Form57())
+            {
+                admin.Show();
+                Ui.Get<TextBox>(admin, "guna2TextBox2").Text = "Shop";
+                Ui.Get<TextBox>(admin, "guna2TextBox3").Text = "shop@upi";
+                Ui.Call(admin, "guna2Button2_Click", admin, EventArgs.Empty);
+            }
+            using (Form147 home = new Form147())
+            {
+                home.Show();
+                while (Ui.Get<bool>(home, "isSyncRunning"))
+                {
+                    Ui.Pump(20);
+                }
+            }
+            Assert.Equal("Shop|shop@upi|0", Ui.Exec("select qrtext || '|' || qrtext2 || '|' || PendingUpload from settings"));
+        }
+
+        [Fact]
+        public void NetworkNoticeOpensWhileTheServerIsDownAndClosesWhenItIsBack()
+        {
+            Ui.Start();
+            server.Dispose();
+            using (Form159 device = new Form159 { deviceID = "T1" })
+            using (Form161 otp = new Form161(device) { hotelID = "1" })
+            {
+                try
+                {
+                    otp.Show();
+                    for (int i = 0; i < 100 && Application.OpenForms["Form143"] == null; i++)
+                    {
+                        Ui.Pump(100);
+                    }
+                    Assert.NotNull(Application.OpenForms["Form143"]);
+                }
+                finally
+                {
+                    server.Start();
+                }
+                for (int i = 0; i < 100 && Application.OpenForms["Form143"] != null; i++)
+                {
+                    Ui.Pump(100);
+                }
+                Assert.Null(Application.OpenForms["Form143"]);
             }
         }
 
