@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -59,6 +58,24 @@ namespace valtanix.Tests
             this.server = server;
         }
 
+        /// <summary>
+        /// Uploads this PC's yavsett row under a new SyncID with the given copybills, as another device of the
+        /// hotel would, and returns that SyncID.
+        /// </summary>
+        private static string UploadAsAnotherDevice(string copybills)
+        {
+            DataTable device = Ui.Rows("select * from yavsett limit 1");
+            string syncId = Guid.NewGuid().ToString("N");
+            device.Rows[0]["SyncID"] = syncId;
+            device.Rows[0]["copybills"] = copybills;
+            using (WebClient client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                client.UploadString(Endpoints.Server + "/api/sync/yavsettupload", JsonConvert.SerializeObject(device));
+            }
+            return syncId;
+        }
+
         private static void Run(Task task)
         {
             while (!task.IsCompleted)
@@ -73,20 +90,7 @@ namespace valtanix.Tests
         {
             Ui.Start();
             Ui.Exec("update settings set PendingUpload = 1, Headers = 'Uploaded Hotel'");
-            Dictionary<string, object> row = new Dictionary<string, object>();
-            DataRow local = Ui.Rows("select * from yavsett").Rows[0];
-            foreach (DataColumn column in local.Table.Columns)
-            {
-                row[column.ColumnName] = local[column];
-            }
-            string syncId = Guid.NewGuid().ToString("N");
-            row["SyncID"] = syncId;
-            row["copybills"] = "3";
-            using (WebClient client = new WebClient())
-            {
-                client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                client.UploadString(Endpoints.Server + "/api/sync/yavsettupload", JsonConvert.SerializeObject(new[] { row }));
-            }
+            string syncId = UploadAsAnotherDevice("3");
 
             try
             {
@@ -112,15 +116,7 @@ namespace valtanix.Tests
         public void BackOfficeSyncDownloadsTheHotelsRowsFromAnotherDevice()
         {
             Ui.Start();
-            DataTable device = Ui.Rows("select * from yavsett limit 1");
-            string syncId = Guid.NewGuid().ToString("N");
-            device.Rows[0]["SyncID"] = syncId;
-            device.Rows[0]["copybills"] = "4";
-            using (WebClient client = new WebClient())
-            {
-                client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                client.UploadString(Endpoints.Server + "/api/sync/yavsettupload", JsonConvert.SerializeObject(device));
-            }
+            string syncId = UploadAsAnotherDevice("4");
 
             try
             {
