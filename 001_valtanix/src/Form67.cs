@@ -55,7 +55,7 @@ namespace valtanix
 
         private void button3_Click(object sender, EventArgs e)
         {
-            using (Form47 f47 = new Form47 { invks = id, datesa = date, tab = tb, tyid = "off" })
+            using (Form47 f47 = new Form47 { invks = id, datesa = date, tab = tb })
             {
                 f47.ShowDialog();
             }
