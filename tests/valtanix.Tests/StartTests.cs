@@ -66,8 +66,8 @@ namespace valtanix.Tests
 
             Assert.Equal(DateTime.Now.Hour >= 6 ? DateTime.Today : DateTime.Today.AddDays(-1), date);
 
-            // A clock set back: the stored last time is ahead, the business date stays.
-            Ui.Exec("update DayEndsettings set BusinessDate = @p0, LastRealDateTime = @p1", DateTime.Today.ToString("dd-MM-yyyy"), DateTime.Now.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss"));
+            // A clock set back: the stored last time (noon, three days ahead) is ahead, the business date stays.
+            Ui.Exec("update DayEndsettings set BusinessDate = @p0, LastRealDateTime = @p1", DateTime.Today.ToString("dd-MM-yyyy"), DateTime.Today.AddDays(3).AddHours(12).ToString("yyyy-MM-dd HH:mm:ss"));
             Assert.Equal(DateTime.Today.AddDays(3), new BusinessDateManager().GetBusinessDate());
 
             // 2500 bills on the business date close it at once.
