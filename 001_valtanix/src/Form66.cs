@@ -198,9 +198,9 @@ namespace valtanix
                                 string qty = reader["quantity"] != DBNull.Value ? reader["quantity"].ToString() : "0";
                                 string rate = reader["rate"] != DBNull.Value ? reader["rate"].ToString() : "0";
                                 string total = reader["amount"] != DBNull.Value ? reader["amount"].ToString() : "0";
-                                // Header and totals fields are overwritten on each row, so the
+                                // Header and tax fields are overwritten on each row, so the
                                 // receipt shows the values of the last row read. Per-item values
-                                // go into billItems instead.
+                                // go into billItems, and their amounts add up to the Sub Total.
                                 billno = reader["Invoice"] != DBNull.Value ? reader["Invoice"].ToString() : "0";
                                 // showdate and showtime were upper-cased at load, hence "ON". With
                                 // both off, date keeps the value passed in.
@@ -342,7 +342,7 @@ namespace valtanix
                         y += 10;
 
                         gTemp.DrawString("Qty: " + totalqty + "  Items: " + inum, fPrivate, brush, 15, y);
-                        string subtotal1 = "Sub Total: " + subtotal;
+                        string subtotal1 = "Sub Total: " + grandTotal.ToString("0.00");
                         float subtotalTextWidth = gTemp.MeasureString(subtotal1, fPrivate).Width;
                         float subtotalRightX = billWidth - subtotalTextWidth - 15;
                         gTemp.DrawString(subtotal1, fPrivate, brush, subtotalRightX, y);
