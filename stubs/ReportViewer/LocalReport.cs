@@ -1,6 +1,6 @@
 // Stand-in for the RDLC ReportViewer for WinForms (Microsoft.Reporting.WinForms): LocalReport lays the report out
-// plainly (report name, parameters, then the body's text boxes, tables and images from the top down, then each data
-// source no table shows as a table of its rows in the fields the report declares) and renders it to EMF or PDF.
+// plainly (the body's text boxes, tables at their columns' widths and images from the top down, then each data source
+// no table shows as a table of its rows in the fields the report declares) and renders it to EMF or PDF.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,32 +66,52 @@ namespace Microsoft.Reporting.WinForms
             float bottom = pageHeight - Length(info, definition, "MarginBottom", "BottomMargin", 18);
             var pages = new List<List<PageItem>>();
             float y = 0;
+            var measure = Graphics.FromImage(new Bitmap(1, 1));
 
-            void Line(float size, bool bold, params string[] cells)
+            // A row of cells at the given widths (or the width shared evenly); a cell's text wraps, at a space where it
+            // can, to lines that end 2 points before the next cell as the page writers draw them (in the sans-serif font,
+            // sized in pixels so that it measures in points, as Mono's MeasureString ignores a page unit).
+            void Line(float size, bool bold, float[] widths, params string[] cells)
             {
                 float height = size * 1.4f;
-                if (pages.Count == 0 || y + height > bottom)
+                widths = widths?.Length == cells.Length ? widths : cells.Select(c => width / cells.Length).ToArray();
+                var lines = new List<string>[cells.Length];
+                using (var font = new Font(FontFamily.GenericSansSerif, size, bold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel))
                 {
-                    pages.Add(new List<PageItem>());
-                    y = top;
+                    for (int i = 0; i < cells.Length; i++)
+                    {
+                        lines[i] = new List<string>();
+                        for (string text = cells[i] ?? ""; text.Length > 0 || lines[i].Count == 0; text = text.TrimStart())
+                        {
+                            int fit = text.Length;
+                            while (fit > 1 && measure.MeasureString(text.Substring(0, fit), font, PointF.Empty, StringFormat.GenericTypographic).Width > widths[i] - 2)
+                                fit--;
+                            if (fit < text.Length && text.LastIndexOf(' ', fit) > 0)
+                                fit = text.LastIndexOf(' ', fit);
+                            lines[i].Add(text.Substring(0, fit));
+                            text = text.Substring(fit);
+                        }
+                    }
                 }
-                float cellWidth = width / Math.Max(cells.Length, 1);
-                int fit = Math.Max(1, (int)(cellWidth / (size * 0.55f)));
-                for (int i = 0; i < cells.Length; i++)
+                for (int row = 0; row == 0 || lines.Any(l => l.Count > row); row++)
                 {
-                    string text = cells[i] ?? "";
-                    text = text.Length > fit ? text.Substring(0, fit) : text;
-                    pages[pages.Count - 1].Add(new PageItem { X = left + i * cellWidth, Y = y, Size = size, Bold = bold, Text = text });
+                    if (pages.Count == 0 || y + height > bottom)
+                    {
+                        pages.Add(new List<PageItem>());
+                        y = top;
+                    }
+                    for (int i = 0; i < cells.Length; i++)
+                    {
+                        if (lines[i].Count > row)
+                            pages[pages.Count - 1].Add(new PageItem { X = left + widths.Take(i).Sum(), Y = y, Size = size, Bold = bold, Text = lines[i][row] });
+                    }
+                    if (cells.Length == 0)
+                        pages[pages.Count - 1].Add(new PageItem { X = left, Y = y + height / 2, Width = width, Height = 0.5f });
+                    y += height;
                 }
-                if (cells.Length == 0)
-                    pages[pages.Count - 1].Add(new PageItem { X = left, Y = y + height / 2, Width = width, Height = 0.5f });
-                y += height;
             }
 
-            Line(10, true, ReportName);
-            foreach (KeyValuePair<string, string> parameter in parameters)
-                Line(8, false, parameter.Key + ": " + parameter.Value);
-            void Table(ReportDataSource source, string[] fields, string[] headers)
+            void Table(ReportDataSource source, string[] fields, string[] headers, float[] widths)
             {
                 List<object[]> rows = Rows(source.Value, out string[] columns);
                 int[] shown = fields.Select(f => Array.IndexOf(columns, f)).Where(i => i >= 0).ToArray();
@@ -100,14 +120,14 @@ namespace Microsoft.Reporting.WinForms
                     shown = Enumerable.Range(0, columns.Length).ToArray();
                 // A table of the body is headed by its header row where it has one, a data source by its name and fields.
                 if (headers == null)
-                    Line(9, true, source.Name);
+                    Line(9, true, null, source.Name);
                 if (headers == null || headers.Length > 0)
                 {
-                    Line(8, true, headers ?? shown.Select(i => columns[i]).ToArray());
-                    Line(8, false);
+                    Line(8, true, widths, headers ?? shown.Select(i => columns[i]).ToArray());
+                    Line(8, false, null);
                 }
                 foreach (object[] row in rows)
-                    Line(8, false, shown.Select(i => Convert.ToString(row[i])).ToArray());
+                    Line(8, false, widths, shown.Select(i => Convert.ToString(row[i])).ToArray());
             }
 
             // An image is drawn as filled rules over its dark pixels (runs of a pixel row, joined down the rows they
@@ -151,15 +171,16 @@ namespace Microsoft.Reporting.WinForms
                 ReportDataSource source = DataSources.FirstOrDefault(d => d.Name == Child(item, "DataSetName"));
                 if (item.Name.LocalName == "Tablix" && source != null && tabled.Add(source.Name))
                     Table(source, values.Select(v => Regex.Match(v, @"^=Fields!(\w+)\.Value$")).Where(m => m.Success).Select(m => DataField(definition, source.Name, m.Groups[1].Value)).ToArray(),
-                        values.Where(v => !v.StartsWith("=")).ToArray());
+                        values.Where(v => !v.StartsWith("=")).ToArray(), item.Descendants().Where(e => e.Name.LocalName == "TablixColumn").Select(e => Points(Child(e, "Width"), 0)).ToArray());
                 else if (item.Name.LocalName == "Image" && Evaluate(definition, values.FirstOrDefault()) is byte[] bytes && bytes.Length > 0)
                     Picture(bytes, left + Points(Child(item, "Left"), 0), Points(Child(item, "Width"), 72));
                 else if (item.Name.LocalName == "Textbox")
-                    Line(8, item.Descendants().Any(e => e.Name.LocalName == "FontWeight" && e.Value == "Bold"), Convert.ToString(Evaluate(definition, values.FirstOrDefault())));
+                    Line(8, item.Descendants().Any(e => e.Name.LocalName == "FontWeight" && e.Value == "Bold"), null, Convert.ToString(Evaluate(definition, values.FirstOrDefault())));
             }
             foreach (ReportDataSource source in DataSources.Where(s => !tabled.Contains(s.Name)).OrderBy(s => s.Name))
                 Table(source, definition.Descendants().Where(e => e.Name.LocalName == "DataSet" && (string)e.Attribute("Name") == source.Name)
-                    .Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => e.Value).ToArray(), null);
+                    .Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => e.Value).ToArray(), null, null);
+            measure.Dispose();
             return pages;
         }
 

@@ -54,7 +54,7 @@ namespace valtanix.Tests
             Sql("insert into [fc].[dbo].[yavsett] (dinein,takeaway,pickup,swigy,zomato,qrcode,kot,types,room,beepsou,billqty,billcont,mins,dayend,saledet,codes,rates,fixedupiamt) values ('on','on','on','on','off','off','on','','off','off','1','off','on','off','on','on','on','off')");
             Sql("insert into [fc].[dbo].[settings] (printer,image,qrtext,qrtext2) values ('PDF','off','Test Kitchen','')");
             Sql("insert into [fc].[dbo].[dep] (Nameas) values ('Starters')");
-            Sql("insert into [fc].[dbo].[items] (ID,Nameas,deprtment,typek,tax,kitchen,takeaway,dineio,pickup,swiggy,zomato,ac) values (101,'Paneer Tikka','Starters','','5','Main','200','210','200','240','250','220')");
+            Sql("insert into [fc].[dbo].[items] (ID,Nameas,deprtment,typek,tax,kitchen,takeaway,dineio,pickup,swiggy,zomato,ac) values (101,'Paneer Tikka Masala','Starters','','5','Main','200','210','200','240','250','220')");
             Sql("insert into [fc].[dbo].[items] (ID,Nameas,deprtment,typek,tax,kitchen,takeaway,dineio,pickup,swiggy,zomato,ac) values (102,'Veg Soup','Starters','','5','Bar','100','110','100','120','130','115')");
             Sql("insert into [fc].[dbo].[kit] (Nameas,printer) values ('Main','PDF')");
             Sql("insert into [fc].[dbo].[kit] (Nameas,printer) values ('Bar','PDF')");
@@ -95,8 +95,8 @@ namespace valtanix.Tests
             using (Form15 form = Open<Form15>())
             {
                 Tap(form, "Starters");
-                Tap(form, "Paneer Tikka");
-                Tap(form, "Paneer Tikka");
+                Tap(form, "Paneer Tikka Masala");
+                Tap(form, "Paneer Tikka Masala");
                 Tap(form, "Veg Soup");
                 Assert.Equal("630", Ui.Get<Label>(form, "label7").Text);
 
@@ -113,11 +113,11 @@ namespace valtanix.Tests
                 File.WriteAllBytes(pdf, Ui.Get<ReportViewer>(form, "reportViewer1").LocalReport.Render("PDF", null, out _, out _, out _, out _, out _));
                 string receipt = Run("pdftotext", "-layout " + pdf + " -");
                 receipt = string.Join(" ", receipt.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
-                Assert.Contains("Paneer Tikka 2 240 480 Veg Soup 1 120 120 Sub Total 600 CGST 15 SGST 15 GST 30 After GST Amount 630 Discount %10 63 Bill Total UPI ₹ 567", receipt);
+                Assert.Contains("Paneer Tikka Masala 2 240 480 Veg Soup 1 120 120 Sub Total 600 CGST 15 SGST 15 GST 30 After GST Amount 630 Discount %10 63 Bill Total UPI ₹ 567", receipt);
             }
             Assert.Empty(Ui.Messages);
             Assert.Equal(2, Table("select * from [fc].[dbo].[reports] where Invoice = '1' and dep = 'Swiggy' and modeas = 'UPI' and amt = '567' and disamount = '63'").Rows.Count);
-            Assert.Equal("2", Sql("select swigyqty from [fc].[dbo].[itemwise] where particulars = 'Paneer Tikka'"));
+            Assert.Equal("2", Sql("select swigyqty from [fc].[dbo].[itemwise] where particulars = 'Paneer Tikka Masala'"));
             Assert.Equal("1", Sql("select bills from [fc].[dbo].[modes] where modeas = 'UPI'"));
             Assert.Equal("630", Sql("select total from [fc].[dbo].[bills] where billno = '1'"));
             Assert.Equal(1, Sql("select count(*) from [fc].[dbo].[kotnum]"));
@@ -237,11 +237,11 @@ namespace valtanix.Tests
                 Ui.Call(form, "textBox4_Leave", form, EventArgs.Empty);
                 Ui.Get<TextBox>(form, "textBox1").Text = "3";
                 Ui.Call(form, "button2_Click", form, EventArgs.Empty);
-                Ui.Get<TextBox>(form, "textBox3").Text = "Paneer Tikka";
+                Ui.Get<TextBox>(form, "textBox3").Text = "Paneer Tikka Masala";
                 Ui.Call(form, "textBox3_Leave", form, EventArgs.Empty);
                 Ui.Get<TextBox>(form, "textBox1").Text = "2";
                 Ui.Call(form, "button2_Click", form, EventArgs.Empty);
-                Assert.Equal(new[] { "Veg Soup 3 360", "Paneer Tikka 2 480" }, Bill(form).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[3].Value + " " + r.Cells[6].Value));
+                Assert.Equal(new[] { "Veg Soup 3 360", "Paneer Tikka Masala 2 480" }, Bill(form).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[3].Value + " " + r.Cells[6].Value));
             }
         }
 
@@ -354,7 +354,7 @@ namespace valtanix.Tests
             using (Form16 form = Open<Form16>())
             {
                 Tap(form, "Starters");
-                Tap(form, "Paneer Tikka");
+                Tap(form, "Paneer Tikka Masala");
                 Tap(form, "Veg Soup");
                 using (Form50 pay = new Form50(form) { frs = Ui.Get<Label>(form, "label7").Text })
                 {
@@ -366,7 +366,7 @@ namespace valtanix.Tests
             }
             Assert.Empty(Ui.Messages);
             Assert.Equal(2, Table("select * from [fc].[dbo].[reports] where Invoice = '1' and dep = 'Zomato' and modeas = 'CARD' and amt = '399'").Rows.Count);
-            Assert.Equal("1", Sql("select zomqty from [fc].[dbo].[itemwise] where particulars = 'Paneer Tikka'"));
+            Assert.Equal("1", Sql("select zomqty from [fc].[dbo].[itemwise] where particulars = 'Paneer Tikka Masala'"));
             Assert.Equal("399", Sql("select total from [fc].[dbo].[bills] where billno = '1'"));
             Assert.Equal(2, Table("select * from [fc].[dbo].[reports] where qrcode is not null").Rows.Count);
             // The receipt with the QR code, after the two KOTs: its QR scans once its 3 x 8.3 in page, which the
