@@ -494,6 +494,7 @@ namespace valtanix
             if (existing != null)
             {
                 existing.WindowState = FormWindowState.Maximized;
+                existing.Show();
                 existing.TopMost = true;
             }
             else

@@ -789,6 +789,7 @@ namespace valtanix
             if (f != null)
             {
                 f.WindowState = FormWindowState.Maximized;
+                f.Show();
                 f.TopMost = true;
             }
             else

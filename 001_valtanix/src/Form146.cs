@@ -29,7 +29,7 @@ namespace valtanix
         public void ShowForm(Form form)
         {
             // A board opened as a window (Form10's Dine-In) steps aside so the page shows;
-            // dineinformload brings it back.
+            // dineinformload and the Dine In buttons bring it back.
             foreach (Form66 board in Application.OpenForms.OfType<Form66>().Where(f => f.TopLevel).ToList())
             {
                 board.Hide();

@@ -553,6 +553,7 @@ namespace valtanix
             if (form99 != null)
             {
                 form99.WindowState = FormWindowState.Maximized;
+                form99.Show();
                 form99.TopMost = true;
             }
             else

@@ -499,6 +499,7 @@ namespace valtanix
       if (openForm != null)
       {
         openForm.WindowState = FormWindowState.Maximized;
+        openForm.Show();
         openForm.TopMost = true;
       }
       else

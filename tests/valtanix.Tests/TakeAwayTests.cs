@@ -241,6 +241,22 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void DineInShowsTheBoardThatAPageHid()
+        {
+            using (Form10 form = Open())
+            using (Form66 board = new Form66 { TopMost = true })
+            using (Form146 main = new Form146())
+            {
+                board.Show();
+                main.ShowForm(new Form28());
+                Assert.False(board.Visible);
+                Ui.Call(form, "guna2GradientButton5_Click", form, EventArgs.Empty);
+                Assert.True(board.Visible);
+                Assert.Same(board, Application.OpenForms.OfType<Form66>().Single());
+            }
+        }
+
+        [Fact]
         public void BillsListOpensABillWhoseEditReplacesIt()
         {
             DateTime start = DateTime.Now.AddSeconds(-1);
