@@ -1,6 +1,6 @@
 // Stand-in for the RDLC ReportViewer for WinForms (Microsoft.Reporting.WinForms): LocalReport lays the report out
-// plainly (the body's text boxes, tables at their columns' widths and images from the top down, then each data source
-// no table shows as a table of its rows in the fields the report declares) and renders it to EMF or PDF.
+// plainly (the body's text boxes, tables at their columns' widths and images from the top down) and renders it to EMF
+// or PDF.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -114,20 +114,15 @@ namespace Microsoft.Reporting.WinForms
             void Table(ReportDataSource source, string[] fields, string[] headers, float[] widths)
             {
                 List<object[]> rows = Rows(source.Value, out string[] columns);
-                int[] shown = fields.Select(f => Array.IndexOf(columns, f)).Where(i => i >= 0).ToArray();
-                // The fields the report's data set declares, or all columns where none of them is handed.
-                if (shown.Length == 0)
-                    shown = Enumerable.Range(0, columns.Length).ToArray();
-                // A table of the body is headed by its header row where it has one, a data source by its name and fields.
-                if (headers == null)
-                    Line(9, true, null, source.Name);
-                if (headers == null || headers.Length > 0)
+                // A cell whose field the data source does not hold stays empty.
+                int[] shown = fields.Select(f => Array.IndexOf(columns, f)).ToArray();
+                if (headers.Length > 0)
                 {
-                    Line(8, true, widths, headers ?? shown.Select(i => columns[i]).ToArray());
+                    Line(8, true, widths, headers);
                     Line(8, false, null);
                 }
                 foreach (object[] row in rows)
-                    Line(8, false, widths, shown.Select(i => Convert.ToString(row[i])).ToArray());
+                    Line(8, false, widths, shown.Select(i => i < 0 ? "" : Convert.ToString(row[i])).ToArray());
             }
 
             // An image is drawn as filled rules over its dark pixels (runs of a pixel row, joined down the rows they
@@ -163,13 +158,12 @@ namespace Microsoft.Reporting.WinForms
                 }
             }
 
-            var tabled = new HashSet<string>();
             foreach (XElement item in definition.Descendants().Where(e => e.Name.LocalName == "Body").Elements().Where(e => e.Name.LocalName == "ReportItems").Elements()
                 .OrderBy(e => Points(Child(e, "Top"), 0)))
             {
                 string[] values = item.Descendants().Where(e => e.Name.LocalName == "Value").Select(e => e.Value).ToArray();
                 ReportDataSource source = DataSources.FirstOrDefault(d => d.Name == Child(item, "DataSetName"));
-                if (item.Name.LocalName == "Tablix" && source != null && tabled.Add(source.Name))
+                if (item.Name.LocalName == "Tablix" && source != null)
                     Table(source, values.Select(v => Regex.Match(v, @"^=Fields!(\w+)\.Value$")).Where(m => m.Success).Select(m => DataField(definition, source.Name, m.Groups[1].Value)).ToArray(),
                         values.Where(v => !v.StartsWith("=")).ToArray(), item.Descendants().Where(e => e.Name.LocalName == "TablixColumn").Select(e => Points(Child(e, "Width"), 0)).ToArray());
                 else if (item.Name.LocalName == "Image" && Evaluate(definition, values.FirstOrDefault()) is byte[] bytes && bytes.Length > 0)
@@ -177,9 +171,6 @@ namespace Microsoft.Reporting.WinForms
                 else if (item.Name.LocalName == "Textbox")
                     Line(8, item.Descendants().Any(e => e.Name.LocalName == "FontWeight" && e.Value == "Bold"), null, Convert.ToString(Evaluate(definition, values.FirstOrDefault())));
             }
-            foreach (ReportDataSource source in DataSources.Where(s => !tabled.Contains(s.Name)).OrderBy(s => s.Name))
-                Table(source, definition.Descendants().Where(e => e.Name.LocalName == "DataSet" && (string)e.Attribute("Name") == source.Name)
-                    .Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => e.Value).ToArray(), null, null);
             measure.Dispose();
             return pages;
         }
