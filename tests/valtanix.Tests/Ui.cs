@@ -32,6 +32,11 @@ namespace valtanix.Tests
             DatabaseHelper.InitializeDatabase("1", "on", "Example Restaurant", "1 Example Road, Chennai");
             Messages.Clear();
             Answer = DialogResult.OK;
+            // An earlier test's print jobs land before this test starts, not in its time.
+            for (int i = 0; i < 300 && JobsQueued(); i++)
+            {
+                System.Threading.Thread.Sleep(200);
+            }
             // A timer ticks in the loop of the thread that made it: one for each test's thread.
             dialogTimer?.Dispose();
             dialogTimer = new Timer { Interval = 50 };
@@ -110,16 +115,27 @@ namespace valtanix.Tests
 
         /// <summary>
         /// The PDFs the printer stand-in (CUPS queue PDF) wrote since the given time, waiting up to
-        /// 20 seconds for at least the given number.
+        /// 20 seconds for at least the given number and for the queue to finish its jobs, so that
+        /// each file is whole and no job is left to land in the next test's time.
         /// </summary>
         public static string[] PdfsSince(DateTime since, int atLeast)
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            for (int i = 0; i < 100 && Directory.GetFiles(folder, "*.pdf").Count(f => File.GetLastWriteTime(f) >= since) < atLeast; i++)
+            for (int i = 0; i < 100 && (Directory.GetFiles(folder, "*.pdf").Count(f => File.GetLastWriteTime(f) >= since) < atLeast || JobsQueued()); i++)
             {
                 Pump(200);
             }
             return Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= since).ToArray();
+        }
+
+        private static bool JobsQueued()
+        {
+            using (System.Diagnostics.Process lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-o") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string jobs = lpstat.StandardOutput.ReadToEnd();
+                lpstat.WaitForExit();
+                return jobs.Trim().Length > 0;
+            }
         }
 
         /// <summary>
