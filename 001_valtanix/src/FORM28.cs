@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Guna.UI2.WinForms.Suite;
 using System.Text;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -101,10 +102,10 @@ namespace valtanix
 
                         // All four pickers, including the two 10-pixel ones, get the same day-end
                         // date, so the range and the single day start equal.
-                        dateTimePicker1.Text = dra["datesa"].ToString();
-                        dateTimePicker2.Text = dra["datesa"].ToString();
-                        dateTimePicker3.Text = dra["datesa"].ToString();
-                        dateTimePicker4.Text = dra["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(dra["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker2.Value = DateTime.ParseExact(dra["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker3.Value = DateTime.ParseExact(dra["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker4.Value = DateTime.ParseExact(dra["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 catch (Exception ex)
@@ -128,8 +129,8 @@ namespace valtanix
             SQLiteDataAdapter dt = new SQLiteDataAdapter("SELECT IFNULL(SUM(amount),0) AS amt FROM (SELECT * FROM reports UNION ALL SELECT * FROM reportsolddata) AS allreports WHERE (delet IS NULL OR delet!='true') AND date(substr(dates,7,4)||'-'||substr(dates,4,2)||'-'||substr(dates,1,2))=date(substr(@day,7,4)||'-'||substr(@day,4,2)||'-'||substr(@day,1,2)) AND dep='Dine In' AND prt='off';", con);
             SQLiteDataAdapter dt1 = new SQLiteDataAdapter("SELECT * FROM settings;", con);
             // BETWEEN includes both ends, so bills on the From and To days are counted.
-            SQLiteDataAdapter dt2 = new SQLiteDataAdapter("SELECT IFNULL(SUM(amount),0) FROM (SELECT * FROM modes UNION ALL SELECT * FROM modesolddata) AS allmodes WHERE date(substr(dates,7,4)||'-'||substr(dates,4,2)||'-'||substr(dates,1,2)) BETWEEN date(substr(@from,7,4)||'-'||substr(@from,4,2)||'-'||substr(@from,1,2)) AND date(substr(@to,7,4)||'-'||substr(@to,4,2)||'-'||substr(@to,1,2)) AND modeas='Payment In';", con);
-            SQLiteDataAdapter dt3 = new SQLiteDataAdapter("SELECT IFNULL(COUNT(*),0) AS Total FROM roundingof WHERE date(substr(datesa,7,4)||'-'||substr(datesa,4,2)||'-'||substr(datesa,1,2)) BETWEEN date(substr(@from,7,4)||'-'||substr(@from,4,2)||'-'||substr(@from,1,2)) AND date(substr(@to,7,4)||'-'||substr(@to,4,2)||'-'||substr(@to,1,2));", con);
+            SQLiteDataAdapter dt2 = new SQLiteDataAdapter("SELECT * FROM (SELECT * FROM modes UNION ALL SELECT * FROM modesolddata) AS allmodes WHERE date(substr(dates,7,4)||'-'||substr(dates,4,2)||'-'||substr(dates,1,2)) BETWEEN date(substr(@from,7,4)||'-'||substr(@from,4,2)||'-'||substr(@from,1,2)) AND date(substr(@to,7,4)||'-'||substr(@to,4,2)||'-'||substr(@to,1,2)) AND modeas='Payment In';", con);
+            SQLiteDataAdapter dt3 = new SQLiteDataAdapter("SELECT * FROM roundingof WHERE date(substr(datesa,7,4)||'-'||substr(datesa,4,2)||'-'||substr(datesa,1,2)) BETWEEN date(substr(@from,7,4)||'-'||substr(@from,4,2)||'-'||substr(@from,1,2)) AND date(substr(@to,7,4)||'-'||substr(@to,4,2)||'-'||substr(@to,1,2));", con);
             // The pickers use CustomFormat "dd-MM-yyyy", so their Text has the same layout the
             // queries slice. Changing that format breaks every date filter here.
             da.SelectCommand.Parameters.AddWithValue("@from", dateTimePicker1.Text);
