@@ -392,8 +392,9 @@ namespace valtanix
                                         this.label19 = reader["takeaway"].ToString();
                                         // label25 keeps the price as whole-number text for the
                                         // Exclude branch. A price with decimals makes
-                                        // Convert.ToInt32 throw, and the empty catch then ends the
-                                        // read with the later fields still at their reset values.
+                                        // Convert.ToInt32 throw, and the catch then shows the error
+                                        // and ends the read with the later fields still at their
+                                        // reset values.
                                         this.label25 = Convert.ToInt32(this.label19).ToString();
                                         this.label34 = reader["kitchen"].ToString();
                                         this.label48 = reader["tax"].ToString();
@@ -404,7 +405,7 @@ namespace valtanix
                                         this.gstype = reader["gsttype"].ToString();
                                     }
                                 }
-                                catch (Exception) { }
+                                catch (Exception ex) { MessageBox.Show(ex.Message, "TT Fenrarex"); }
                                 finally { conn.Close(); }
                             }
                         }
@@ -581,7 +582,7 @@ namespace valtanix
                                         {
                                             this.label19 = reader["takeaway"].ToString();
                                             // The typed quantity must be whole-number text. If
-                                            // Convert.ToInt32 throws, the empty catch ends the
+                                            // Convert.ToInt32 throws, the catch shows it, ends the
                                             // read, and the remaining fields keep their reset
                                             // values.
                                             this.label6 = (Convert.ToInt32(this.label19) * Convert.ToInt32(this.textBox1.Text)).ToString();
@@ -594,7 +595,7 @@ namespace valtanix
                                             this.gstype = reader["gsttype"].ToString();
                                         }
                                     }
-                                    catch (Exception) { }
+                                    catch (Exception ex) { MessageBox.Show(ex.Message, "TT Fenrarex"); }
                                     finally { conn.Close(); }
                                 }
                             }
@@ -771,7 +772,7 @@ namespace valtanix
                                         this.gstype = reader["gsttype"].ToString();
                                     }
                                 }
-                                catch (Exception) { }
+                                catch (Exception ex) { MessageBox.Show(ex.Message, "TT Fenrarex"); }
                                 finally { conn.Close(); }
                             }
                         }
@@ -837,7 +838,7 @@ namespace valtanix
                             double netAmount = Convert.ToDouble(grossTotal) / taxRate;
                             double taxAmount = netAmount * Convert.ToDouble(this.label48);
                             string intGrossTotal = Math.Round(Convert.ToDecimal(grossTotal)).ToString("0.00");
-                            string taxPerUnit = (Convert.ToDecimal(taxAmount) / Convert.ToDecimal(this.textBox1.Text)).ToString("0.00");
+                            string taxPerUnit = (Convert.ToDecimal(this.textBox1.Text) == 0m ? 0m : Convert.ToDecimal(taxAmount) / Convert.ToDecimal(this.textBox1.Text)).ToString("0.00");
                             string netPrice = Math.Round(Convert.ToDecimal(this.label2) - Convert.ToDecimal(taxPerUnit)).ToString("0");
 
                             // Check stock availability before adding
@@ -880,7 +881,7 @@ namespace valtanix
                             double taxRate = Convert.ToDouble(this.label48);
                             double taxAmount = Convert.ToDouble(grossTotal) * taxRate / 100;
                             this.label6 = Math.Round(Convert.ToDouble(grossTotal) + Convert.ToDouble(taxAmount)).ToString("0.00");
-                            string taxPerUnit = (Convert.ToDecimal(taxAmount) / Convert.ToDecimal(this.textBox1.Text)).ToString("0.00");
+                            string taxPerUnit = (Convert.ToDecimal(this.textBox1.Text) == 0m ? 0m : Convert.ToDecimal(taxAmount) / Convert.ToDecimal(this.textBox1.Text)).ToString("0.00");
 
                             if (this.stoc == "on" && Convert.ToDecimal(this.textBox1.Text) > Convert.ToDecimal(this.prestosc))
                             {
