@@ -358,7 +358,8 @@ namespace valtanix
                 {
                     closnumpad();
                 }
-                LeaveDataGridView2();
+                if (!shouldMoveNext)
+                    LeaveDataGridView2();
             }));
         }
 
