@@ -121,6 +121,9 @@ namespace valtanix
                                 // Rollback if any error occurs
                                 transaction.Rollback();
                                 Console.WriteLine(ex.Message);
+                                MessageBox.Show(ex.Message);
+                                label58 = "0";
+                                return;
                             }
                         }
                     }
@@ -178,6 +181,9 @@ namespace valtanix
                                 // Rollback if any error occurs
                                 transaction.Rollback();
                                 Console.WriteLine(ex.Message);
+                                MessageBox.Show(ex.Message);
+                                label58 = "0";
+                                return;
                             }
                         }
 
@@ -449,6 +455,23 @@ namespace valtanix
                         }
                         con113.Close();
 
+                        SQLiteConnection con114 = new SQLiteConnection(DatabaseConfig.ConnectionString);
+                        SQLiteCommand myCommand114 = new SQLiteCommand("update itemwise set takeqty = takeqty - @qty,takeamt = takeamt - @amounts where particulars = @items and date(substr(Dates,7,4) || '-' || substr(Dates,4,2) || '-' || substr(Dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2));", con114);
+                        myCommand114.Parameters.AddWithValue("@qty", rate);
+                        myCommand114.Parameters.AddWithValue("@amounts", dataGridView7.Rows[i].Cells[3].Value.ToString());
+                        myCommand114.Parameters.AddWithValue("@items", items);
+                        myCommand114.Parameters.AddWithValue("@date", dateTimePicker1.Text);
+                        try
+                        {
+                            con114.Open();
+                            myCommand114.ExecuteNonQuery();
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "ok5");
+                        }
+                        con114.Close();
+
                     }
                 }
                 // The bill total is itself stored rounded. This happens after label58 may already
@@ -692,12 +715,11 @@ namespace valtanix
 
                     }
                 }
-                // Daily take-away totals in itemwise, one row per item and date. qtys serves as
-                // the "no row found" marker: it is "0" before the first lookup and is put back to
-                // "0" after every line. A stored takeqty of "0" is therefore treated the same as
-                // no row and leads to an insert.
+                // Daily take-away totals in itemwise, one row per item and date. found marks that
+                // the lookup returned a row, so a stored takeqty of "0" is updated like any other.
                 for (int i = 0; i < dataGridView2.Rows.Count; i++)
                 {
+                    bool found = false;
                     SQLiteConnection con1 = new SQLiteConnection(DatabaseConfig.ConnectionString);
                     SQLiteCommand myCommand11 = new SQLiteCommand("select takerate,takeqty,takeamt,tt from itemwise where particulars = @particulars and date(substr(Dates,7,4) || '-' || substr(Dates,4,2) || '-' || substr(Dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2));", con1);
                     myCommand11.Parameters.AddWithValue("@particulars", Convert.ToString(dataGridView2.Rows[i].Cells[1].Value));
@@ -712,6 +734,7 @@ namespace valtanix
                             qtys = myReader11["takeqty"].ToString();
                             amtout = myReader11["takeamt"].ToString();
                             tt1 = myReader11["tt"].ToString();
+                            found = true;
                         }
 
                     }
@@ -721,7 +744,7 @@ namespace valtanix
                     }
                     con1.Close();
 
-                    if (qtys == "0")
+                    if (!found)
                     {
 
                         SQLiteConnection con = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -776,7 +799,7 @@ namespace valtanix
 
 
                     }
-                    // Resetting here makes the next line's lookup start from "no row" again.
+                    // Resetting here keeps one line's values out of the next line's update.
                     rated = "0";
                     qtys = "0";
                     amtout = "0";
@@ -1030,6 +1053,7 @@ namespace valtanix
                 // ook "no" skips bill printing. peqty sets the number of copies, and each copy is
                 // awaited in turn so the prints keep their order. "on" selects the layout with
                 // customer details.
+                ((Control)sender).Enabled = false;
                 if (ook != "no")
                 {
                     for (int i = 0; i < Convert.ToInt32(peqty); i++)
@@ -1055,6 +1079,7 @@ namespace valtanix
                 // last keeps the saved invoice number, because textBox2 is overwritten on the next
                 // save.
                 last = textBox2;
+                ((Control)sender).Enabled = true;
             }
 
             // This reset runs both after a save and after the empty-bill warning. label58 goes
