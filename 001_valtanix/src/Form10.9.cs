@@ -498,9 +498,8 @@ namespace valtanix
                                         // so "007" becomes "7". Non-numeric text throws inside the
                                         // try and leaves the remaining fields unread.
                                         label9 = Convert.ToInt32(textBox1.Text).ToString();
-                                        // The entered price in textBox5 must be a whole number
-                                        // here, since it goes through Convert.ToInt32.
-                                        label6 = (Convert.ToInt32(textBox5.Text) * Convert.ToInt32(label9)).ToString();
+                                        // The entered price in textBox5 may have decimals.
+                                        label6 = (Convert.ToDecimal(textBox5.Text) * Convert.ToDecimal(label9)).ToString();
                                         label34 = dr1["kitchen"].ToString();
                                         label48 = dr1["tax"].ToString();
                                         prestosc = dr1["stocks"].ToString();
@@ -661,7 +660,7 @@ namespace valtanix
                                 SQLiteDataReader dr1 = cmd1.ExecuteReader();
                                 while (dr1.Read())
                                 {
-                                    label6 = (Convert.ToInt32(textBox5.Text) * Convert.ToInt32(textBox1.Text)).ToString();
+                                    label6 = (Convert.ToDecimal(textBox5.Text) * Convert.ToInt32(textBox1.Text)).ToString();
                                     label34 = dr1["kitchen"].ToString();
                                     label48 = dr1["tax"].ToString();
                                     prestosc = dr1["stocks"].ToString();
