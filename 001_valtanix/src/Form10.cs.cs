@@ -543,7 +543,7 @@ namespace valtanix
                     // This runs before the business date is written to the picker further down.
                     // The bill date used here is whatever the picker held when loading began.
                     cm.Parameters.AddWithValue("@billdate", dateTimePicker1.Text);
-                    // Any failure in this block is swallowed with no message. The grids keep
+                    // Any failure in this block is shown in a message box. The grids keep
                     // whatever rows were added before it.
                     try
                     {
@@ -593,8 +593,9 @@ namespace valtanix
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ea)
                     {
+                        MessageBox.Show(ea.Message);
                     }
                     cn.Close();
                 }
