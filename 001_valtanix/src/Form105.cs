@@ -115,7 +115,7 @@ namespace valtanix
             }
 
             // This selects the print branch that the Print button will use.
-            label3s = "c";
+            label3s = "a";
 
             SQLiteConnection conn2 = new SQLiteConnection(DatabaseConfig.ConnectionString);
             // Stored dates are dd-MM-yyyy text. Each substr chain rebuilds them as yyyy-MM-dd, so
@@ -589,7 +589,8 @@ namespace valtanix
             }
             // Branch "a" is a single day: both BETWEEN bounds come from @date, taken from
             // dateTimePicker3. Branch "b" uses dateTimePicker4 as From and dateTimePicker3 as To.
-            // Branch "c" uses the two visible pickers. In this form label3s is assigned only "c".
+            // Branch "c" uses the two visible pickers. In this form label3s is assigned "a" at load
+            // and "c" when the To date closes.
             if (label3s == "a")
             {
                 SQLiteConnection conn2 = new SQLiteConnection(DatabaseConfig.ConnectionString);
