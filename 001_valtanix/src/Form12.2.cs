@@ -137,11 +137,13 @@ namespace valtanix
                             }
                             catch (Exception ex)
                             {
-                                // On failure the insert is rolled back and the error goes only to
-                                // the console. The method then continues with whatever textBox2
-                                // already holds.
+                                // On failure the insert is rolled back and the error is shown.
+                                // The method then stops without settling the bill.
                                 transaction.Rollback();
                                 Console.WriteLine(ex.Message);
+                                MessageBox.Show(ex.Message);
+                                label58 = "0";
+                                return;
                             }
                         }
                     }
@@ -201,6 +203,9 @@ namespace valtanix
                             {
                                 transaction.Rollback();
                                 Console.WriteLine(ex.Message);
+                                MessageBox.Show(ex.Message);
+                                label58 = "0";
+                                return;
                             }
                         }
                     }
@@ -519,6 +524,7 @@ namespace valtanix
                 {
                     // Looks up today's item-wise row for this item, matched by name and by the
                     // picker date, in the same dd?MM?yyyy form.
+                    bool itemFound = false;
                     SQLiteConnection cone3 = new SQLiteConnection(DatabaseConfig.ConnectionString);
                     SQLiteCommand cmde3 = new SQLiteCommand("select * from itemwise where particulars = @particulars and date(substr(Dates,7,4) || '-' || substr(Dates,4,2) || '-' || substr(Dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2));", cone3);
                     cmde3.Parameters.AddWithValue("@particulars", Convert.ToString(dataGridView2.Rows[i].Cells[1].Value));
@@ -536,6 +542,7 @@ namespace valtanix
                             qtys = dred3["pickqty"].ToString();
                             amtout = dred3["pickamt"].ToString();
                             tt1 = dred3["tt"].ToString();
+                            itemFound = true;
                         }
                     }
                     catch (Exception ex)
@@ -543,9 +550,8 @@ namespace valtanix
                         MessageBox.Show(ex.Message);
                     }
                     cone3.Close();
-                    // The insert path is taken when no row was found. It is also taken when a
-                    // found row has pickqty "0".
-                    if (qtys == "0")
+                    // The insert path is taken only when no row was found.
+                    if (!itemFound)
                     {
                         SQLiteConnection conne3 = new SQLiteConnection(DatabaseConfig.ConnectionString);
                         // The new row copies each mode's rate from items and sets only the pick-up
