@@ -425,7 +425,7 @@ namespace valtanix
                                                     // Setting label6 here is what marks the row as
                                                     // merged, so that the new-row block further down is
                                                     // skipped.
-                                                    label6 = (Convert.ToInt32(this.textBox5.Text) * Convert.ToInt32(label9)).ToString();
+                                                    label6 = (Convert.ToDecimal(this.textBox5.Text) * Convert.ToDecimal(label9)).ToString();
                                                     label34 = dataReader8["kitchen"].ToString();
                                                     label48 = dataReader8["tax"].ToString();
                                                     prestosc = dataReader8["stocks"].ToString();
@@ -452,7 +452,6 @@ namespace valtanix
                                 }
                                 string ghg = dataGridView2.Rows[i].Cells[0].Value.ToString();
                             string asqw = dataGridView2.Rows[i].Cells[8].Value.ToString();
-                            string asar212 = (Convert.ToInt32(label6) + Convert.ToInt32(label19)).ToString();
 
                             MemoryStream memStream = new MemoryStream();
                             pictureBox2.Image.Save(memStream, pictureBox2.Image.RawFormat);
@@ -592,7 +591,7 @@ namespace valtanix
                                         {
                                             while (dataReader8.Read())
                                             {
-                                                label6 = (Convert.ToInt32(this.textBox5.Text) * Convert.ToInt32(this.textBox1.Text)).ToString();
+                                                label6 = (Convert.ToDecimal(this.textBox5.Text) * Convert.ToDecimal(this.textBox1.Text)).ToString();
                                                 label34 = dataReader8["kitchen"].ToString();
                                                 label48 = dataReader8["tax"].ToString();
                                                 prestosc = dataReader8["stocks"].ToString();
