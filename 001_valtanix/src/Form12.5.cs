@@ -17,6 +17,8 @@ namespace valtanix
 {
     public partial class Form12 : Form
     {
+        private bool checkoutBusy;
+
         /// <summary>
         /// Completes a pick-up sale in this order: invoice number, KOT number, then for each line a
         /// report row, a stock decrease and a kitchen line. After that come the daily item totals,
@@ -25,6 +27,10 @@ namespace valtanix
         /// </summary>
         private async void button3_Click(object sender, EventArgs e)
         {
+            if (checkoutBusy)
+            {
+                return;
+            }
             // label11 must be set before the report rows are written, because it is stored there
             // as the sale time.
             DateTime clockDateTime = DateTime.Now;
@@ -452,6 +458,7 @@ namespace valtanix
                     SQLiteCommand cmdi = new SQLiteCommand("select * from itemwise where particulars = @particulars and date(substr(Dates,7,4) || '-' || substr(Dates,4,2) || '-' || substr(Dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2));", myConni);
                     cmdi.Parameters.AddWithValue("@particulars", Convert.ToString(dataGridView2.Rows[i].Cells[1].Value));
                     cmdi.Parameters.AddWithValue("@date", dateTimePicker1.Text);
+                    bool found = false;
                     try
                     {
                         myConni.Open();
@@ -462,6 +469,7 @@ namespace valtanix
                             qtys = myReader["pickqty"].ToString();
                             amtout = myReader["pickamt"].ToString();
                             tt1 = myReader["tt"].ToString();
+                            found = true;
                         }
                     }
                     catch (Exception ex)
@@ -469,11 +477,11 @@ namespace valtanix
                         MessageBox.Show(ex.Message);
                     }
                     myConni.Close();
-                    // "0" means the lookup found no itemwise row for this item on this date. The
+                    // found is false when the lookup returned no itemwise row for this item on this date. The
                     // new row copies each channel's rate from items and zeroes the other channels'
                     // quantities and amounts. If the item is missing or deleted in items, INSERT
                     // ... SELECT inserts nothing and raises no error.
-                    if (qtys == "0")
+                    if (!found)
                     {
 
                         SQLiteConnection myConnk = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -521,9 +529,9 @@ namespace valtanix
                         }
                         myConnu.Close();
                     }
-                    // These resets are what make the "no row found" test at the next iteration
-                    // work. Without them, one item's totals would carry into the next item's
-                    // update. This relies on qtys also being "0" before the first iteration.
+                    // These resets clear the values read for this item. Without them, one item's
+                    // totals would carry into the next item's update. The found flag starts
+                    // false again for each item.
                     rated = "0";
                     qtys = "0";
                     amtout = "0";
@@ -717,13 +725,21 @@ namespace valtanix
                 }
                 // Two bill copies are printed, one after the other. With billreprint "ON", each
                 // copy is also sent to billprinter, so four prints go out.
-                for (int i = 0; i < 2; i++)
+                checkoutBusy = true;
+                try
                 {
-                    await Bill_Print(textBox2, dateTimePicker1.Text, "Pick Up", "off", pnmae1);
-                    if (billreprint == "ON")
+                    for (int i = 0; i < 2; i++)
                     {
-                        await Bill_Print(textBox2, dateTimePicker1.Text, "Pick Up", "off", billprinter);
+                        await Bill_Print(textBox2, dateTimePicker1.Text, "Pick Up", "off", pnmae1);
+                        if (billreprint == "ON")
+                        {
+                            await Bill_Print(textBox2, dateTimePicker1.Text, "Pick Up", "off", billprinter);
+                        }
                     }
+                }
+                finally
+                {
+                    checkoutBusy = false;
                 }
             }
             // This reset runs on both paths. Payment mode goes back to CASH, and label58 goes back
