@@ -518,7 +518,7 @@ namespace valtanix
 
                 if (guna2TextBox2.Text.Length > 0)
                 {
-                    smoothScrollPanel2.Content.Controls.Clear();
+                    smoothScrollPanel2.ClearContent();
                     SQLiteConnection con = new SQLiteConnection(DatabaseConfig.ConnectionString);
                     // Items without a variation are each listed. For a variation group, only the
                     // row with the lowest ID among undeleted members is kept, and only if that row
@@ -675,14 +675,14 @@ namespace valtanix
                 else
                 {
                     // An empty search clears the results instead of listing everything.
-                    smoothScrollPanel2.Content.Controls.Clear();
+                    smoothScrollPanel2.ClearContent();
                 }
             }
         }
 
         /// <summary>
         /// Prints a kitchen ticket for one invoice, kitchen and department. As async void, callers
-        /// cannot await it, and any failure is swallowed.
+        /// cannot await it, so any failure is shown in a message box.
         /// </summary>
         public async void Kot_Print(string inv, string date, string ktichen, string dep, string printer)
         {
@@ -898,8 +898,9 @@ namespace valtanix
                 pd.PrintPage += Pd_PrintPage;
                 pd.Print();
             }
-            catch (Exception)
+            catch (Exception x)
             {
+                MessageBox.Show(x.Message);
             }
         }
 

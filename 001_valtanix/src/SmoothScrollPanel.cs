@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace valtanix
@@ -22,6 +25,23 @@ namespace valtanix
         public int ItemWidth = 143;
 
         public int ItemHeight = 82;
+
+        /// <summary>
+        /// Removes and disposes every item in Content, with the fonts the items and their labels
+        /// set for themselves.
+        /// </summary>
+        public void ClearContent()
+        {
+            Font shared = Content.Font;
+            foreach (Control c in Content.Controls.Cast<Control>().ToList())
+            {
+                var fonts = new List<Font> { c.Font };
+                fonts.AddRange(c.Controls.Cast<Control>().Select(l => l.Font));
+                c.Dispose();
+                foreach (Font f in fonts)
+                    if (f != shared && f != Control.DefaultFont) f.Dispose();
+            }
+        }
 
         #region WinAPI
 
