@@ -60,7 +60,7 @@ namespace valtanix
             // This must follow both loops above, because the reset loop still needs the old
             // department in label1.
             label1 = tag;
-            smoothScrollPanel2.Content.Controls.Clear();
+            smoothScrollPanel2.ClearContent();
             SQLiteConnection con = new SQLiteConnection(DatabaseConfig.ConnectionString);
 
             // Returns one row per variation group and every item without a variation. Rows flagged
@@ -72,7 +72,7 @@ namespace valtanix
         FROM items i
         WHERE (i.delet IS NULL OR i.delet != 'true')
           AND i.deprtment = @dept
-          AND (i.variation IS NULL OR TRIM(i.variation) = '' OR 
+          AND (i.variation IS NULL OR TRIM(i.variation) = '' OR UPPER(TRIM(i.variation)) = 'NULL' OR 
                i.ID = (SELECT MIN(i2.ID) FROM items i2 
                       WHERE (i2.delet IS NULL OR i2.delet != 'true') 
                       AND i2.deprtment = @dept 
