@@ -102,8 +102,11 @@ namespace valtanix
                             // Rollback the transaction in case of an error
                             transaction.Rollback();
                             // After a rollback, textBox2 keeps whatever was assigned before the
-                            // failure, and every later step uses it as the invoice number.
+                            // failure, so the bill is not stored or printed.
                             Console.WriteLine(ex.Message);
+                            MessageBox.Show(ex.Message);
+                            label58 = "0";
+                            return;
                         }
                     }
 
@@ -157,6 +160,9 @@ namespace valtanix
                             // Rollback the transaction in case of an error
                             transaction.Rollback();
                             Console.WriteLine(ex.Message);
+                            MessageBox.Show(ex.Message);
+                            label58 = "0";
+                            return;
                         }
                     }
                 }
