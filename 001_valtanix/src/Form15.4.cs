@@ -116,6 +116,9 @@ namespace valtanix
                         {
                             transaction.Rollback();
                             Console.WriteLine(ex.Message);
+                            MessageBox.Show(ex.Message);
+                            label58 = "0";
+                            return;
                         }
                     }
                 }
@@ -167,6 +170,9 @@ namespace valtanix
                         {
                             transaction.Rollback();
                             Console.WriteLine(ex.Message);
+                            MessageBox.Show(ex.Message);
+                            label58 = "0";
+                            return;
                         }
                     }
                 }
@@ -350,6 +356,7 @@ namespace valtanix
                 for (int o = 0; o < dataGridView2.Rows.Count; o++)
                 {
                     var con = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = YOUR_PASSWORD");
+                    tt1 = "0";
                     var cmd = new SqlCommand("select * from [fc].[dbo].[itemwise] where particulars = @particulars and Dates = @dates;", con);
                     try
                     {
@@ -374,10 +381,10 @@ namespace valtanix
 
 
 
-                    // qtys is reset to "0" after every row, so "0" here means the lookup found no
+                    // tt1 is reset to "0" before every lookup, so "0" here means the lookup found no
                     // item-wise row for this item and date. In that case a new row is inserted
                     // instead of updated.
-                    if (qtys == "0")
+                    if (tt1 == "0")
                     {
                         var con1 = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = YOUR_PASSWORD");
                         // The new row copies each channel's rate from the items row with the same
@@ -432,7 +439,7 @@ namespace valtanix
                         con1.Close();
 
                     }
-                    // This resets the lookup results so the next line's check at qtys == "0"
+                    // This resets the lookup results so the next line's check at tt1 == "0"
                     // cannot see values left from this line.
                     rated = "0";
                     qtys = "0";
