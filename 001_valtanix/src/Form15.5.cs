@@ -271,8 +271,9 @@ namespace valtanix
 
                         // Tax is fetched again by item name for every remaining line. If several
                         // rows match, the last one read wins. If none matches or the query throws,
-                        // the exception is swallowed and label48 keeps the tax from the previous
-                        // lookup.
+                        // the exception is swallowed and label48 stays at 0, so the line carries
+                        // no tax.
+                        label48 = "0";
                         SqlConnection sqlCon = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = YOUR_DB_PASSWORD");
 
                         SqlCommand sCmd = new SqlCommand(@"SELECT * FROM [fc].[dbo].[items] where Nameas = @Nameas;", sqlCon);
@@ -535,6 +536,7 @@ namespace valtanix
                     label38 = row;
 
 
+                    label48 = "0";
                     SqlConnection sqlCon = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = YOUR_DB_PASSWORD");
 
                     SqlCommand sCmd = new SqlCommand(@"SELECT * FROM [fc].[dbo].[items] where Nameas = @Nameas;", sqlCon);
