@@ -462,6 +462,7 @@ namespace valtanix
                     SqlCommand commanda = new SqlCommand("select * from [fc].[dbo].[itemwise] where particulars = @particulars and Dates = @Dates;", connectionda);
                     commanda.Parameters.AddWithValue("@particulars", Convert.ToString(dataGridView2.Rows[a].Cells[1].Value));
                     commanda.Parameters.AddWithValue("@Dates", dateTimePicker1.Text);
+                    bool rowFound = false;
                     try
                     {
                         connectionda.Open();
@@ -474,6 +475,7 @@ namespace valtanix
                             amtout = readerda["zomamt"].ToString();
 
                             tt1 = readerda["tt"].ToString();
+                            rowFound = true;
 
                         }
                     }
@@ -483,10 +485,10 @@ namespace valtanix
                     }
                     connectionda.Close();
 
-                    // qtys is reset to "0" after every item. It stays "0" when no itemwise row
-                    // exists for this item and date, which leads to an insert. A row whose zomqty
-                    // is stored as "0" takes the same path, so a second row is inserted for it.
-                    if (qtys == "0")
+                    // qtys is reset to "0" after every item. When no itemwise row exists for this
+                    // item and date, a row is inserted. A row whose zomqty is stored as "0" is
+                    // updated like any other existing row.
+                    if (!rowFound)
                     {
 
                         SqlConnection cone12itemwise = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = YOUR_PASSWORD");
