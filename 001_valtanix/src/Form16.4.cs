@@ -294,6 +294,7 @@ namespace valtanix
                 }
                 for (int i = 0; i < dataGridView2.Rows.Count; i++)
                 {
+                    tt1 = "0";
                     SqlConnection a5 = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = <password>");
                     SqlCommand b5 = new SqlCommand("select * from [fc].[dbo].[itemwise] where particulars = @v0 and Dates = @v1;", a5);
                     AddQueryValues(b5, dataGridView2.Rows[i].Cells[1].Value, dateTimePicker1.Text);
@@ -320,7 +321,7 @@ namespace valtanix
 
 
 
-                    if (qtys == "0")
+                    if (tt1 == "0")
                     {
                         SqlConnection p34 = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = <password>");
                         // Creates the day's row for this item. Each channel's rate is copied from
@@ -372,7 +373,7 @@ namespace valtanix
                         }
                         qw3.Close();
                     }
-                    // Resetting these four fields after each item makes qtys "0" mean that no
+                    // Resetting these four fields after each item makes tt1 "0" mean that no
                     // itemwise row was read for the next item. That sends the next item to the
                     // insert branch.
                     rated = "0";
