@@ -341,9 +341,14 @@ namespace valtanix
                     Focus();               // give keyboard focus back
                 }));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(
+                    "Printing failed.\n\n" + ex.Message,
+                    "Fenrarex POS",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error
+                );
             }
         }
         // ── Printer side: draw the pre-rendered 576-px bitmap onto the paper ──────────
