@@ -32,8 +32,14 @@ namespace valtanix
 {
     public partial class Form2 : Form
     {
+        private bool timer3Busy;
+
         private async void timer3_Tick(object sender, EventArgs e)
         {
+            if (timer3Busy) return;
+            timer3Busy = true;
+            try
+            {
             // Only while day end is on are both date pickers set to the date of the newest dayend
             // row by tt. With no rows they keep their current values.
             if (dayend == "on")
@@ -352,10 +358,9 @@ namespace valtanix
                             // below only sees one row per key.
                             foreach (DataGridViewRow row in dataGridView10.Rows)
                             {
-                                // The key is item name plus quantity, so later rows of one item
-                                // that carry the same quantity collapse into one grid row and are
-                                // merged only once below.
-                                var key = string.Format("{0}{1}", row.Cells[0].Value, row.Cells[1].Value);
+                                // The key is the row's tt, so every repeated row is merged in
+                                // turn below, even when two repeats carry the same quantity.
+                                var key = string.Format("{0}", row.Cells[3].Value);
 
                                 if (!set6793.Add(key))
                                 {
@@ -374,7 +379,8 @@ namespace valtanix
                                 SQLiteConnection conn4536789 = new SQLiteConnection(DatabaseConfig.ConnectionString);
                                 // Reads the quantity of the earliest live row of this item,
                                 // ordered by tt. Because of LIMIT 1 the loop below runs at most
-                                // once, so kkk ends as that one row's quantity.
+                                // once, so kkk ends as that one row's quantity plus the repeated
+                                // row's quantity.
                                 SQLiteCommand cmd456789 = new SQLiteCommand("SELECT quantity FROM reports WHERE (delet IS NULL OR delet != 'true') and particulars = @particulars AND Invoice = @invoice AND date(substr(Dates,7,4) || '-' || substr(Dates,4,2) || '-' || substr(Dates,1,2)) = date(substr(@dates,7,4) || '-' || substr(@dates,4,2) || '-' || substr(@dates,1,2)) ORDER BY tt ASC LIMIT 1;", conn4536789);
                                 cmd456789.Parameters.AddWithValue("@particulars", Convert.ToString(dataGridView10.Rows[hk].Cells[0].Value));
                                 cmd456789.Parameters.AddWithValue("@invoice", dataGridView6.Rows[i].Cells[0].Value.ToString());
@@ -388,9 +394,9 @@ namespace valtanix
                                         string kk = dr["quantity"].ToString();
                                         // Quantity must hold a whole number; a fractional or blank
                                         // value makes Convert.ToInt32 throw, the message box is
-                                        // shown and kkk stays "0". If no live row matches, kkk
-                                        // also stays "0".
-                                        kkk = (Convert.ToInt32(kkk) + Convert.ToInt32(kk)).ToString();
+                                        // shown and this item is left unmerged. If no live row
+                                        // matches, kkk stays "0".
+                                        kkk = (Convert.ToInt32(kkk) + Convert.ToInt32(kk) + Convert.ToInt32(dataGridView10.Rows[hk].Cells[1].Value)).ToString();
 
 
 
@@ -400,6 +406,8 @@ namespace valtanix
                                 {
 
                                     MessageBox.Show(eq.Message, "YV30");
+                                    conn4536789.Close();
+                                    continue;
 
                                 }
                                 conn4536789.Close();
@@ -685,6 +693,11 @@ namespace valtanix
                         conn9372.Close();
                     }
                 }
+            }
+            }
+            finally
+            {
+                timer3Busy = false;
             }
 
 
