@@ -142,9 +142,8 @@ namespace valtanix
                     List<string> rates = new List<string>();
                     rates.Clear();
 
-                    // tax is set once per invoice, not per line, so a line whose name matches no
-                    // items row keeps the rate of the line before it (or 0 for the first line). If
-                    // several items rows match, the last one read wins.
+                    // tax is reset to 0 for each line, so a line whose name matches no items row
+                    // is taxed at 0. If several items rows match, the last one read wins.
                     string tax = "0";
 
                     SQLiteConnection conn1 = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -184,6 +183,7 @@ namespace valtanix
 
                     for (int k = 0; k < part.Length; k++)
                     {
+                        tax = "0";
                         SQLiteConnection conn2 = new SQLiteConnection(DatabaseConfig.ConnectionString);
 
                         SQLiteCommand cmd2 = new SQLiteCommand(@"select tax from items where (delet IS NULL OR delet != 'true') and Nameas = @name;", conn2);
@@ -204,7 +204,8 @@ namespace valtanix
                         }
                         conn2.Close();
 
-                        double tays = Convert.ToDouble(tax);
+                        double tays;
+                        double.TryParse(tax, out tays);
 
                         // Tax is a percentage of the line amount, e.g. an amount of 250 at tax 5
                         // gives 12.5.
