@@ -189,7 +189,7 @@ namespace valtanix
                             GROUP BY Invoice, Dates;", con))
                         using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd))
                         {
-                            cmd.Parameters.AddWithValue("@date1", dateTimePicker1.Text);
+                            cmd.Parameters.AddWithValue("@date1", dateTimePicker3.Text);
                             adapter.Fill(dbdataz);
                         }
                         qr(() =>
