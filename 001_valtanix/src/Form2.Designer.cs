@@ -15,8 +15,14 @@ namespace valtanix
 {
 	public partial class Form2 : Form
 	{
+		private bool timer2Busy;
+
 		private async void timer2_Tick(object sender, EventArgs e)
 		{
+			if (timer2Busy) return;
+			timer2Busy = true;
+			try
+			{
 			bool flag = this.dayend == "on";
 			if (flag)
 			{
@@ -91,10 +97,10 @@ namespace valtanix
 					SQLiteDataAdapter sqldap2 = new SQLiteDataAdapter("SELECT * FROM settings;", sqlconn4);
 
 					DataSet1 ds = new DataSet1();
-					sqldap.Fill(ds, "DataTable1");
-					sqldap2.Fill(ds, "DataTable2");
 					try
 					{
+						sqldap.Fill(ds, "DataTable1");
+						sqldap2.Fill(ds, "DataTable2");
 						sqlconn4.Open();
 						Microsoft.Reporting.WinForms.ReportDataSource rds1 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", ds.Tables[0]);
 						Microsoft.Reporting.WinForms.ReportDataSource rds2 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", ds.Tables[1]);
@@ -110,6 +116,8 @@ namespace valtanix
 					catch (Exception ex4)
 					{
 						MessageBox.Show(ex4.Message, "YV17");
+						sqlconn4.Close();
+						continue;
 					}
 					sqlconn4.Close();
 					SQLiteConnection sqlconn5 = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -263,6 +271,11 @@ namespace valtanix
 					}
 					sqlconn11.Close();
 				}
+			}
+			}
+			finally
+			{
+				timer2Busy = false;
 			}
 		}
 
