@@ -443,7 +443,8 @@ public class Form25 : Form
             SelectedTextBox.Focus();
             SelectedTextBox.DeselectAll();
             SelectedTextBox.SelectionStart = SelectedTextBox.TextLength + 1;
-            SendKeys.Send("{CONTROL}");
+            keybd_event((byte)Keys.ControlKey, 0, 0, UIntPtr.Zero);
+            keybd_event((byte)Keys.ControlKey, 0, 2, UIntPtr.Zero);
         }
     }
 
