@@ -182,8 +182,9 @@ namespace valtanix
                         dataGridView1.Rows.Add(particulat);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 conn1.Close();
                 // These run once after all rows are in the grids, and label22 shows the number of
