@@ -170,6 +170,7 @@ namespace valtanix
                          string item = dataGridView2.Rows[rowindex].Cells[1].Value.ToString();
                       
                          string baseprice = dataGridView2.Rows[rowindex].Cells[12].Value.ToString();
+                         string note = Convert.ToString(dataGridView2.Rows[rowindex].Cells[11].Value);
 
                          gstype = "";
                          SQLiteConnection conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -216,7 +217,7 @@ namespace valtanix
                              string t88 = Math.Round(Convert.ToDecimal(c4)).ToString("0.00");
                              string t99 = (Convert.ToDecimal(t212) / Convert.ToDecimal(ct)).ToString("0.00");
 
-                             dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, t88, pict3, gstt, t212, "", "", baseprice, t99);
+                             dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, t88, pict3, gstt, t212, "", note, baseprice, t99);
                          }
                          else if (gstype == "Exclude")
                          {
@@ -226,7 +227,7 @@ namespace valtanix
                              string total1 = Math.Round(Convert.ToDecimal(Math.Round((Convert.ToDouble(c3) + Convert.ToDouble(taxcal2))))).ToString("0.00");
                              string t988 = (Convert.ToDecimal(taxcal2) / Convert.ToDecimal(ct)).ToString("0.00");
 
-                             dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, total1, pict3, gstt, (taxcal2), "", "", baseprice, t988);
+                             dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, total1, pict3, gstt, (taxcal2), "", note, baseprice, t988);
 
                          }
 
@@ -253,6 +254,7 @@ namespace valtanix
                 string ids = dataGridView2.Rows[rowindex].Cells[0].Value.ToString();
                 string item = dataGridView2.Rows[rowindex].Cells[1].Value.ToString();
                 string baseprice = dataGridView2.Rows[rowindex].Cells[12].Value.ToString();
+                string note = Convert.ToString(dataGridView2.Rows[rowindex].Cells[11].Value);
                 // Stock fields are reset before the lookup, so an item missing from items reads as
                 // zero stock with no "Stock On" status.
                 prestosc = "0";
@@ -354,7 +356,7 @@ namespace valtanix
                             {
                                 if (result2 == DialogResult.Yes)
                                 {
-                                    dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, t8, pict3, gstt, t2, "", "", baseprice, t9);
+                                    dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, t8, pict3, gstt, t2, "", note, baseprice, t9);
                                     GST();
                                     att();
                                     label22.Text = dataGridView2.Rows.Count.ToString();
@@ -364,7 +366,7 @@ namespace valtanix
                         }
                         else
                         {
-                            dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, t8, pict3, gstt, t2, "", "", baseprice, t9);
+                            dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, t8, pict3, gstt, t2, "", note, baseprice, t9);
                             GST();
                             att();
                             label22.Text = dataGridView2.Rows.Count.ToString();
@@ -373,7 +375,7 @@ namespace valtanix
                     }
                     else
                     {
-                        dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, t8, pict3, gstt, t2, "", "", baseprice, t9);
+                        dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, t8, pict3, gstt, t2, "", note, baseprice, t9);
                         GST();
                         att();
                         label22.Text = dataGridView2.Rows.Count.ToString();
@@ -400,7 +402,7 @@ namespace valtanix
                             {
                                 if (result2 == DialogResult.Yes)
                                 {
-                                    dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, rnstsga, pict3, gstt, taxcal1, "", "", baseprice, t9);
+                                    dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, rnstsga, pict3, gstt, taxcal1, "", note, baseprice, t9);
                                     GST();
                                     att();
                                     label22.Text = dataGridView2.Rows.Count.ToString();
@@ -410,7 +412,7 @@ namespace valtanix
                         }
                         else
                         {
-                            dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, rnstsga, pict3, gstt, taxcal1, "", "", baseprice, t9);
+                            dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, rnstsga, pict3, gstt, taxcal1, "", note, baseprice, t9);
                             GST();
                             att();
                             label22.Text = dataGridView2.Rows.Count.ToString();
@@ -419,7 +421,7 @@ namespace valtanix
                     }
                     else
                     {
-                        dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, rnstsga, pict3, gstt, taxcal1, "", "", baseprice, t9);
+                        dataGridView2.Rows[rowindex].SetValues(ids, item, pict1, ct, pict2, con, rnstsga, pict3, gstt, taxcal1, "", note, baseprice, t9);
                         GST();
                         att();
                         label22.Text = dataGridView2.Rows.Count.ToString();
