@@ -62,12 +62,11 @@ namespace valtanix
             // department.
             label1 = tag;
 
-            smoothScrollPanel2.Content.Controls.Clear();
+            smoothScrollPanel2.ClearContent();
             SQLiteConnection conn4 = new SQLiteConnection(DatabaseConfig.ConnectionString);
             // Loose items (variation null or blank) each get their own button, but items sharing a
             // variation show only once, as the row with the lowest ID among undeleted items of
-            // this department. A variation stored as the text 'NULL' is grouped here like any
-            // other variation.
+            // this department. A variation stored as the text 'NULL' is treated as a loose item.
             string query = @"
         SELECT 
             i.ID,
@@ -81,6 +80,7 @@ namespace valtanix
           AND (
                 i.variation IS NULL 
                 OR TRIM(i.variation) = '' 
+                OR UPPER(TRIM(i.variation)) = 'NULL'
                 OR i.ID = (
                       SELECT MIN(i2.ID) 
                       FROM items i2 
