@@ -830,18 +830,20 @@ namespace valtanix
 					sqliteConnection24.Close();
 				}
 				SQLiteConnection sqliteConnection25 = new SQLiteConnection(DatabaseConfig.ConnectionString);
-				// If several rows match, the last row read wins. label41 at "0" means this payment
-				// mode has no row for the date yet. For example, an existing 4 bills and 1200 plus
+				// If several rows match, the last row read wins. modeFound stays false when this
+				// payment mode has no row for the date yet. For example, an existing 4 bills and 1200 plus
 				// this 246 become 5 and 1446. That row is then updated by its tt.
 				SQLiteCommand sqliteCommand28 = new SQLiteCommand("select * from modes where date(substr(dates,7,4) || '-' || substr(dates,4,2) || '-' || substr(dates,1,2)) >= date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2)) and date(substr(dates,7,4) || '-' || substr(dates,4,2) || '-' || substr(dates,1,2)) <= date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2)) and modeas = @mode;", sqliteConnection25);
 				sqliteCommand28.Parameters.AddWithValue("@date", dateTimePicker1.Text);
 				sqliteCommand28.Parameters.AddWithValue("@mode", label40);
+				bool modeFound = false;
 				try
 				{
 					sqliteConnection25.Open();
 					SQLiteDataReader sqliteDataReader3 = sqliteCommand28.ExecuteReader();
 					while (sqliteDataReader3.Read())
 					{
+						modeFound = true;
 						label41 = sqliteDataReader3["bills"].ToString();
 						label42 = sqliteDataReader3["amount"].ToString();
 						label43 = sqliteDataReader3["tt"].ToString();
@@ -856,7 +858,7 @@ namespace valtanix
 				// string.
 				string modeBills = (Convert.ToInt32(label41) + 1).ToString();
 				double modeAmount = Convert.ToDouble(label42) + Convert.ToDouble(label58);
-				if (label41 == "0")
+				if (!modeFound)
 				{
 					SQLiteConnection sqliteConnection26 = new SQLiteConnection(DatabaseConfig.ConnectionString);
 					SQLiteCommand sqliteCommand29 = new SQLiteCommand("insert into modes (dates,modeas,bills,amount,updates,uptimes) values (@date,@mode,@bills,@amount,@updates,@uptimes);", sqliteConnection26);
@@ -877,7 +879,7 @@ namespace valtanix
 					}
 					sqliteConnection26.Close();
 				}
-				if (label41 != "0")
+				if (modeFound)
 				{
 					SQLiteConnection sqliteConnection27 = new SQLiteConnection(DatabaseConfig.ConnectionString);
 					SQLiteCommand sqliteCommand30 = new SQLiteCommand("update modes set bills = @bills, amount = @amount,updates = @updates,uptimes = @uptimes where tt = @tt ", sqliteConnection27);
