@@ -18,12 +18,12 @@ namespace valtanix
             {
                 if (guna2TextBox2.Text.Length > 0)
                 {
-                    smoothScrollPanel2.Content.Controls.Clear();
+                    smoothScrollPanel2.ClearContent();
                     SQLiteConnection con = new SQLiteConnection(DatabaseConfig.ConnectionString);
                     // Only rows not marked deleted are returned, matching on name or ID. Items
                     // without a variation are all listed. For a variation group, only the row with
                     // the lowest ID in that group is returned, so each group gets a single button.
-                    SQLiteCommand cmd = new SQLiteCommand("SELECT i.Nameas, i.ID, i.room, i.dietary, i.deprtment, i.variation FROM items i WHERE (i.delet IS NULL OR i.delet != 'true') AND (i.Nameas LIKE @search OR i.ID LIKE @search) AND (i.variation IS NULL OR TRIM(i.variation) = '' OR i.ID = (SELECT MIN(i2.ID) FROM items i2 WHERE (i2.delet IS NULL OR i2.delet != 'true') AND i2.variation = i.variation)) ORDER BY i.Nameas ASC;", con);
+                    SQLiteCommand cmd = new SQLiteCommand("SELECT i.Nameas, i.ID, i.room, i.dietary, i.deprtment, i.variation FROM items i WHERE (i.delet IS NULL OR i.delet != 'true') AND (i.Nameas LIKE @search OR i.ID LIKE @search) AND (i.variation IS NULL OR TRIM(i.variation) = '' OR UPPER(TRIM(i.variation)) = 'NULL' OR i.ID = (SELECT MIN(i2.ID) FROM items i2 WHERE (i2.delet IS NULL OR i2.delet != 'true') AND i2.variation = i.variation)) ORDER BY i.Nameas ASC;", con);
                     // Wildcards on both sides give a contains match. A typed '%' would act as a
                     // further wildcard, which is why KeyPress blocks it.
                     cmd.Parameters.AddWithValue("@search", "%" + guna2TextBox2.Text + "%");
@@ -368,7 +368,8 @@ namespace valtanix
                 }
                 // This is queued through BeginInvoke in LeaveDataGridView2 and runs only after
                 // this callback returns.
-                LeaveDataGridView2();
+                if (!shouldMoveNextCell)
+                    LeaveDataGridView2();
             }));
         }
 
