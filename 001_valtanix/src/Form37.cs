@@ -393,12 +393,13 @@ namespace valtanix
             // rows would otherwise be excluded.
             SQLiteCommand cmd = new SQLiteCommand("SELECT * FROM items where (delet IS NULL OR delet != 'true') and ID = @id;", syc);
             cmd.Parameters.AddWithValue("@id", textBox4.Text);
+            onof = "";
             try
             {
                 syc.Open();
                 SQLiteDataReader dr = cmd.ExecuteReader();
-                // If several rows match, the last one read wins. If none match, label5, textBox3
-                // and onof keep their previous values.
+                // If several rows match, the last one read wins. If none match, label5 and
+                // textBox3 keep their previous values and onof stays empty.
                 while (dr.Read())
                 {
                     label5.Text = dr["Nameas"].ToString();
@@ -411,8 +412,8 @@ namespace valtanix
             }
             // Runs whether or not the query threw, because the catch swallows every exception.
             syc.Close();
-            // The match is exact and case-sensitive. If the lookup found nothing, this still
-            // follows the onof left by an earlier lookup.
+            // The match is exact and case-sensitive. If the lookup found nothing, onof is empty
+            // and quantity entry is disabled.
             if (onof == "Allow")
             {
                 label8.Enabled = true;
