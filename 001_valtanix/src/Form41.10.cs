@@ -61,8 +61,8 @@ namespace valtanix
             SQLiteConnection connection = new SQLiteConnection(DatabaseConfig.ConnectionString);
             // Lists the category's items that are not marked deleted. Items sharing a non-blank
             // variation collapse to the row with the lowest ID, giving one button per variation
-            // group, while items with a blank or null variation each get their own button.
-            SQLiteCommand command = new SQLiteCommand("SELECT i.Nameas, i.ID, i.dietary, i.dineio, i.ac, i.variation FROM items i WHERE (i.delet IS NULL OR i.delet != 'true') AND i.deprtment = @dept AND (i.variation IS NULL OR TRIM(i.variation) = '' OR i.ID = (SELECT MIN(i2.ID) FROM items i2 WHERE (i2.delet IS NULL OR i2.delet != 'true') AND i2.deprtment = @dept AND i2.variation = i.variation)) ORDER BY i.Nameas ASC;", connection);
+            // group, while items with a blank, null or "NULL" variation each get their own button.
+            SQLiteCommand command = new SQLiteCommand("SELECT i.Nameas, i.ID, i.dietary, i.dineio, i.ac, i.variation FROM items i WHERE (i.delet IS NULL OR i.delet != 'true') AND i.deprtment = @dept AND (i.variation IS NULL OR TRIM(i.variation) = '' OR UPPER(TRIM(i.variation)) = 'NULL' OR i.ID = (SELECT MIN(i2.ID) FROM items i2 WHERE (i2.delet IS NULL OR i2.delet != 'true') AND i2.deprtment = @dept AND i2.variation = i.variation)) ORDER BY i.Nameas ASC;", connection);
             command.Parameters.AddWithValue("@dept", (object)this.label1);
             try
             {
