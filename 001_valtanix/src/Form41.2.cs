@@ -63,9 +63,9 @@ namespace valtanix
                                     connection.Open();
                                     // The read of the highest number and the insert of the next
                                     // one share one transaction, so they commit or roll back
-                                    // together. A failure is written only to the console, and
-                                    // bilclabel3 keeps whatever it held before the failing
-                                    // statement.
+                                    // together. A failure is shown and
+                                    // ends the save, so nothing is stored under a number that
+                                    // was not allocated.
                                     using (var transaction = connection.BeginTransaction())
                                     {
                                         try
@@ -102,6 +102,9 @@ namespace valtanix
                                         {
                                             transaction.Rollback();
                                             Console.WriteLine(ex.Message);
+                                            MessageBox.Show(ex.Message);
+                                            label58 = "0";
+                                            return;
                                         }
                                     }
                                 }
@@ -150,6 +153,9 @@ namespace valtanix
                                         {
                                             transaction.Rollback();
                                             Console.WriteLine(ex.Message);
+                                            MessageBox.Show(ex.Message);
+                                            label58 = "0";
+                                            return;
                                         }
                                     }
                                 }
@@ -1702,11 +1708,10 @@ namespace valtanix
 
 
                                 string zer = (Convert.ToDouble(taxal)).ToString();
-                                // str5551 is recomputed on every row from the running subtotal and
-                                // that row's tax percent, so only the value after the last row is
-                                // kept and stored. Example with one rate: rows of 2 x 100 and 1 x
-                                // 200 at 5 give a subtotal of 400, gst 20, and 10 on each half.
-                                str5551 = (Convert.ToDouble(str555) * Convert.ToDouble(zer) / 100).ToString();
+                                // str5551 adds each row's quantity times rate at that row's tax
+                                // percent, so every row is taxed at its own rate. Example with
+                                // one rate: rows of 2 x 100 and 1 x 200 at 5 give a subtotal of 400, gst 20, and 10 on each half.
+                                str5551 = (Convert.ToDouble(str5551) + Convert.ToDouble(qsty) * Convert.ToDouble(ratal) * Convert.ToDouble(zer) / 100).ToString();
                                 decimal aw = Convert.ToDecimal(str5551) / 2;
                                 str555s = aw.ToString();
 
@@ -1750,7 +1755,7 @@ namespace valtanix
 
 
 
-                    // Runs whether or not the order was saved. The grids and totals are reset, and
+                    // Runs after a save and after the empty-order warning. The grids and totals are reset, and
                     // label40 returns to "CASH" as the default mode.
                     dataGridView2.Rows.Clear();
                     textBox4.Focus();
@@ -1780,7 +1785,7 @@ namespace valtanix
                         new Form47() { TopMost = true, invks = textBox2, edit = "edit", datesa = dateTimePicker1.Text, tab = label10.Text, tyid = "off" }.ShowDialog();
                     }
 
-                // Closes the form in every case, including after the empty-order warning.
+                // Closes the form after a save and after the empty-order warning.
                 this.Close();
                 }
     }
