@@ -227,8 +227,9 @@ namespace valtanix
                 pd.Print();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("KOT print failed: " + ex.Message, "Fenrarex", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
