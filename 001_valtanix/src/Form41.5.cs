@@ -1628,11 +1628,11 @@ namespace valtanix
                         string gst6 = Convert.ToDouble(gst5).ToString();
 
 
-                        // at is recomputed from the running total by on each row. After the loop
-                        // it equals the whole bill's base times the tax rate of the last row read.
+                        // at adds each row's amount times that row's own tax rate, so after the
+                        // loop it is the whole bill's tax.
                         // Example: rows 2 × 100 and 1 × 50, both at 5 percent, give by 250, at
                         // 12.5 and bt 6.25.
-                        at = (Convert.ToDouble(by) * Convert.ToDouble(gst6) / 100).ToString();
+                        at = (Convert.ToDouble(at) + Convert.ToDouble(itemamt) * Convert.ToDouble(gst6) / 100).ToString();
 
                         bt = (Convert.ToDecimal(at) / 2).ToString();
                     }
@@ -1731,10 +1731,9 @@ namespace valtanix
 
                 // mode edit
                 conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
-                // This reads the CASH total for the day. The filter covers the picked date and
-                // later, so a row from a later day can be the last one read. label41 was left at
-                // "0" by the item loop, so it stays "0" when no row is found.
-                cmd = new SQLiteCommand("select * from modes where date(substr(dates,7,4) || '-' || substr(dates,4,2) || '-' || substr(dates,1,2)) >= date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2))  and modeas = 'CASH';", conn);
+                // This reads the CASH total for the day. The filter covers only the picked date.
+                // label41 was left at "0" by the item loop, so it stays "0" when no row is found.
+                cmd = new SQLiteCommand("select * from modes where date(substr(dates,7,4) || '-' || substr(dates,4,2) || '-' || substr(dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2))  and modeas = 'CASH';", conn);
                 cmd.Parameters.AddWithValue("@date", dateTimePicker1.Text);
                 try
                 {
