@@ -115,7 +115,8 @@ public partial class Form41 : Form
                 closnumpad();
             }
 
-            LeaveDataGridView2();
+            if (!shouldMoveNext && !dataGridView2.IsCurrentCellInEditMode)
+                LeaveDataGridView2();
 
         }));
     }
@@ -369,10 +370,7 @@ public partial class Form41 : Form
 
     private void DisableAllTextBoxes()
     {
-        // Each call overwrites the saved states. A second call before EnablePreviousTextBoxes
-        // records the boxes it already disabled as disabled.
-        textBoxEnabledStates.Clear();
-
+        // A second call before EnablePreviousTextBoxes keeps the states saved by the first call.
         foreach (Control ctrl in GetAllControls(this).ToList())
         {
             // The grid's own editing box is excluded so the quantity edit stays enabled.
@@ -380,7 +378,8 @@ public partial class Form41 : Form
                 !(tb is DataGridViewTextBoxEditingControl) &&
                 !(tb.Parent is DataGridView))
             {
-                textBoxEnabledStates[tb] = tb.Enabled;
+                if (!textBoxEnabledStates.ContainsKey(tb))
+                    textBoxEnabledStates[tb] = tb.Enabled;
 
                 if (tb.Enabled)
                     tb.Enabled = false;
