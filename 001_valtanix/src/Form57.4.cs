@@ -273,6 +273,7 @@ namespace valtanix
                 {
                     // Handle any errors that may occur
                     MessageBox.Show("Error updating password: " + ex.Message);
+                    return;
                 }
             }
             // Show a success message
