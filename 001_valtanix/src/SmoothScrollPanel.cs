@@ -771,6 +771,14 @@ namespace valtanix
                 return;
             }
 
+            // Time held still since the last move decays velocity by Friction per 16 ms frame.
+            double idleSeconds =
+                dragWatch.Elapsed.TotalSeconds;
+
+            velocityY *= (float)Math.Pow(
+                Friction,
+                idleSeconds / 0.016);
+
             // On release velocity drops to 55%, so 1000 becomes 550. Below 30 px/s there is no
             // momentum.
             velocityY *= 0.55f;
