@@ -40,7 +40,7 @@ namespace valtanix
         {
             if (e.Button == MouseButtons.Left)
             {
-                Point newPoint = new Point(Cursor.Position.X + mouseDownPoint.X
+                Point newPoint = new Point(Cursor.Position.X - mouseDownPoint.X
                     , Cursor.Position.Y - mouseDownPoint.Y);
 
                 if (mouseDownPoint.X != Cursor.Position.X
