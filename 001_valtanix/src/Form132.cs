@@ -351,7 +351,8 @@ namespace valtanix
                 SelectedTextBox.Focus();
                 SelectedTextBox.DeselectAll();
                 SelectedTextBox.SelectionStart = SelectedTextBox.TextLength + 1;
-                System.Windows.Forms.SendKeys.Send("{CONTROL}");
+                keybd_event((byte)Keys.ControlKey, 0, 0, UIntPtr.Zero);
+                keybd_event((byte)Keys.ControlKey, 0, 2, UIntPtr.Zero);
             }
         }
 

@@ -343,7 +343,8 @@ public class Form56 : Form
         guna2TextBox1.Focus();
         guna2TextBox1.DeselectAll();
         guna2TextBox1.SelectionStart = guna2TextBox1.TextLength + 1;
-        SendKeys.Send("{CONTROL}");
+        keybd_event((byte)Keys.ControlKey, 0, 0u, 0u);
+        keybd_event((byte)Keys.ControlKey, 0, 2u, 0u);
     }
 
     /// <summary>
