@@ -24,7 +24,7 @@ namespace valtanix
                 {
                     // Old results are removed before querying, so a failed search leaves the panel
                     // empty.
-                    smoothScrollPanel2.Content.Controls.Clear();
+                    smoothScrollPanel2.ClearContent();
                     SQLiteConnection sqlite_conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
                     // Lists non-deleted items whose name or ID contains the term, sorted by name.
                     // Items sharing a variation collapse to one row, the one with the lowest ID
@@ -177,7 +177,7 @@ namespace valtanix
                 }
                 else
                 {
-                    smoothScrollPanel2.Content.Controls.Clear();
+                    smoothScrollPanel2.ClearContent();
                 }
             }
         }

@@ -76,7 +76,7 @@ namespace valtanix
             label1 = tag;
 
             // Clear all item buttons before loading new items
-            smoothScrollPanel2.Content.Controls.Clear();
+            smoothScrollPanel2.ClearContent();
 
 
             // -------------------------------------------------------------

@@ -176,7 +176,7 @@ namespace valtanix
 
 
                     // Pressing Enter with an empty box clears the results.
-                    smoothScrollPanel2.Content.Controls.Clear();
+                    smoothScrollPanel2.ClearContent();
                 }
 
 

@@ -57,7 +57,7 @@ namespace valtanix
             // category to restore its white style.
             this.label17 = "0";
             this.label1 = tag;
-            this.smoothScrollPanel2.Content.Controls.Clear();
+            this.smoothScrollPanel2.ClearContent();
             SQLiteConnection connection = new SQLiteConnection(DatabaseConfig.ConnectionString);
             // Lists the category's items that are not marked deleted. Items sharing a non-blank
             // variation collapse to the row with the lowest ID, giving one button per variation

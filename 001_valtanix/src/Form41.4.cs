@@ -334,7 +334,7 @@ namespace valtanix
 			{
 				if (guna2TextBox2.Text.Length > 0)
 				{
-					smoothScrollPanel2.Content.Controls.Clear();
+					smoothScrollPanel2.ClearContent();
 					SQLiteConnection sqlite_con5;
 					sqlite_con5 = new SQLiteConnection(DatabaseConfig.ConnectionString);
 
@@ -485,7 +485,7 @@ namespace valtanix
 				}
 				else
 				{
-					smoothScrollPanel2.Content.Controls.Clear();
+					smoothScrollPanel2.ClearContent();
 				}
 			}
 		}
