@@ -96,7 +96,7 @@ namespace valtanix
                     "FROM items i " +
                     "WHERE (i.delet IS NULL OR i.delet != 'true') " +
                     "  AND i.deprtment = @dept " +
-                    "  AND (i.variation IS NULL OR TRIM(i.variation) = '' " +
+                    "  AND (i.variation IS NULL OR TRIM(i.variation) = '' OR UPPER(TRIM(i.variation)) = 'NULL' " +
                     "       OR i.ID = (SELECT MIN(i2.ID) FROM items i2 " +
                     "                  WHERE (i2.delet IS NULL OR i2.delet != 'true') " +
                     "                    AND i2.deprtment = @dept " +

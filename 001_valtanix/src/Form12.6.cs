@@ -529,7 +529,7 @@ namespace valtanix
     "WHERE (i.delet IS NULL OR i.delet != 'true') " +
     "AND (i.Nameas LIKE @search OR i.ID LIKE @search) " +
     @"AND (
-        (i.variation IS NULL OR TRIM(i.variation) = '') 
+        (i.variation IS NULL OR TRIM(i.variation) = '' OR UPPER(TRIM(i.variation)) = 'NULL') 
         OR i.ID = (
             SELECT MIN(i2.ID) 
             FROM items i2 
