@@ -252,6 +252,7 @@ namespace valtanix
 						string kitchen = this.dataGridView2.Rows[j].Cells[8].Value.ToString();
 						string serial = (Convert.ToInt32(this.label38) + 1).ToString();
 						this.label38 = serial;
+						this.label48 = "0";
 						SqlConnection sqlconnection = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = YOUR_PASSWORD");
 						SqlCommand sqlcommand = new SqlCommand("SELECT * FROM [fc].[dbo].[items] where Nameas = @name;", sqlconnection);
 						sqlcommand.Parameters.AddWithValue("@name", name);
@@ -260,8 +261,7 @@ namespace valtanix
 							sqlconnection.Open();
 							SqlDataReader sqldataReader = sqlcommand.ExecuteReader();
 							// If several items rows match, the last one's tax wins. If none match
-							// or the query throws, label48 keeps the rate from the previous lookup
-							// and that rate is applied to this line.
+							// or the query throws, label48 stays 0 and this line carries no tax.
 							while (sqldataReader.Read())
 							{
 								this.label48 = sqldataReader["tax"].ToString();
@@ -456,6 +456,7 @@ namespace valtanix
 					string kitchen = this.dataGridView2.Rows[l].Cells[8].Value.ToString();
 					string serial = (Convert.ToInt32(this.label38) + 1).ToString();
 					this.label38 = serial;
+					this.label48 = "0";
 					SqlConnection sqlconnection4 = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = YOUR_PASSWORD");
 					SqlCommand sqlcommand4 = new SqlCommand("SELECT * FROM [fc].[dbo].[items] where Nameas = @name;", sqlconnection4);
 					sqlcommand4.Parameters.AddWithValue("@name", name);
