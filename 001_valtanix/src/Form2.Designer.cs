@@ -214,10 +214,10 @@ namespace valtanix
 					SQLiteDataAdapter sqldap3 = new SQLiteDataAdapter("SELECT * FROM settings;", sqlconn9);
 					DataSet2 ds2 = new DataSet2();
 
-					sqldap2.Fill(ds2, "DataTable1");
-					sqldap3.Fill(ds2, "DataTable2");
 					try
 					{
+						sqldap2.Fill(ds2, "DataTable1");
+						sqldap3.Fill(ds2, "DataTable2");
 						sqlconn9.Open();
 						Microsoft.Reporting.WinForms.ReportDataSource rds3 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", ds2.Tables[0]);
 						Microsoft.Reporting.WinForms.ReportDataSource rds4 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", ds2.Tables[1]);
@@ -233,6 +233,8 @@ namespace valtanix
 					catch (Exception ex9)
 					{
 						MessageBox.Show(ex9.Message, "ok2");
+						sqlconn9.Close();
+						continue;
 					}
 
 					sqlconn9.Close();
