@@ -174,10 +174,10 @@ namespace valtanix
                             DataSet2 falcao45ty = new DataSet2();
                             // Fill opens and closes the connection on its own when it is closed,
                             // so the data is already loaded before the Open call below.
-                            cmdpreview45outy.Fill(falcao45ty, "DataTable1");
-                            cmd45ty.Fill(falcao45ty, "DataTable2");
                             try
                             {
+                                cmdpreview45outy.Fill(falcao45ty, "DataTable1");
+                                cmd45ty.Fill(falcao45ty, "DataTable2");
                                 constring45y.Open();
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource45y = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", falcao45ty.Tables[0]);
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource45st = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", falcao45ty.Tables[1]);
@@ -202,12 +202,14 @@ namespace valtanix
                             {
 
                                 MessageBox.Show(el.Message, "YV27");
+                                constring45y.Close();
+                                continue;
 
                             }
                             constring45y.Close();
 
-                            // The delete runs even when printing threw, so a job whose print
-                            // failed is dropped rather than retried.
+                            // The delete runs only after the print; a job whose print
+                            // failed stays queued and is tried again at the next tick.
                             SQLiteConnection conn30244 = new SQLiteConnection(DatabaseConfig.ConnectionString);
                             // This matches any kotbill, so it also clears other queued jobs for
                             // the same invoice and kitchen.
@@ -253,10 +255,10 @@ namespace valtanix
                             cmdpreview45out.SelectCommand.Parameters.AddWithValue("@kitchen", dataGridView6.Rows[i].Cells[4].Value.ToString());
                             SQLiteDataAdapter cmd45 = new SQLiteDataAdapter("SELECT * FROM settings;", constring45);
                             DataSet2 falcao45 = new DataSet2();
-                            cmdpreview45out.Fill(falcao45, "DataTable1");
-                            cmd45.Fill(falcao45, "DataTable2");
                             try
                             {
+                                cmdpreview45out.Fill(falcao45, "DataTable1");
+                                cmd45.Fill(falcao45, "DataTable2");
                                 constring45.Open();
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource45 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", falcao45.Tables[0]);
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource45st = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", falcao45.Tables[1]);
@@ -276,6 +278,8 @@ namespace valtanix
                             {
 
                                 MessageBox.Show(ssssssss.Message, "YV28");
+                                constring45.Close();
+                                continue;
 
                             }
                             constring45.Close();
@@ -479,10 +483,10 @@ namespace valtanix
                             cmdpreview94okout.SelectCommand.Parameters.AddWithValue("@dates", dataGridView6.Rows[i].Cells[1].Value.ToString());
                             SQLiteDataAdapter cmd94bnm = new SQLiteDataAdapter("SELECT * FROM settings;", constring94ok);
                             DataSet2 nikhuepk = new DataSet2();
-                            cmdpreview94okout.Fill(nikhuepk, "DataTable1");
-                            cmd94bnm.Fill(nikhuepk, "DataTable2");
                             try
                             {
+                                cmdpreview94okout.Fill(nikhuepk, "DataTable1");
+                                cmd94bnm.Fill(nikhuepk, "DataTable2");
                                 constring94ok.Open();
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource94asd = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", nikhuepk.Tables[0]);
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource94jrom = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", nikhuepk.Tables[1]);
@@ -509,6 +513,8 @@ namespace valtanix
                             {
 
                                 MessageBox.Show(op.Message, "YV31");
+                                constring94ok.Close();
+                                continue;
 
                             }
                             constring94ok.Close();
@@ -532,10 +538,10 @@ namespace valtanix
                             cmdpreview94out.SelectCommand.Parameters.AddWithValue("@dates", dataGridView6.Rows[i].Cells[1].Value.ToString());
                             SQLiteDataAdapter cmd94 = new SQLiteDataAdapter("SELECT * FROM settings;", constring94);
                             DataSet2 falcao94 = new DataSet2();
-                            cmdpreview94out.Fill(falcao94, "DataTable1");
-                            cmd94.Fill(falcao94, "DataTable2");
                             try
                             {
+                                cmdpreview94out.Fill(falcao94, "DataTable1");
+                                cmd94.Fill(falcao94, "DataTable2");
                                 constring94.Open();
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource94 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", falcao94.Tables[0]);
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource94st = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", falcao94.Tables[1]);
@@ -554,6 +560,8 @@ namespace valtanix
                             {
 
                                 MessageBox.Show(qw.Message, "YV32");
+                                constring94.Close();
+                                continue;
 
                             }
                             constring94.Close();
@@ -594,10 +602,10 @@ namespace valtanix
                             cmdpreview94453out.SelectCommand.Parameters.AddWithValue("@dates", dataGridView6.Rows[i].Cells[1].Value.ToString());
                             SQLiteDataAdapter cmd94453 = new SQLiteDataAdapter("SELECT * FROM settings;", constring94453);
                             DataSet2 falcao94453 = new DataSet2();
-                            cmdpreview94453out.Fill(falcao94453, "DataTable1");
-                            cmd94453.Fill(falcao94453, "DataTable2");
                             try
                             {
+                                cmdpreview94453out.Fill(falcao94453, "DataTable1");
+                                cmd94453.Fill(falcao94453, "DataTable2");
                                 constring94453.Open();
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource9443453 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", falcao94453.Tables[0]);
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource94st453 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", falcao94453.Tables[1]);
@@ -621,6 +629,8 @@ namespace valtanix
                             {
 
                                 MessageBox.Show(wwww.Message, "YV33");
+                                constring94453.Close();
+                                continue;
 
                             }
                             constring94453.Close();
@@ -645,10 +655,10 @@ namespace valtanix
                             cmdpreview944out.SelectCommand.Parameters.AddWithValue("@dates", dataGridView6.Rows[i].Cells[1].Value.ToString());
                             SQLiteDataAdapter cmd944 = new SQLiteDataAdapter("SELECT * FROM settings;", constring944);
                             DataSet2 falcao944 = new DataSet2();
-                            cmdpreview944out.Fill(falcao944, "DataTable1");
-                            cmd944.Fill(falcao944, "DataTable2");
                             try
                             {
+                                cmdpreview944out.Fill(falcao944, "DataTable1");
+                                cmd944.Fill(falcao944, "DataTable2");
                                 constring944.Open();
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource944 = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1", falcao944.Tables[0]);
                                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource944st = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", falcao944.Tables[1]);
@@ -667,6 +677,8 @@ namespace valtanix
                             {
 
                                 MessageBox.Show(f.Message, "YV34");
+                                constring944.Close();
+                                continue;
 
                             }
                             constring944.Close();
