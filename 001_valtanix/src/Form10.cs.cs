@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
+using System.Globalization;
 
 
 namespace valtanix
@@ -767,7 +768,7 @@ namespace valtanix
                         {
                             // When day-end is on and a row exists, this replaces the business date
                             // with datesa from the row with the highest tt.
-                            dateTimePicker1.Text = dr["datesa"].ToString();
+                            dateTimePicker1.Value = DateTime.ParseExact(dr["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                         }
                     }
                     catch (Exception ea)

@@ -10,6 +10,7 @@ using System.Media;
 using System.Text;
 using System.Windows.Forms;
 using valtanix.Properties;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -98,10 +99,10 @@ namespace valtanix
 
                     while (reader.Read())
                     {
-                        dateTimePicker1.Text = reader["datesa"].ToString();
-                        dateTimePicker2.Text = reader["datesa"].ToString();
-                        dateTimePicker3.Text = reader["datesa"].ToString();
-                        dateTimePicker4.Text = reader["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(reader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker2.Value = DateTime.ParseExact(reader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker3.Value = DateTime.ParseExact(reader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker4.Value = DateTime.ParseExact(reader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
                     }
                 }

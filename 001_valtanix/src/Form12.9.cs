@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -496,7 +497,7 @@ namespace valtanix
                     {
 
 
-                        dateTimePicker1.Text = dr["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(dr["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                        
                     }
 

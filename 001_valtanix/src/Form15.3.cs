@@ -9,6 +9,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using System.Globalization;
 namespace valtanix
 {
     public partial class Form15 : Form
@@ -642,7 +643,7 @@ namespace valtanix
 
                     while (dr.Read())
                     {
-                        dateTimePicker1.Text = dr["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(dr["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                        
                     }
                 }

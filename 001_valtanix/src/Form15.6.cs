@@ -10,6 +10,7 @@ using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
 using System.Data.SQLite;
 using Guna.UI2.WinForms;
+using System.Globalization;
 
 
 namespace valtanix
@@ -598,7 +599,7 @@ namespace valtanix
 
                     while (rdr2.Read())
                     {
-                        dateTimePicker1.Text = rdr2["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(rdr2["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
 
 

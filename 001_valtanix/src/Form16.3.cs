@@ -10,6 +10,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using ZXing;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -552,7 +553,7 @@ namespace valtanix
           connection1.Open();
           SqlDataReader sqlDataReader = selectCommand1.ExecuteReader();
           while (sqlDataReader.Read())
-            this.dateTimePicker1.Text = sqlDataReader["datesa"].ToString();
+            this.dateTimePicker1.Value = DateTime.ParseExact(sqlDataReader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
         }
         catch (Exception ex)
         {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -171,7 +172,7 @@ namespace valtanix
                     SqlDataReader sqlDataReader1 = sqlCommand1.ExecuteReader();
                     while (sqlDataReader1.Read())
                     {
-                        dateTimePicker1.Text = sqlDataReader1["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(sqlDataReader1["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 catch (Exception exception1)

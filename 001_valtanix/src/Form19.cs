@@ -28,6 +28,7 @@ using Newtonsoft.Json;
 using System.Linq;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -140,10 +141,10 @@ namespace valtanix
                     while (r.Read())
                     {
 
-                        dateTimePicker1.Text = r["datesa"].ToString();
-                        dateTimePicker2.Text = r["datesa"].ToString();
-                        dateTimePicker3.Text = r["datesa"].ToString();
-                        dateTimePicker4.Text = r["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(r["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker2.Value = DateTime.ParseExact(r["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker3.Value = DateTime.ParseExact(r["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker4.Value = DateTime.ParseExact(r["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
 
                     }

@@ -13,6 +13,7 @@ using System.Data.SQLite;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -103,8 +104,8 @@ namespace valtanix
                     con218.Open(); SQLiteDataReader dr218 = cmd218.ExecuteReader();
                     while (dr218.Read())
                     {
-                        dateTimePicker1.Text = dr218["datesa"].ToString();
-                        dateTimePicker3.Text = dr218["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(dr218["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker3.Value = DateTime.ParseExact(dr218["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 catch (Exception ex)

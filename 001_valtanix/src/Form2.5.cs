@@ -26,6 +26,7 @@ using OpenQA.Selenium;
 using System.Timers;
 
 using Microsoft.Web.WebView2.Core;
+using System.Globalization;
 
 
 namespace valtanix
@@ -52,8 +53,8 @@ namespace valtanix
                     SQLiteDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        dateTimePicker1.Text = dr["datesa"].ToString();
-                        dateTimePicker3.Text = dr["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(dr["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker3.Value = DateTime.ParseExact(dr["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 catch (Exception ex)

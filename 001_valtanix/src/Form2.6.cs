@@ -16,6 +16,7 @@ using ZXing.Common;
 
 
 using Microsoft.Web.WebView2.WinForms;
+using System.Globalization;
 
 
 
@@ -72,8 +73,8 @@ namespace valtanix
                     while (reader.Read())
                     {
 
-                        dateTimePicker1.Text = reader["datesa"].ToString();
-                        dateTimePicker3.Text = reader["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(reader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker3.Value = DateTime.ParseExact(reader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
 
                     }
@@ -757,8 +758,8 @@ namespace valtanix
                     while (reader.Read())
                     {
 
-                        dateTimePicker1.Text = reader["datesa"].ToString();
-                        dateTimePicker3.Text = reader["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(reader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+                        dateTimePicker3.Value = DateTime.ParseExact(reader["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
 
                     }

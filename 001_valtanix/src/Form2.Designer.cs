@@ -10,6 +10,7 @@ using System.Runtime.Versioning;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using valtanix.Properties;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -34,8 +35,8 @@ namespace valtanix
 					SQLiteDataReader red = sqlcomm.ExecuteReader();
 					while (red.Read())
 					{
-						this.dateTimePicker1.Text = red["datesa"].ToString();
-						this.dateTimePicker3.Text = red["datesa"].ToString();
+						this.dateTimePicker1.Value = DateTime.ParseExact(red["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
+						this.dateTimePicker3.Value = DateTime.ParseExact(red["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 					}
 				}
 				catch (Exception ex)

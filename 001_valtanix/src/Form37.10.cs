@@ -10,6 +10,7 @@ using Guna.UI2.WinForms;
     using System.Text.Json;
 using System.Web;
 using WinFormsDateTimePicker = System.Windows.Forms.DateTimePicker;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -227,7 +228,7 @@ namespace valtanix
                     SQLiteDataReader sonerr = soner.ExecuteReader();
                     while (sonerr.Read())
                     {
-                        dateTimePicker1.Text = sonerr["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(sonerr["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 catch (Exception ex)

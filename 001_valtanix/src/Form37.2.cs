@@ -7,6 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using Guna.UI2.WinForms;
 using ZXing.QrCode.Internal;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -583,7 +584,7 @@ namespace valtanix
                     SQLiteDataReader dr = comm.ExecuteReader();
                     while (dr.Read())
                     {
-                        dateTimePicker1.Text = dr["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(dr["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 catch (Exception ex)

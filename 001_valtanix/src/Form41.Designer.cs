@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace valtanix
 {
@@ -242,7 +243,7 @@ System.Data.SQLite.SQLiteCommand mycommand5 = new System.Data.SQLite.SQLiteComma
 
                     while (reader8.Read())
                     {
-                         dateTimePicker1.Text = reader8["datesa"].ToString();
+                         dateTimePicker1.Value = DateTime.ParseExact(reader8["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
 
                     }
                 }

@@ -1446,7 +1446,7 @@ namespace valtanix
                     SQLiteDataReader dr = cm.ExecuteReader();
                     while (dr.Read())
                     {
-                        dateTimePicker1.Text = dr["datesa"].ToString();
+                        dateTimePicker1.Value = DateTime.ParseExact(dr["datesa"].ToString(), "dd-MM-yyyy", CultureInfo.InvariantCulture);
                     }
                 }
                 catch (Exception ex)
