@@ -202,8 +202,7 @@ namespace valtanix
         // Disable all textboxes except allowed ones
         private void DisableAllTextBoxes()
         {
-            textBoxEnabledStates.Clear();
-
+            // A second call before EnablePreviousTextBoxes keeps the states saved by the first call.
             // Get all controls recursively
             var allControls = GetAllControls(this).ToList();
 
@@ -223,7 +222,8 @@ namespace valtanix
                     }
 
                     // Store original enabled state
-                    textBoxEnabledStates[textBox] = textBox.Enabled;
+                    if (!textBoxEnabledStates.ContainsKey(textBox))
+                        textBoxEnabledStates[textBox] = textBox.Enabled;
 
                     if (textBox.Enabled)
                     {

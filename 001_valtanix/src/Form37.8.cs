@@ -921,8 +921,7 @@ namespace valtanix
         /// </summary>
         private void DisableAllTextBoxes()
         {
-            textBoxEnabledStates.Clear();
-
+            // A second call before EnablePreviousTextBoxes keeps the states saved by the first call.
             // A snapshot list is taken before changing Enabled.
             foreach (Control c in GetAllControls(this).ToList())
             {
@@ -930,7 +929,8 @@ namespace valtanix
                     !(tb is DataGridViewTextBoxEditingControl) &&
                     !(tb.Parent is DataGridView))
                 {
-                    textBoxEnabledStates[tb] = tb.Enabled;
+                    if (!textBoxEnabledStates.ContainsKey(tb))
+                        textBoxEnabledStates[tb] = tb.Enabled;
 
                     if (tb.Enabled)
                         tb.Enabled = false;
