@@ -12,7 +12,7 @@ namespace valtanix
         /// Handles clicks on the bill grid's "sub", "add" and "close" button columns. The row acted
         /// on is the row of the current cell, not e.RowIndex. SetValues rewrites cells 0 to 13 in
         /// order: line number, name, image, quantity, image, rate, line total, image, cell 8, tax
-        /// amount, two blanks, prate, per-unit tax.
+        /// amount, a blank, the note (kept by sub and add), prate, per-unit tax.
         /// </summary>
         private void dataGridView2_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -156,6 +156,7 @@ namespace valtanix
                     var wi = this.dataGridView2.Rows[r].Cells[0].Value.ToString();
                     var us = this.dataGridView2.Rows[r].Cells[1].Value.ToString();
                     var prate = this.dataGridView2.Rows[r].Cells[12].Value.ToString();
+                    var note = Convert.ToString(this.dataGridView2.Rows[r].Cells[11].Value);
                     gstype = "";
 
                     SQLiteConnection con9 = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -202,7 +203,7 @@ namespace valtanix
                         double tax_amounts0 = (Convert.ToDouble(wowz) / percentages0) * Convert.ToDouble(label48);
                         string cv = (Math.Round(Convert.ToDecimal(wowz))).ToString("0.00");
                         string uli = (Convert.ToDecimal(tax_amounts0) / Convert.ToDecimal(numss)).ToString("0.00");
-                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", "", prate, uli);
+                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", note, prate, uli);
 
 
 
@@ -219,7 +220,7 @@ namespace valtanix
                         // gives "316.00".
                         string olp2 = (Math.Round(Convert.ToDecimal(Math.Round((Convert.ToDouble(wowz) + Convert.ToDouble(actgst1)))))).ToString("0.00");
                         string ul = (Convert.ToDecimal(actgst1) / Convert.ToDecimal(numss)).ToString("0.00");
-                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", "", prate, ul);
+                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", note, prate, ul);
 
 
                     }
@@ -258,6 +259,7 @@ namespace valtanix
                 var wi = this.dataGridView2.Rows[r].Cells[0].Value.ToString();
                 var us = this.dataGridView2.Rows[r].Cells[1].Value.ToString();
                 var prate = this.dataGridView2.Rows[r].Cells[12].Value.ToString();
+                var note = Convert.ToString(this.dataGridView2.Rows[r].Cells[11].Value);
 
 
 
@@ -372,7 +374,7 @@ namespace valtanix
                         {
                             if (datas == DialogResult.Yes)
                             {
-                                this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", "", prate, uli);
+                                this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", note, prate, uli);
 
                             }
 
@@ -380,7 +382,7 @@ namespace valtanix
                     }
                     else
                     {
-                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", "", prate, uli);
+                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", note, prate, uli);
                     }
 
 
@@ -403,14 +405,14 @@ namespace valtanix
                         {
                             if (datas == DialogResult.Yes)
                             {
-                                this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", "", prate, ul);
+                                this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", note, prate, ul);
 
                             }
                         }
                     }
                     else
                     {
-                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", "", prate, ul);
+                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", note, prate, ul);
                     }
 
                 }
