@@ -334,8 +334,9 @@ System.Data.SQLite.SQLiteCommand mycommand5 = new System.Data.SQLite.SQLiteComma
 
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
                 conn.Close();
 
