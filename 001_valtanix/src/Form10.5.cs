@@ -624,7 +624,7 @@ namespace valtanix
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("KOT print failed: " + ex.Message, "Fenrarex", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

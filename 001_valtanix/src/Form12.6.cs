@@ -19,7 +19,7 @@ namespace valtanix
         /// <summary>
         /// Loads one invoice's undeleted rows for the given date and department, renders the bill
         /// to a bitmap and sends it to the named printer. Any error, including a missing printer or
-        /// bad number text, is swallowed, and nothing prints.
+        /// bad number text, is shown, and nothing prints.
         /// </summary>
         public async Task Bill_Print(string inv, string date, string dep, string crediteh, string bilprinter)
         {
@@ -83,7 +83,7 @@ namespace valtanix
                                 this.disc = reader["disc"].ToString();
                                 // A blank discount becomes "0" because Convert.ToDecimal further
                                 // down would throw on an empty string. That throw would end up in
-                                // the empty catch, and nothing would print.
+                                // the catch, and nothing would print.
                                 this.disamount = string.IsNullOrWhiteSpace(reader["disamount"]?.ToString()) ? "0" : reader["disamount"].ToString();
                                 this.mode = reader["modeas"].ToString();
                                 this.amt = reader["amt"].ToString();
@@ -134,7 +134,7 @@ namespace valtanix
 
 
                     // The font sizes come from settings. A non-numeric value throws here and the
-                    // bill is silently not printed.
+                    // bill is not printed.
                     int tittlefonts = Convert.ToInt32(tittlefont);
 
                     int addrfonts = Convert.ToInt32(addrfont);
@@ -502,8 +502,9 @@ namespace valtanix
 
                 SelectedTextBox2.Focus(); // Set focus on textBox2
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Printing Failed: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -898,9 +899,9 @@ namespace valtanix
                 pd.PrintPage += Pd_PrintPage;
                 pd.Print();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                MessageBox.Show(x.Message);
+                MessageBox.Show("KOT print failed: " + ex.Message, "Fenrarex", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -338,7 +338,7 @@ namespace valtanix
 			}
 			catch (Exception ex)
 			{
-				return;
+				MessageBox.Show("Printing Failed: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
 		}
@@ -563,7 +563,7 @@ namespace valtanix
             }
             catch (Exception ex)
             {
-                return;
+                MessageBox.Show("KOT print failed: " + ex.Message, "Fenrarex", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -171,7 +171,7 @@ namespace valtanix
         /// <summary>
         /// Renders a thermal receipt as one bitmap and sends it to bilprinter. Only rows that match
         /// inv, the exact date and dep, and are not marked deleted, are printed. Every exception is
-        /// swallowed, so a caller never learns whether printing happened.
+        /// shown in a message box.
         /// </summary>
         public async void Bill_Print(string inv, string date, string dep, string crediteh, string bilprinter)
         {
@@ -424,8 +424,9 @@ namespace valtanix
                 pd.PrintPage += Pd_PrintPage;
                 pd.Print();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Printing Failed: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
