@@ -763,7 +763,7 @@ VALUES (@newInvoiceNumber, @datesa);";
                         MessageBox.Show(ex.Message);
                     }
                     con30.Close();
-                    if (qtys == "0")
+                    if (tt1 == "0")
                     {
                         var con31 = new SQLiteConnection(DatabaseConfig.ConnectionString);
                         var cmd31 = new SQLiteCommand("insert into itemwise (Dates,particulars,takerate,takeqty,takeamt,dinerate,dineqty,dineamt,pickrate,pickqty,pickamt,swigyrate,swigyqty,swigyamt,zomrate,zomqty,zomamt,dineacrate,dineacqtys,dineacamt) select @date,Nameas,takeaway,@qty,@amount,dineio,'0','0',pickup,'0','0',swiggy,'0','0',zomato,'0','0',ac,'0','0' from items where Nameas = @item and (delet IS NULL OR delet != 'true') ;", con31);

@@ -373,11 +373,11 @@ namespace valtanix
                     itemwiseCon.Close();
 
 
-                    // A quantity of "0" counts as no row, so a row whose swigyqty is stored as "0"
-                    // also leads to an insert. The insert copies each channel's rate from items
+                    // tt1 stays "0" only when no row was read, so a row whose swigyqty is stored as
+                    // "0" is updated like any other. The insert copies each channel's rate from items
                     // and sets only the Swiggy quantity and amount from this line. If no items row
                     // has that name, nothing is inserted.
-                    if (qtys == "0")
+                    if (tt1 == "0")
                     {
                         SqlConnection myitm = new SqlConnection(@"Data Source=localhost\SQLEXPRESS; Initial Catalog=fc; User ID = sa; Password = YOUR_PASSWORD");
                         SqlCommand mycmd = new SqlCommand("insert into [fc].[dbo].[itemwise] (Dates,particulars,takerate,takeqty,takeamt,dinerate,dineqty,dineamt,pickrate,pickqty,pickamt,swigyrate,swigyqty,swigyamt,zomrate,zomqty,zomamt,dineacrate,dineacqtys,dineacamt) select @Dates,Nameas,takeaway,'0','0',dineio,'0','0',pickup,'0','0',swiggy,@swigyqty,@swigyamt,zomato,'0','0',ac,'0','0' from [fc].[dbo].[items] where Nameas = @Nameas;", myitm);

@@ -673,9 +673,8 @@ namespace valtanix
 					MessageBox.Show(ex21.Message, "ok5");
 				}
 				sqliteConnection20.Close();
-				// qtys doubles as the "row found" flag. It is set to "0" before the loop and reset
-				// after each item. When no itemwise row matches the item and date, it stays "0"
-				// and a new row is inserted.
+				// tt1 serves as the "row found" flag. It is reset to "0" after each item. When no
+				// itemwise row matches the item and date, it stays "0" and a new row is inserted.
 				qtys = "0";
 				for (int n = 0; n < dataGridView2.Rows.Count; n++)
 				{
@@ -700,7 +699,7 @@ namespace valtanix
 						MessageBox.Show(ex29.Message);
 					}
 					sqliteConnection21.Close();
-					if (qtys == "0")
+					if (tt1 == "0")
 					{
 						SQLiteConnection itemwiseInsertConnection = new SQLiteConnection(DatabaseConfig.ConnectionString);
 						// The insert copies each channel's rate from items and zeroes every

@@ -941,10 +941,10 @@ namespace valtanix
 
 
 
-                                // qtys left at "0" means no itemwise row was found for this item
+                                // tt1 left at "0" means no itemwise row was found for this item
                                 // and day. A new row is created from the item's current rates for
                                 // every channel, with only the dine quantity and amount filled.
-                                if (qtys == "0")
+                                if (tt1 == "0")
                                 {
 
 
@@ -1036,7 +1036,7 @@ namespace valtanix
 
                                 // Same rule as the Non A/C case, but filling dineacqtys and
                                 // dineacamt and leaving the dine columns at "0".
-                                if (qtys == "0")
+                                if (tt1 == "0")
                                 {
 
                                     SQLiteConnection conn = new SQLiteConnection(DatabaseConfig.ConnectionString);

@@ -905,7 +905,7 @@ namespace valtanix
                         }
                         conn.Close();
 
-                        if (qtys == "0")
+                        if (tt1 == "0")
                         {
 
 
@@ -991,7 +991,7 @@ namespace valtanix
                         }
                         conn.Close();
 
-                        if (qtys == "0")
+                        if (tt1 == "0")
                         {
 
 
