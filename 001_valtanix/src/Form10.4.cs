@@ -817,7 +817,7 @@ VALUES (@newInvoiceNumber, @datesa);";
                 //--------------------------------
 
                 label41 = "0";
-                // label41 stays "0" when the day has no row for payment mode label40. The read
+                // modeFound stays false when the day has no row for payment mode label40. The read
                 // fills the bill count, the amount and the row key tt.
                 label42 = "0";
                 var con2 = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -827,12 +827,14 @@ VALUES (@newInvoiceNumber, @datesa);";
                 var cmd2 = new SQLiteCommand("select bills,amount,tt from modes where date(substr(dates,7,4) || '-' || substr(dates,4,2) || '-' || substr(dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2)) and modeas = @mode;", con2);
                 cmd2.Parameters.AddWithValue("@date", dateTimePicker1.Text);
                 cmd2.Parameters.AddWithValue("@mode", label40);
+                bool modeFound = false;
                 try
                 {
                     con2.Open();
                     SQLiteDataReader dr = cmd2.ExecuteReader();
                     while (dr.Read())
                     {
+                        modeFound = true;
                         label41 = dr["bills"].ToString();
                         label42 = dr["amount"].ToString();
                         label43 = dr["tt"].ToString();
@@ -852,7 +854,7 @@ VALUES (@newInvoiceNumber, @datesa);";
 
                 // No row yet for this mode and day: one is created with a bill count of 1 and this
                 // bill's amount.
-                if (label41 == "0")
+                if (!modeFound)
                 {
                     var con8 = new SQLiteConnection(DatabaseConfig.ConnectionString);
                     var cmd8 = new SQLiteCommand("insert into modes (dates,modeas,bills,amount,updates,uptimes) values (@date,@mode,@bills,@amount,@date,@time);", con8);
@@ -875,7 +877,7 @@ VALUES (@newInvoiceNumber, @datesa);";
 
                 // The existing row is updated through the tt read above. label43 is not reset
                 // beforehand, so this step relies on that read having found the row.
-                if (label41 != "0")
+                if (modeFound)
                 {
                     var con16 = new SQLiteConnection(DatabaseConfig.ConnectionString);
                     var cmd16 = new SQLiteCommand("update modes set bills = @bills, amount = @amount,updates = @date,uptimes = @time where tt = @tt ", con16);

@@ -807,8 +807,8 @@ namespace valtanix
 
 
                 }
-                // Daily totals per payment mode. label41 and label42 start at "0", so a date and
-                // mode with no row reads as zero bills, which sends the save to the insert below.
+                // Daily totals per payment mode. label41 and label42 start at "0", and a date and
+                // mode with no row leaves modeFound false, which sends the save to the insert below.
                 // For example, 4 bills worth 1000 plus a bill of 250 give 5 and 1250; with no row
                 // the result is 1 and 250.
                 label41 = "0";
@@ -818,6 +818,7 @@ namespace valtanix
                 cmdb.Parameters.AddWithValue("@date", dateTimePicker1.Text);
                 cmdb.Parameters.AddWithValue("@modeas", label40);
 
+                bool modeFound = false;
                 try
                 {
                     con0.Open();
@@ -825,6 +826,7 @@ namespace valtanix
 
                     while (ssd.Read())
                     {
+                        modeFound = true;
                         label41 = ssd["bills"].ToString();
                         label42 = ssd["amount"].ToString();
                         label43 = ssd["tt"].ToString();
@@ -839,7 +841,7 @@ namespace valtanix
                 // The mode total grows by label58, the rounded payable amount, not by label7.
                 double mode = Convert.ToDouble(label42) + Convert.ToDouble(label58);
 
-                if (label41 == "0")
+                if (!modeFound)
                 {
 
 
@@ -865,7 +867,7 @@ namespace valtanix
 
                 // In edit mode the old mode was already reduced by one bill, so saving under the
                 // same mode leaves its bill count unchanged.
-                if (label41 != "0")
+                if (modeFound)
                 {
 
                     SQLiteConnection con7 = new SQLiteConnection(DatabaseConfig.ConnectionString);

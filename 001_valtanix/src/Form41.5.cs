@@ -1732,9 +1732,10 @@ namespace valtanix
                 // mode edit
                 conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
                 // This reads the CASH total for the day. The filter covers only the picked date.
-                // label41 was left at "0" by the item loop, so it stays "0" when no row is found.
+                // modeFound stays false when no row is found.
                 cmd = new SQLiteCommand("select * from modes where date(substr(dates,7,4) || '-' || substr(dates,4,2) || '-' || substr(dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2))  and modeas = 'CASH';", conn);
                 cmd.Parameters.AddWithValue("@date", dateTimePicker1.Text);
+                bool modeFound = false;
                 try
                 {
                     conn.Open();
@@ -1742,6 +1743,7 @@ namespace valtanix
                     reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
+                        modeFound = true;
                         label41 = reader["bills"].ToString();
                         this.label42 = reader["amount"].ToString();
                         this.label43 = reader["tt"].ToString();
@@ -1770,7 +1772,7 @@ namespace valtanix
 
                 // A bills count of "0" means the day has no CASH row yet, so one is created.
                 // Otherwise the row that was read is updated by its tt.
-                if (label41 == "0")
+                if (!modeFound)
                 {
 
 
@@ -1791,7 +1793,7 @@ namespace valtanix
                     }
                     conn.Close();
                 }
-                if (label41 != "0")
+                if (modeFound)
                 {
 
                     conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
