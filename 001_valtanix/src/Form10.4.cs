@@ -103,9 +103,8 @@ VALUES (@newInvoiceNumber, @datesa);";
                                     }
                                     // Reading the highest number and inserting the next one happen
                                     // in one transaction, so the reserved number is written
-                                    // together with the read. A failure is rolled back and only
-                                    // written to the console, and the sale goes on with whatever
-                                    // textBox2 holds at that point.
+                                    // together with the read. A failure is rolled back and shown,
+                                    // and the sale stops.
                                     transaction.Commit();
                                    
                                 }
@@ -113,6 +112,9 @@ VALUES (@newInvoiceNumber, @datesa);";
                                 {
                                     transaction.Rollback();
                                     Console.WriteLine(ex.Message);
+                                    MessageBox.Show(ex.Message);
+                                    label58 = "0";
+                                    return;
                                    
                                 }
                                
@@ -172,6 +174,9 @@ VALUES (@newInvoiceNumber, @datesa);";
                                 {
                                     transaction.Rollback();
                                     Console.WriteLine(ex.Message);
+                                    MessageBox.Show(ex.Message);
+                                    label58 = "0";
+                                    return;
                                    
                                 }
                                 

@@ -127,6 +127,9 @@ namespace valtanix
                         {
                             transaction.Rollback();
                             Console.WriteLine(ex.Message);
+                            MessageBox.Show(ex.Message);
+                            label58 = "0";
+                            return;
                         }
                     }
                 }
@@ -176,6 +179,9 @@ namespace valtanix
                         {
                             transaction.Rollback();
                             Console.WriteLine(ex.Message);
+                            MessageBox.Show(ex.Message);
+                            label58 = "0";
+                            return;
                         }
                     }
                 }

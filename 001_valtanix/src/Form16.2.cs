@@ -158,11 +158,13 @@ namespace valtanix
                         catch (Exception ex)
                         {
 
-                            // A failure is only written to the console. The checkout then carries
-                            // on with textBox2 as last assigned, and every later insert and report
-                            // query keys on that value.
+                            // A failure is shown and the checkout stops, so nothing is stored
+                            // under a number that was not allocated.
                             transaction.Rollback();
                             Console.WriteLine(ex.Message);
+                            MessageBox.Show(ex.Message);
+                            label58 = "0";
+                            return;
                         }
                     }
                 }
@@ -227,6 +229,9 @@ namespace valtanix
 
                             transaction.Rollback();
                             Console.WriteLine(ex.Message);
+                            MessageBox.Show(ex.Message);
+                            label58 = "0";
+                            return;
                         }
                     }
 

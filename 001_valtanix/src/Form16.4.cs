@@ -100,11 +100,13 @@ namespace valtanix
                             }
                             catch (Exception e1)
                             {
-                                // A failure is only written to the console and the order carries
-                                // on. Everything saved below uses whatever textBox2 holds at that
-                                // point.
+                                // A failure is shown and the order stops, so nothing is stored
+                                // under a number that was not allocated.
                                 transaction.Rollback();
                                 Console.WriteLine(e1.Message);
+                                MessageBox.Show(e1.Message);
+                                label58 = "0";
+                                return;
                             }
                         }
                     }
@@ -146,6 +148,9 @@ namespace valtanix
                             {
                                 transaction.Rollback();
                                 Console.WriteLine(e1.Message);
+                                MessageBox.Show(e1.Message);
+                                label58 = "0";
+                                return;
                             }
                         }
                     }

@@ -344,11 +344,13 @@ namespace valtanix
 							}
 							catch (Exception ex12)
 							{
-								// On failure the transaction is rolled back and the error only
-								// goes to the console. The save carries on with whatever value
-								// textBox2 holds at that point.
+								// On failure the transaction is rolled back, the error is shown
+								// and the save stops.
 								transaction.Rollback();
 								Console.WriteLine(ex12.Message);
+								MessageBox.Show(ex12.Message);
+								label58 = "0";
+								return;
 							}
 						}
 					}
@@ -386,6 +388,9 @@ namespace valtanix
 							{
 								transaction2.Rollback();
 								Console.WriteLine(ex13.Message);
+								MessageBox.Show(ex13.Message);
+								label58 = "0";
+								return;
 							}
 						}
 					}

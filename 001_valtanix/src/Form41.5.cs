@@ -115,9 +115,10 @@ namespace valtanix
                                 catch (Exception ex)
                                 {
                                     transaction.Rollback();
-                                    // A failure here is only written to the console, and the save
-                                    // continues with the current bilclabel3.
+                                    // A failure here is shown and the save stops.
                                     Console.WriteLine(ex.Message);
+                                    MessageBox.Show(ex.Message);
+                                    return;
                                 }
                             }
                         }
@@ -176,6 +177,8 @@ namespace valtanix
                                 {
                                     transaction.Rollback();
                                     Console.WriteLine(ex.Message);
+                                    MessageBox.Show(ex.Message);
+                                    return;
                                 }
                             }
                         }
