@@ -406,7 +406,7 @@ namespace valtanix
 
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception ex) { MessageBox.Show(ex.Message); }
                         cnow.Close();
 
 
@@ -644,7 +644,7 @@ namespace valtanix
                                 {
                                     label19 = dz["pickup"].ToString();
                                     // Both pickup and the typed quantity must be whole numbers. A
-                                    // failure here jumps to the empty catch and leaves label6 and
+                                    // failure here is shown by the catch, which leaves label6 and
                                     // the later fields unchanged.
                                     label6 = (Convert.ToInt32(label19) * Convert.ToInt32(textBox1.Text)).ToString();
                                     label34 = dz["kitchen"].ToString();
@@ -657,7 +657,7 @@ namespace valtanix
 
                                 }
                             }
-                            catch (Exception) { }
+                            catch (Exception ex) { MessageBox.Show(ex.Message); }
                             cnow.Close();
 
 

@@ -182,6 +182,7 @@ namespace valtanix
                     }
                     catch (Exception rt)
                     {
+                        MessageBox.Show(rt.Message);
                     }
                     con2.Close();
 
@@ -257,6 +258,7 @@ namespace valtanix
                         }
                         catch (Exception rt)
                         {
+                            MessageBox.Show(rt.Message);
                         }
                         con1.Close();
 

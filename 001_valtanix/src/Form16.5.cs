@@ -710,8 +710,9 @@ namespace valtanix
 							this.label48 = sqldataReader2["tax"].ToString();
 						}
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						MessageBox.Show(ex.Message);
 					}
 					sqlconnection2.Close();
 					string serial = (Convert.ToInt32(this.label38) + 1).ToString();
@@ -781,8 +782,9 @@ namespace valtanix
 								this.label48 = sqldataReader3["tax"].ToString();
 							}
 						}
-						catch (Exception)
+						catch (Exception ex)
 						{
+							MessageBox.Show(ex.Message);
 						}
 						sqlconnection3.Close();
 						int quantity = Convert.ToInt32(this.dataGridView2.Rows[k].Cells[3].Value);

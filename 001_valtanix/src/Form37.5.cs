@@ -298,8 +298,9 @@ namespace valtanix
 								gstype = dr["gsttype"].ToString();
 							}
 						}
-						catch (Exception)
+						catch (Exception ex)
 						{
+							MessageBox.Show(ex.Message);
 						}
 						sQLiteConnection2.Close();
 						// label38 is incremented before each new row so that row gets the next
@@ -450,8 +451,9 @@ namespace valtanix
 								gstype = dr["gsttype"].ToString();
 							}
 						}
-						catch (Exception)
+						catch (Exception ex)
 						{
+							MessageBox.Show(ex.Message);
 						}
 						sQLiteConnection3.Close();
 						int qty = Convert.ToInt32(dataGridView2.Rows[i].Cells[3].Value);

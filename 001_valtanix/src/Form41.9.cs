@@ -414,7 +414,7 @@ namespace valtanix
                                 }
 
                                 // Convert.ToInt32 needs a whole-number price. Anything else ends
-                                // in the empty catch, and kitchen, tax and stock are not read for
+                                // in the catch, which shows it, and kitchen, tax and stock are not read for
                                 // this item.
                                 label25 = Convert.ToInt32(label19).ToString();
                                 label34 = reader["kitchen"].ToString();
@@ -428,9 +428,9 @@ namespace valtanix
 
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-
+                            MessageBox.Show(ex.Message);
                         }
 
                         conn1.Close();
@@ -643,7 +643,7 @@ namespace valtanix
                                     }
 
                                     // The price and the typed quantity must both be whole numbers.
-                                    // Otherwise the empty catch is reached, label6 stays "aa" and
+                                    // Otherwise the catch shows the error, label6 stays "aa" and
                                     // the columns after this line keep their earlier values.
                                     label6 = (Convert.ToInt32(label19) * Convert.ToInt32(textBox1.Text)).ToString();
                                     label34 = reader["kitchen"].ToString();
@@ -655,9 +655,9 @@ namespace valtanix
                                     gstype = reader["gsttype"].ToString();
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
-
+                                MessageBox.Show(ex.Message);
                             }
                             ccc.Close();
 
