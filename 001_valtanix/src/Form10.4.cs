@@ -1039,6 +1039,7 @@ VALUES (@newInvoiceNumber, @datesa);";
 
                 // "on" is passed when a customer is attached to the bill. custid was set to the
                 // text "NULL" above when it was blank.
+                ((Control)sender).Enabled = false;
                 if (custid != "NULL")
                 {
                     await Bill_Print(textBox2, dateTimePicker1.Text, tmod, "on", pnmae1);
@@ -1057,6 +1058,7 @@ VALUES (@newInvoiceNumber, @datesa);";
                 }
                 // Keeps the number of the bill just settled.
                 last = textBox2;
+                ((Control)sender).Enabled = true;
             }
 
             // The screen is reset even when nothing was settled. The payment mode goes back to

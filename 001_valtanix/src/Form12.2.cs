@@ -25,6 +25,10 @@ namespace valtanix
         /// </summary>
         private async void guna2GradientButton2_Click(object sender, EventArgs e)//------------this is bill---------//
         {
+            if (checkoutBusy)
+            {
+                return;
+            }
             if (systemtype == "on")
             {
                 buttonsound();
@@ -838,7 +842,9 @@ namespace valtanix
 
                 if (ook != "no")
                 {
-
+                    checkoutBusy = true;
+                    try
+                    {
                     // peqty sets the number of receipt copies. With billreprint "ON", each copy is
                     // also sent to billprinter, which doubles the count. Setting ook to "no" skips
                     // receipts for this bill only, because ook is cleared below.
@@ -849,6 +855,11 @@ namespace valtanix
                         {
                             await Bill_Print(textBox2, dateTimePicker1.Text, "Pick Up", "off", billprinter);
                         }
+                    }
+                    }
+                    finally
+                    {
+                        checkoutBusy = false;
                     }
                 }
 
