@@ -223,12 +223,13 @@ namespace valtanix
             SQLiteCommand cmd = new
            SQLiteCommand("SELECT Nameas,typek FROM items where (delet IS NULL OR delet != 'true') and ID = @id;", con);
             cmd.Parameters.AddWithValue("@id", textBox4.Text);
+            onof = "";
             try
             {
                 con.Open();
                 SQLiteDataReader dr = cmd.ExecuteReader();
-                // If no row matches, label5, textBox3 and onof keep their previous values. Lookup
-                // errors are ignored.
+                // If no row matches, label5 and textBox3 keep their previous values and onof stays
+                // empty. Lookup errors are ignored.
                 while (dr.Read())
                 {
                     label5.Text = dr["Nameas"].ToString();

@@ -113,11 +113,12 @@ namespace valtanix
             cmd = sqlCon.CreateCommand();
             cmd.CommandText = "SELECT * FROM items where (delet IS NULL OR delet != 'true') and ID = @id;";
             cmd.Parameters.AddWithValue("@id", textBox4.Text);
+            onof = "";
             try
             {
                 sqlCon.Open();
                 SQLiteDataReader rdr1 = cmd.ExecuteReader();
-                // A code with no match leaves label5, textBox3 and onof as they were before.
+                // A code with no match leaves label5 and textBox3 as they were before, and onof empty.
                 while (rdr1.Read())
                 {
                     label5.Text = rdr1["Nameas"].ToString();

@@ -133,8 +133,8 @@ namespace valtanix
         }
 
         /// <summary>
-        /// Looks up the item by code. If no row matches, or the query fails, label5 and onof keep
-        /// their previous values.
+        /// Looks up the item by code. If no row matches, or the query fails, label5 keeps its
+        /// previous value and onof stays empty.
         /// </summary>
         private void textBox4_Leave(object sender, EventArgs e)
         {
@@ -148,6 +148,7 @@ namespace valtanix
 
             SqlCommand com = new SqlCommand("SELECT * FROM [fc].[dbo].[items] where ID = @id;", qw);
             com.Parameters.AddWithValue("@id", textBox4.Text);
+            onof = "";
             try
             {
                 qw.Open();

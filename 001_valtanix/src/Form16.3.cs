@@ -118,7 +118,7 @@ namespace valtanix
 
     /// <summary>
     /// Quantity defaults to 1 on leaving the code box. If the lookup finds nothing or fails,
-    /// label5, textBox3 and onof keep their earlier values.
+    /// label5 and textBox3 keep their earlier values and onof stays empty.
     /// </summary>
     private void textBox4_Leave(object sender, EventArgs e)
     {
@@ -129,6 +129,7 @@ namespace valtanix
       SqlConnection connection = new SqlConnection("Data Source=localhost\\SQLEXPRESS;Initial Catalog=fc;User ID = sa; Password = <password>");
       SqlCommand selectCommand = new SqlCommand("SELECT * FROM [fc].[dbo].[items] where ID = @id;", connection);
       selectCommand.Parameters.AddWithValue("@id", this.textBox4.Text);
+      this.onof = "";
       try
       {
         connection.Open();

@@ -564,12 +564,13 @@ namespace valtanix
             SQLiteCommand command = new SQLiteCommand("SELECT * FROM items where (delet IS NULL OR delet != 'true') and ID = @id;", conn);
             command.Parameters.AddWithValue("@id", textBox4.Text);
 
+            onof = "";
             try
             {
                 conn.Open();
                 SQLiteDataReader reader = command.ExecuteReader();
-                // If no item matches, label5, textBox3 and onof keep their earlier values, so
-                // textBox5 is enabled as for the previous item.
+                // If no item matches, label5 and textBox3 keep their earlier values and onof stays
+                // empty, so textBox5 is disabled.
                 while (reader.Read())
                 {
                     label5.Text = reader["Nameas"].ToString();
