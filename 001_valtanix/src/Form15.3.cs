@@ -345,7 +345,7 @@ namespace valtanix
                                     label9 = (Convert.ToInt32(textBox1.Text) + Convert.ToInt32(dataGridView2.Rows[x].Cells[3].Value)).ToString();
                                     
 
-                                    label6 = (Convert.ToInt32(textBox5.Text) * Convert.ToInt32(label9)).ToString();
+                                    label6 = (Convert.ToDecimal(textBox5.Text) * Convert.ToDecimal(label9)).ToString();
                                     label34 = dr["kitchen"].ToString();
                                     label48 = dr["tax"].ToString();
 
@@ -363,7 +363,6 @@ namespace valtanix
                             // price, total and tax are rewritten.
                             string naming = dataGridView2.Rows[x].Cells[0].Value.ToString();
                             string order = dataGridView2.Rows[x].Cells[8].Value.ToString();
-                            string l4 = (Convert.ToInt32(label6) + Convert.ToInt32(label19)).ToString();
 
                             double flang = Convert.ToDouble(label48);
                             double atax = Convert.ToDouble(label6) * flang / 100;
@@ -413,9 +412,9 @@ namespace valtanix
                             {
 
 
-                                // The new line's total is price times quantity. Both are parsed as
-                                // whole numbers.
-                                label6 = (Convert.ToInt32(textBox5.Text) * Convert.ToInt32(textBox1.Text)).ToString();
+                                // The new line's total is price times quantity. Either may have
+                                // decimals.
+                                label6 = (Convert.ToDecimal(textBox5.Text) * Convert.ToDecimal(textBox1.Text)).ToString();
                                 label34 = dr["kitchen"].ToString();
                                 label48 = dr["tax"].ToString();
 

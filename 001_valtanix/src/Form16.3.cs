@@ -284,7 +284,7 @@ namespace valtanix
               while (sqlDataReader.Read())
               {
                 this.label9 = (Convert.ToInt32(this.textBox1.Text) + Convert.ToInt32(this.dataGridView2.Rows[rowIndex].Cells[3].Value)).ToString();
-                this.label6 = (Convert.ToInt32(this.textBox5.Text) * Convert.ToInt32(this.label9)).ToString();
+                this.label6 = (Convert.ToDecimal(this.textBox5.Text) * Convert.ToDecimal(this.label9)).ToString();
                 this.label34 = sqlDataReader["kitchen"].ToString();
                 this.label48 = sqlDataReader["tax"].ToString();
               }
@@ -295,7 +295,6 @@ namespace valtanix
             connection.Close();
             string str1 = this.dataGridView2.Rows[rowIndex].Cells[0].Value.ToString();
             string str2 = this.dataGridView2.Rows[rowIndex].Cells[8].Value.ToString();
-            (Convert.ToInt32(this.label6) + Convert.ToInt32(this.label19)).ToString();
             double num1 = Convert.ToDouble(this.label48);
             double num2 = Convert.ToDouble(this.label6) * num1 / 100.0;
             MemoryStream memoryStream1 = new MemoryStream();
@@ -340,7 +339,7 @@ namespace valtanix
             SqlDataReader sqlDataReader = selectCommand.ExecuteReader();
             while (sqlDataReader.Read())
             {
-              this.label6 = (Convert.ToInt32(this.textBox5.Text) * Convert.ToInt32(this.textBox1.Text)).ToString();
+              this.label6 = (Convert.ToDecimal(this.textBox5.Text) * Convert.ToDecimal(this.textBox1.Text)).ToString();
               this.label34 = sqlDataReader["kitchen"].ToString();
               this.label48 = sqlDataReader["tax"].ToString();
             }

@@ -257,11 +257,10 @@ namespace valtanix
                             while (dr.Read())
                             {
 
-                                // Convert.ToInt32 here means the quantity and price must be whole
-                                // numbers. label9 becomes the new combined quantity, and label6
-                                // becomes price times that quantity.
+                                // The price may have decimals. label9 becomes the new combined
+                                // quantity, and label6 becomes price times that quantity.
                                 label9 = (Convert.ToInt32(textBox1.Text) + Convert.ToInt32(dataGridView2.Rows[i].Cells[3].Value)).ToString();
-                                label6 = (Convert.ToInt32(textBox5.Text) * Convert.ToInt32(label9)).ToString();
+                                label6 = (Convert.ToDecimal(textBox5.Text) * Convert.ToDecimal(label9)).ToString();
                                 label34 = dr["kitchen"].ToString();
                                 label48 = dr["tax"].ToString();
                                 prestosc = dr["stocks"].ToString();
@@ -281,7 +280,6 @@ namespace valtanix
                         // its kitchen.
                         string nn = dataGridView2.Rows[i].Cells[0].Value.ToString();
                         string ssff = dataGridView2.Rows[i].Cells[8].Value.ToString();
-                        string hhkf = (Convert.ToInt32(label6) + Convert.ToInt32(label19)).ToString();
                         MemoryStream ms = new MemoryStream();
                         pictureBox2.Image.Save(ms, pictureBox2.Image.RawFormat);
                         byte[] Main = ms.ToArray();
@@ -406,7 +404,7 @@ namespace valtanix
                         while (dr.Read())
                         {
 
-                            label6 = (Convert.ToInt32(textBox5.Text) * Convert.ToInt32(textBox1.Text)).ToString();
+                            label6 = (Convert.ToDecimal(textBox5.Text) * Convert.ToDecimal(textBox1.Text)).ToString();
                             label34 = dr["kitchen"].ToString();
                             label48 = dr["tax"].ToString();
                             prestosc = dr["stocks"].ToString();
