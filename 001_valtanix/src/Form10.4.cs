@@ -442,6 +442,25 @@ VALUES (@newInvoiceNumber, @datesa);";
                             MessageBox.Show(ex.Message);
                         }
                         conupdate7.Close();
+
+                        // The old line also comes off the day's take-away totals, by the amount
+                        // the save added (cell 3), so saving the edit does not count it twice.
+                        var conupdate8 = new SQLiteConnection(DatabaseConfig.ConnectionString);
+                        var cmdupdate8 = new SQLiteCommand("update itemwise set takeqty = takeqty - @qty,takeamt = takeamt - @amounts where particulars = @item and date(substr(Dates,7,4) || '-' || substr(Dates,4,2) || '-' || substr(Dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2));", conupdate8);
+                        cmdupdate8.Parameters.AddWithValue("@qty", qty);
+                        cmdupdate8.Parameters.AddWithValue("@amounts", dataGridView7.Rows[i].Cells[3].Value.ToString());
+                        cmdupdate8.Parameters.AddWithValue("@item", item);
+                        cmdupdate8.Parameters.AddWithValue("@date", dateTimePicker1.Text);
+                        try
+                        {
+                            conupdate8.Open();
+                            cmdupdate8.ExecuteNonQuery();
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "ok5");
+                        }
+                        conupdate8.Close();
                     }
                 }
 
