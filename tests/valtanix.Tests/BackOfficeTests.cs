@@ -133,13 +133,15 @@ namespace valtanix.Tests
         {
             using (Form2 form = Open())
             {
-                Ui.Exec("insert into reports (Invoice, Dates, particulars, quantity, rate, itemrate, amount, kot, kitchen) values ('9605', @p0, 'KOTMARK6', 3, 10, 10, 30, 1, 'T6K')", Today);
+                Ui.Exec("insert into reports (Invoice, Dates, particulars, quantity, rate, itemrate, amount, kot, kitchen) values ('9605', @p0, 'KOTMARK6', 3, 10, 10, 30, 1, 'T6K'), ('9605', @p0, 'KOTMARK6', 2, 10, 10, 20, 1, 'T6K')", Today);
                 Ui.Exec("insert into clientbill (inv, dates, printer, kotbill, kitchen, typk, dep) values ('9605', @p0, 'PDF', '1', 'T6K', 'Table 5', 'Dine In')", Today);
 
                 DateTime start = DateTime.Now;
                 Ui.Call(form, "timer3_Tick", form, EventArgs.Empty);
 
                 Assert.Equal(0L, Ui.Exec("select count(*) from clientbill where inv = '9605'"));
+                // The item's second line is merged into its first: 3 and 2 make one line of 5.
+                Assert.Equal("5.0|50.0", Convert.ToString(Ui.Exec("select group_concat(quantity || '|' || amount) from reports where Invoice = '9605' and delet is null")));
                 Assert.NotEmpty(Ui.PdfsSince(start, 1));
                 Assert.Empty(Ui.Messages);
             }

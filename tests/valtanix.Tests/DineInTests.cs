@@ -123,7 +123,23 @@ namespace valtanix.Tests
             Assert.Equal(2L, Ui.Exec("select count(*) from reports where prt = 'on' and modeas = 'CASH' and amt = '125'"));
             Assert.Equal("1 125", Ui.Exec("select bills || ' ' || amount from modes where modeas = 'CASH'"));
             Assert.Equal("125", Ui.Exec("select amount from bills").ToString());
+            // Soup is taxed at 5 % and Tea at 0 %, each line at its own rate.
+            Assert.Equal("5.0", Convert.ToString(Ui.Exec("select group_concat(distinct gst) from reports")));
             Assert.NotEmpty(Ui.PdfsSince(start, 1));
+        }
+
+        [Fact]
+        public void PrintAndSettleLeavesALaterDaysCashRowAlone()
+        {
+            Seed();
+            string tomorrow = DateTime.ParseExact(Today, "dd-MM-yyyy", null).AddDays(1).ToString("dd-MM-yyyy");
+            Ui.Exec("insert into modes (dates, modeas, bills, amount) values (@p0, 'CASH', 5, 500)", tomorrow);
+            using (Form41 order = Ordered("Soup", "Tea"))
+            {
+                Ui.Call(order, "guna2GradientButton3_Click", order, EventArgs.Empty);
+            }
+            Assert.Equal("5 500", Ui.Exec("select bills || ' ' || amount from modes where dates = @p0", tomorrow));
+            Assert.Equal("1 125", Ui.Exec("select bills || ' ' || amount from modes where dates = @p0", Today));
         }
 
         [Fact]

@@ -108,6 +108,8 @@ namespace valtanix.Tests
         {
             using (Form12 form = Open())
             {
+                // A take-away sale has already made Tea's row for the day.
+                Ui.Exec("insert into itemwise (Dates, particulars, takeqty, takeamt, pickqty, pickamt) values (@p0, 'Tea', 1, 21, 0, 0)", Today);
                 Tap(form, "Tea");
                 Tap(form, "Dosa");
                 DateTime start = DateTime.Now;
@@ -127,6 +129,7 @@ namespace valtanix.Tests
                 Assert.Equal("73", Ui.Exec("select amount from modes where modeas = 'UPI'").ToString());
                 // Every line of the first bill is counted item-wise.
                 Assert.Equal(2L, Ui.Exec("select count(*) from itemwise where pickqty = '1' and Dates = @p0", Today));
+                Assert.Equal(1L, Ui.Exec("select count(*) from itemwise where particulars = 'Tea'"));
                 Assert.True(Ui.PdfsSince(start, 2).Length >= 2, "a KOT and a receipt");
                 Assert.Equal(0, form.dataGridView2.Rows.Count);
             }

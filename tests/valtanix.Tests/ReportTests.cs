@@ -83,6 +83,8 @@ namespace valtanix.Tests
             Prepare();
             Hosted<Form28>("guna2GradientButton35", form =>
             {
+                // On opening, the payment and rounding sections get their rows, as on refresh.
+                Assert.True(Source(form, "DataSet4").Columns.Contains("amount") && Source(form, "DataSet5").Columns.Contains("increa"));
                 View(form, 10, 10);
                 Assert.Equal(1, Source(form, "DataSet1").Rows.Count);
                 View(form, 10, 12);

@@ -139,6 +139,21 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void EditOfTheDaysOnlyCashBillKeepsOneCashRow()
+        {
+            Seed();
+            Form37 form = OpenRoom();
+            form.OnClick1(form, EventArgs.Empty, "Paneer Tikka");
+            Settle(form, "CASH", "0", "");
+            form = new Form37 { room = "R101", staf = "Ravi", sercies = "20", type = "Edit", textBox2 = "1" };
+            form.Show();
+            Ui.Pump(300);
+            form.guna2GradientButton2.PerformClick();
+            Ui.Pump(300);
+            Assert.Equal("1 210", Value("select group_concat(bills || ' ' || amount) from modes where modeas = 'CASH'"));
+        }
+
+        [Fact]
         public void RepeatTapAfterEscAddsTheItemAndNoteGoesOnItsLine()
         {
             Seed();

@@ -286,6 +286,8 @@ namespace valtanix.Tests
                 Assert.Equal("Lemon Tea", Value("select group_concat(particulars) from reports where Invoice = '2' and delet is null"));
                 Assert.Equal("1|42.0", Value("select count(*) || '|' || total from bills where billno = '2'"));
                 Assert.Equal("57", Value("select amount from modes where modeas = 'CASH'"));
+                // The edit takes the old lines off the day's item totals before adding its own.
+                Assert.Equal("2|42.0", Value("select group_concat(takeqty || '|' || takeamt) from itemwise where particulars = 'Lemon Tea'"));
                 // Two receipts with three KOTs, then the edited bill's receipt alone.
                 Assert.True(Ui.PdfsSince(start, 6).Length >= 6);
             }
