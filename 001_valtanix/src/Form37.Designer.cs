@@ -6,7 +6,7 @@ namespace valtanix
 {
     partial class Form37
     {
-        // The keypad and its spare buttons: their handlers are in Form37.3.cs and Form37.2.cs.
+        // The keypad and its spare buttons: their handlers are in Form37.KeypadAndOldCart.cs and Form37.CodeEntry.cs.
         private Guna2GradientButton guna2GradientButton25, guna2GradientButton26, guna2GradientButton27, guna2GradientButton28, guna2GradientButton29, guna2GradientButton30, guna2GradientButton31, guna2GradientButton32, guna2GradientButton33, guna2GradientButton34, guna2GradientButton35, guna2GradientButton36, guna2GradientButton14, guna2GradientButton13, guna2GradientButton11;
         private FlowLayoutPanel flowLayoutPanel3;
 
@@ -212,7 +212,7 @@ namespace valtanix
             this.dataGridView2.Columns.AddRange(new DataGridViewColumn[] { this.sno, this.name, this.sub, this.qty, this.add, this.rate, this.amount, this.close, this.kit, this.Column2, this.Column3, this.Column4, this.Column9, this.Column10 });
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.SetBounds(740, 62, 600, 368);
-            // Of the two handlers for the sub, add and close cells, _1 (Form37.4.cs) is the fuller.
+            // Of the two handlers for the sub, add and close cells, _1 (Form37.CartButtons.cs) is the fuller.
             this.dataGridView2.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView2_CellContentClick_1);
             this.dataGridView2.CellClick += new DataGridViewCellEventHandler(this.dataGridView2_CellClick);
             this.dataGridView2.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.dataGridView2_CellBeginEdit);

@@ -15,7 +15,7 @@ namespace valtanix
         }
 
         /// <summary>
-        /// Runs the action on the UI thread, for the worker in Form2.7.cs.
+        /// Runs the action on the UI thread, for the worker in Form2.ItemwiseRebuild.cs.
         /// </summary>
         private void qr(Action action)
         {
