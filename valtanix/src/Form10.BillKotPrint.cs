@@ -130,9 +130,9 @@ namespace valtanix
                 	using (Font sansiton = new Font("Inter", 14, FontStyle.Bold))
                 	using (Font headdone = new Font("Nirmala UI", 24, FontStyle.Bold))
                 	using (Font headd = new Font("Arial", 24, FontStyle.Bold))
-                	using (Pen dashedPen = new Pen(Color.Black, 6))
+                	using (Pen rulePen = new Pen(Color.Black, 6))
                 	{
-                    	dashedPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+                    	rulePen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                     	Brush brush = Brushes.Black;
 
                    	 	// This advances y by the wrapped height, so long shop names and addresses
@@ -140,7 +140,7 @@ namespace valtanix
                    	 	DrawCenteredWrappedString(g, seheader, fontHeader, brush, ref y, width);
                     	DrawCenteredWrappedString(g, seaddres, fontAddress, brush, ref y, width);
 
-                    	g.DrawLine(dashedPen, 15, y, width - 15, y);
+                    	g.DrawLine(rulePen, 15, y, width - 15, y);
                     	y += 15;
 
                     	if (showbillno == "ON")
@@ -161,7 +161,7 @@ namespace valtanix
                     	if (crediteh == "on")
                     	{
                     	    y += 9;
-                    	    g.DrawLine(dashedPen, 15, y, width - 15, y);
+                    	    g.DrawLine(rulePen, 15, y, width - 15, y);
                     	    y += 15;
                     	    g.DrawString("Credit Customer: " + billcusphone, smallBoldFont2, brush, 15, y);
                     	    y += 35;
@@ -169,7 +169,7 @@ namespace valtanix
                     	    y += 40;
                     	}
                     	y += 9;
-                    	g.DrawLine(dashedPen, 15, y, width - 15, y);
+                    	g.DrawLine(rulePen, 15, y, width - 15, y);
                     	y += 15;
 
                     	g.DrawString("Item", smallBoldFont2, brush, 15, y);
@@ -180,7 +180,7 @@ namespace valtanix
                     	DrawRightAlignedString(g, "Amount", smallBoldFont2, brush, 560, y);
                     	y += 40;
                     	y += 9;
-                    	g.DrawLine(dashedPen, 15, y, width - 15, y);
+                    	g.DrawLine(rulePen, 15, y, width - 15, y);
                     	y += 15;
 
 						// Calculate total quantity
@@ -202,7 +202,7 @@ namespace valtanix
 
 						// After adding all items, add this summary line:
 						y += 15;
-						g.DrawLine(dashedPen, 15, y, width - 15, y);
+						g.DrawLine(rulePen, 15, y, width - 15, y);
 						y += 15;
 						g.DrawString($"Qty: {totalQty}  Items: {itemCount}", smallBoldFont2, brush, 15, y);
 						// The sub total is the sum of the row amounts, not the stored subtotal
@@ -213,7 +213,7 @@ namespace valtanix
 						g.DrawString(total2, smallBoldFont2, brush, startX3, y);
 						y += 40;
 						y += 9;
-						g.DrawLine(dashedPen, 15, y, width - 15, y);
+						g.DrawLine(rulePen, 15, y, width - 15, y);
 						y += 15;
                     	if (showgst == "ON")
                     	{
@@ -228,7 +228,7 @@ namespace valtanix
                         	g.DrawString(gstText, smallFont, brush, gstRightStartX, y);
                         	y += 40;
                         	y += 9;
-                        	g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        	g.DrawLine(rulePen, 15, y, width - 15, y);
                         	y += 15;
                         	
                     	}
@@ -240,7 +240,7 @@ namespace valtanix
                         	g.DrawString(text, smallBoldFont2, brush, startX, y);
                         	y += 40;
                         	y += 9;
-                        	g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        	g.DrawLine(rulePen, 15, y, width - 15, y);
                         	y += 15;
                     	}
                     	if (showdisco == "ON")
@@ -251,7 +251,7 @@ namespace valtanix
                         	g.DrawString(text1, smallBoldFont2, brush, startX1, y);
                         	y += 40;
                         	y += 9;
-                        	g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        	g.DrawLine(rulePen, 15, y, width - 15, y);
                         	y += 15;
                     	}
                     	if (showfinal == "ON")
@@ -264,7 +264,7 @@ namespace valtanix
                         	g.DrawString(text3, headd, brush, startX4, y);
                         	y += 40;
                         	y += 9;
-                        	g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        	g.DrawLine(rulePen, 15, y, width - 15, y);
                         	y += 15;
                     	}
                     	DrawCenteredString(g, footer, smallBoldFont2, brush, y, width);
@@ -498,9 +498,9 @@ namespace valtanix
                     using (Font sansiton = new Font("Arial", 14, FontStyle.Bold))
                     using (Font headdone = new Font("Nirmala UI", 24, FontStyle.Bold))
                     using (Font headd = new Font("Arial", 24, FontStyle.Bold))
-                    using (Pen dashedPen = new Pen(Color.Black, 6))
+                    using (Pen rulePen = new Pen(Color.Black, 6))
                     {
-                        dashedPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+                        rulePen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                         Brush brush = Brushes.Black;
 
 						g.DrawString("KOT Ticket", fontHeader, brush, 15, y);
@@ -509,7 +509,7 @@ namespace valtanix
                         g.DrawString(kotdep, fontHeader, brush, startX, y);
 						y += 40;
 						y += 9;
-						g.DrawLine(dashedPen, 15, y, width - 15, y);
+						g.DrawLine(rulePen, 15, y, width - 15, y);
 						y += 15;
 
 						g.DrawString("Table: " + kottable, smallBoldFont1, brush, 15, y);
@@ -534,7 +534,7 @@ namespace valtanix
                         g.DrawString(billLabel, smallBoldFont1, brush, startX2, y);
                         y += 40;
                         y += 9;
-                        g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        g.DrawLine(rulePen, 15, y, width - 15, y);
                         y += 15;
 
                         // Calculate column positions to match counter layout
@@ -570,7 +570,7 @@ namespace valtanix
 							DrawRightAlignedString(g, "Rate", smallBoldFont1, brush, rateColEnd2, y);
 						y += 35;
                         y += 9;
-                        g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        g.DrawLine(rulePen, 15, y, width - 15, y);
                         y += 15;
 
                         // Add each item
@@ -581,7 +581,7 @@ namespace valtanix
                             kotAddItem(g, item.ItemName, item.Qty, item.Rate, ref y, fontAddressWrap, width, showQty, showRate, item.Choice);
                         }
 						y += 15;
-						g.DrawLine(dashedPen, 15, y, width - 15, y);
+						g.DrawLine(rulePen, 15, y, width - 15, y);
 						y += 15;
 					}
                 }

@@ -149,16 +149,16 @@ namespace valtanix
                     using (Font qtyFont = new Font("Arial", 18, FontStyle.Bold))
                     using (Font totalFont = new Font("Arial", 20, FontStyle.Bold))
                     using (Font gst = new Font("Arial", 24, FontStyle.Bold))
-                    using (Pen dashedPen = new Pen(Color.Black, 6))
+                    using (Pen rulePen = new Pen(Color.Black, 6))
                     {
-                        // The pen is solid despite its name and draws 6 px rules.
-                        dashedPen.DashStyle = DashStyle.Solid;
+                        // The pen draws solid 6 px rules.
+                        rulePen.DashStyle = DashStyle.Solid;
                         Brush b = Brushes.Black;
 
                         DrawCenteredWrappedString(g, seheader, titleFont, b, ref y, width);
                         DrawCenteredWrappedString(g, seaddres, addresFont, b, ref y, width);
 
-                        g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        g.DrawLine(rulePen, 15, y, width - 15, y);
                         y += 15;
 
                         if (showbillno == "ON")
@@ -182,7 +182,7 @@ namespace valtanix
                         if (crediteh == "on")
                         {
                             y += 9;
-                            g.DrawLine(dashedPen, 15, y, width - 15, y);
+                            g.DrawLine(rulePen, 15, y, width - 15, y);
                             y += 15;
                             g.DrawString("Credit Customer: " + billcusphone, smallFont, b, 15, y);
                             y += 35;
@@ -192,7 +192,7 @@ namespace valtanix
 
                         y += 9;
 
-                        g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        g.DrawLine(rulePen, 15, y, width - 15, y);
                         y += 15;
 
                         // Table headers
@@ -203,7 +203,7 @@ namespace valtanix
                         y += 40;
 
                         y += 9;
-                        g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        g.DrawLine(rulePen, 15, y, width - 15, y);
                         y += 15;
 
                         // Table rows
@@ -227,7 +227,7 @@ namespace valtanix
 
                         }
                         y += 15;
-                        g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        g.DrawLine(rulePen, 15, y, width - 15, y);
                         y += 15;
 
                         g.DrawString($"Qty: {totalQty}  Items: {totalItems}", smallFont, b, 15, y);
@@ -241,7 +241,7 @@ namespace valtanix
                         // Totals
 
                         y += 9;
-                        g.DrawLine(dashedPen, 15, y, width - 15, y);
+                        g.DrawLine(rulePen, 15, y, width - 15, y);
                         y += 15;
                         if (showgst == "ON")
                         {
@@ -258,7 +258,7 @@ namespace valtanix
                             y += 40;
 
                             y += 9;
-                            g.DrawLine(dashedPen, 15, y, width - 15, y);
+                            g.DrawLine(rulePen, 15, y, width - 15, y);
                             y += 15;
                         }
 
@@ -272,7 +272,7 @@ namespace valtanix
                             y += 40;
 
                             y += 9;
-                            g.DrawLine(dashedPen, 15, y, width - 15, y);
+                            g.DrawLine(rulePen, 15, y, width - 15, y);
                             y += 15;
 
                         }
@@ -285,7 +285,7 @@ namespace valtanix
                             y += 40;
 
                             y += 9;
-                            g.DrawLine(dashedPen, 15, y, width - 15, y);
+                            g.DrawLine(rulePen, 15, y, width - 15, y);
                             y += 15;
 
                         }
@@ -298,7 +298,7 @@ namespace valtanix
                             y += 40;
 
                             y += 9;
-                            g.DrawLine(dashedPen, 15, y, width - 15, y);
+                            g.DrawLine(rulePen, 15, y, width - 15, y);
                             y += 15;
                         }
                         

@@ -147,10 +147,8 @@ namespace valtanix
                 }
                 else
                 {
-                    // Despite its name, percentage holds the line total from cell 6, and
-                    // percentagetwo holds the rate from cell 5.
-                    var percentage = Convert.ToDouble(this.dataGridView2.Rows[r].Cells[6].Value);
-                    var percentagetwo = Convert.ToDouble(this.dataGridView2.Rows[r].Cells[5].Value);
+                    // lineRate holds the rate from cell 5.
+                    var lineRate = Convert.ToDouble(this.dataGridView2.Rows[r].Cells[5].Value);
                     var content = this.dataGridView2.Rows[r].Cells[8].Value.ToString();
 
                     var wi = this.dataGridView2.Rows[r].Cells[0].Value.ToString();
@@ -203,14 +201,14 @@ namespace valtanix
                         double tax_amounts0 = (Convert.ToDouble(wowz) / percentages0) * Convert.ToDouble(label48);
                         string cv = (Math.Round(Convert.ToDecimal(wowz))).ToString("0.00");
                         string uli = (Convert.ToDecimal(tax_amounts0) / Convert.ToDecimal(numss)).ToString("0.00");
-                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", note, prate, uli);
+                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, lineRate, cv, img2, content, tax_amounts0, "", note, prate, uli);
 
 
 
                     }
                     else if (gstype == "Exclude")
                     {
-                        string wowz = (Convert.ToDecimal(numss) * Convert.ToDecimal(percentagetwo)).ToString();
+                        string wowz = (Convert.ToDecimal(numss) * Convert.ToDecimal(lineRate)).ToString();
                         double percentages = Convert.ToDouble(label48);
                         double actgst1 = Convert.ToDouble(wowz) * percentages / 100;
 
@@ -220,7 +218,7 @@ namespace valtanix
                         // gives "316.00".
                         string olp2 = (Math.Round(Convert.ToDecimal(Math.Round((Convert.ToDouble(wowz) + Convert.ToDouble(actgst1)))))).ToString("0.00");
                         string ul = (Convert.ToDecimal(actgst1) / Convert.ToDecimal(numss)).ToString("0.00");
-                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", note, prate, ul);
+                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, lineRate, olp2, img2, content, actgst1, "", note, prate, ul);
 
 
                     }
@@ -252,8 +250,7 @@ namespace valtanix
                 // The new quantity is written to the row only through one of the SetValues calls
                 // below. If the lookup finds no item, the quantity does not change.
                 double numss = Convert.ToDouble(this.dataGridView2.Rows[r].Cells[3].Value) + 1;
-                var percentage = Convert.ToDouble(this.dataGridView2.Rows[r].Cells[6].Value);
-                var percentagetwo = Convert.ToDouble(this.dataGridView2.Rows[r].Cells[5].Value);
+                var lineRate = Convert.ToDouble(this.dataGridView2.Rows[r].Cells[5].Value);
                 var content = this.dataGridView2.Rows[r].Cells[8].Value.ToString();
 
                 var wi = this.dataGridView2.Rows[r].Cells[0].Value.ToString();
@@ -374,7 +371,7 @@ namespace valtanix
                         {
                             if (datas == DialogResult.Yes)
                             {
-                                this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", note, prate, uli);
+                                this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, lineRate, cv, img2, content, tax_amounts0, "", note, prate, uli);
 
                             }
 
@@ -382,14 +379,14 @@ namespace valtanix
                     }
                     else
                     {
-                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, cv, img2, content, tax_amounts0, "", note, prate, uli);
+                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, lineRate, cv, img2, content, tax_amounts0, "", note, prate, uli);
                     }
 
 
                 }
                 else if (gstype == "Exclude")
                 {
-                    string wowz = (Convert.ToDecimal(numss) * Convert.ToDecimal(percentagetwo)).ToString();
+                    string wowz = (Convert.ToDecimal(numss) * Convert.ToDecimal(lineRate)).ToString();
                     double percentages = Convert.ToDouble(label48);
                     double actgst1 = Convert.ToDouble(wowz) * percentages / 100;
 
@@ -405,14 +402,14 @@ namespace valtanix
                         {
                             if (datas == DialogResult.Yes)
                             {
-                                this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", note, prate, ul);
+                                this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, lineRate, olp2, img2, content, actgst1, "", note, prate, ul);
 
                             }
                         }
                     }
                     else
                     {
-                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, percentagetwo, olp2, img2, content, actgst1, "", note, prate, ul);
+                        this.dataGridView2.Rows[r].SetValues(wi, us, i, numss, img1, lineRate, olp2, img2, content, actgst1, "", note, prate, ul);
                     }
 
                 }

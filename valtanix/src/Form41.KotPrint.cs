@@ -95,9 +95,9 @@ namespace valtanix
                     using (Font smallFont = new Font("Arial", 14, FontStyle.Bold))
                     using (Font itemFontTamil = new Font("Nirmala UI", 24, FontStyle.Bold))
                     using (Font totalFont = new Font("Arial", 24, FontStyle.Bold))
-                    using (Pen dashedPen = new Pen(Color.Black, 6))
+                    using (Pen rulePen = new Pen(Color.Black, 6))
                     {
-                        dashedPen.DashStyle = DashStyle.Solid;
+                        rulePen.DashStyle = DashStyle.Solid;
                         Brush brush = Brushes.Black;
 
                         // 1. KOT Text (left side)
@@ -112,7 +112,7 @@ namespace valtanix
 
 
                         y += 9; // Reduce height of gap (move content closer to line)
-                        g.DrawLine(dashedPen, 15, y, billWidth - 15, y);
+                        g.DrawLine(rulePen, 15, y, billWidth - 15, y);
                         y += 15; // Space after the line before next section
 
                         // 1. Table text (left)
@@ -141,7 +141,7 @@ namespace valtanix
                         y += 40;
 
                         y += 9;
-                        g.DrawLine(dashedPen, 15, y, billWidth - 15, y);
+                        g.DrawLine(rulePen, 15, y, billWidth - 15, y);
                         y += 15;
 
                         int wp = 0, xs = 0;
@@ -168,7 +168,7 @@ namespace valtanix
                         y += 35;
 
                         y += 9;
-                        g.DrawLine(dashedPen, 15, y, billWidth - 15, y);
+                        g.DrawLine(rulePen, 15, y, billWidth - 15, y);
                         y += 15;
 
 
@@ -182,7 +182,7 @@ namespace valtanix
                         }
 
                         y += 15; // Space before bottom line
-                        g.DrawLine(dashedPen, 15, y, billWidth - 15, y);
+                        g.DrawLine(rulePen, 15, y, billWidth - 15, y);
                         y += 15; // Space after the bottom line
                     }
                 }
