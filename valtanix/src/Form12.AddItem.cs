@@ -945,7 +945,7 @@ namespace valtanix
                             String stotalssnew = Math.Round(Convert.ToDecimal(stotalss)).ToString("0.00");
 
 
-                            String gst = (Convert.ToDecimal(label26) / Convert.ToDecimal(textBox1.Text)).ToString("0.00");
+                            String gst = (Convert.ToDecimal(textBox1.Text) == 0m ? 0m : Convert.ToDecimal(label26) / Convert.ToDecimal(textBox1.Text)).ToString("0.00");
                             String label2s = Math.Round(Convert.ToDecimal(label2) - Convert.ToDecimal(gst)).ToString("0");
 
                             if (stoc == "on")
@@ -1009,7 +1009,7 @@ namespace valtanix
                             double label24 = Convert.ToDouble(label48);
                             double label26 = Convert.ToDouble(stotalss) * label24 / 100;
                             label6 = Math.Round(Convert.ToDecimal(stotalss) + Convert.ToDecimal(label26)).ToString("0.00");
-                            String gst = (Convert.ToDecimal(label26) / Convert.ToDecimal(textBox1.Text)).ToString("0.00");
+                            String gst = (Convert.ToDecimal(textBox1.Text) == 0m ? 0m : Convert.ToDecimal(label26) / Convert.ToDecimal(textBox1.Text)).ToString("0.00");
 
                             if (stoc == "on")
                             {

@@ -645,7 +645,7 @@ namespace valtanix
 							double percentage2 = Convert.ToDouble(label48) + 100.0;
 							double excludervalue2 = Convert.ToDouble(value2) / percentage2 * Convert.ToDouble(label48);
 							string convertsa2 = Math.Round(Convert.ToDecimal(value2)).ToString("0.00");
-							string sgs3 = (Convert.ToDecimal(excludervalue2) / Convert.ToDecimal(textBox1.Text)).ToString("0.00");
+							string sgs3 = (Convert.ToDecimal(textBox1.Text) == 0m ? 0m : Convert.ToDecimal(excludervalue2) / Convert.ToDecimal(textBox1.Text)).ToString("0.00");
 							double roundmsg3 = Convert.ToDouble(Convert.ToDecimal(label2) - Convert.ToDecimal(sgs3));
 							roundmsg3.ToString("0");
 							if (stoc == "on" && Convert.ToDecimal(textBox1.Text) > Convert.ToDecimal(prestosc))
@@ -678,7 +678,7 @@ namespace valtanix
 							double getval3 = Convert.ToDouble(getval) * getval2 / 100.0;
 							label6 = Math.Round(Convert.ToDouble(getval) + Convert.ToDouble(getval3)).ToString("0.00");
 							Math.Round(Convert.ToDecimal(label6)).ToString("0.00");
-							string sgs = (Convert.ToDecimal(getval3) / Convert.ToDecimal(textBox1.Text)).ToString("0.00");
+							string sgs = (Convert.ToDecimal(textBox1.Text) == 0m ? 0m : Convert.ToDecimal(getval3) / Convert.ToDecimal(textBox1.Text)).ToString("0.00");
 							if (stoc == "on" && Convert.ToDecimal(textBox1.Text) > Convert.ToDecimal(prestosc))
 							{
 								DialogResult result4 = MessageBox.Show("There is No Stock.No Bill.Do You Want To Add to Bill", "Fenrarex", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);

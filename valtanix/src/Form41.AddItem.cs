@@ -945,7 +945,7 @@ namespace valtanix
 
 
                             decimal la, no;
-                            la = gst2 / Convert.ToDecimal(textBox1.Text);
+                            la = Convert.ToDecimal(textBox1.Text) == 0m ? 0m : gst2 / Convert.ToDecimal(textBox1.Text);
                             string lp = (la.ToString("0.00"));
                             no = Convert.ToDecimal(label2) - Convert.ToDecimal(lp);
                             string np = Math.Round(no).ToString("0");
@@ -996,7 +996,7 @@ namespace valtanix
                             label6 = Math.Round(Convert.ToDouble(tnot) + Convert.ToDouble(datas1)).ToString("0.00");
 
                             decimal la;
-                            la = Convert.ToDecimal(datas1) / Convert.ToDecimal(textBox1.Text);
+                            la = Convert.ToDecimal(textBox1.Text) == 0m ? 0m : Convert.ToDecimal(datas1) / Convert.ToDecimal(textBox1.Text);
                             string lp = (la.ToString("0.00"));
 
                             if (stoc == "on" && Convert.ToDecimal(textBox1.Text) > Convert.ToDecimal(prestosc))
