@@ -52,6 +52,17 @@ namespace valtanix.Tests
                 Assert.Equal("off", Ui.Get<string>(form, "itemty"));
                 Assert.Empty(Ui.Messages);
                 Ui.Exec("delete from bills where billno = 'T6'");
+
+                // A second credit bill counts as a second bill; dates the rewrites can't read stay as they are.
+                Ui.Exec("insert into reports (Invoice, Dates, particulars, quantity, itemrate, billamount, modeas) values ('9602', @p0, 'Tea', 1, 100, '100', 'CREDIT')", Today);
+                Ui.Exec("insert into roomwise (dates, room) values ('2024-07-03', 'R9'), ('3/7/2024', 'R9')");
+                Ui.Exec("insert into roundingof (datesa, increa) values ('2024-07-03', 9), ('3/7/2024', 9)");
+                Ui.Call(form, "timer1_Tick", form, EventArgs.Empty);
+                Assert.Equal("2 350", Ui.Exec("select bills || ' ' || amount from modes where modeas = 'CREDIT'"));
+                Assert.Equal("2024-07-03,3/7/2024", Ui.Exec("select group_concat(dates) from roomwise where room = 'R9'"));
+                Assert.Equal("2024-07-03,3/7/2024", Ui.Exec("select group_concat(datesa) from roundingof where increa = 9"));
+                Ui.Exec("delete from roomwise where room = 'R9'");
+                Ui.Exec("delete from roundingof where increa = 9");
             }
         }
 

@@ -207,7 +207,7 @@ namespace valtanix
 
 
             // Reads day, month and year at fixed positions 1-2, 4-5 and 7-10, so "03/07/2024"
-            // becomes "03-07-2024". Rows already matching the GLOB pattern are skipped.
+            // becomes "03-07-2024". Only padded slash dates are rewritten; any other shape is kept.
             SQLiteConnection con29 = new SQLiteConnection(DatabaseConfig.ConnectionString); string query29 = $@"UPDATE roomwise
             SET dates =
                 substr('00' || substr(dates, 1, 2), -2, 2) || '-' ||
@@ -215,8 +215,7 @@ namespace valtanix
                 substr(dates, 7, 4)
 
             WHERE
-                LENGTH(dates) <> 10
-                OR dates NOT GLOB '[0-3][0-9]-[0-1][0-9]-[1-2][0-9][0-9][0-9]'; ";
+                dates LIKE '__/__/____'; ";
             SQLiteCommand cmd29 = new SQLiteCommand(query29, con29);
             try
             {
@@ -231,8 +230,8 @@ namespace valtanix
 
 
             // Reads the value as month, day, year, builds "2024-07-03" from "07/03/2024", then
-            // strftime returns "03-07-2024". strftime yields NULL for input it cannot parse as a
-            // date, so such a row ends up NULL.
+            // strftime returns "03-07-2024". Only padded slash dates are rewritten; any other shape
+            // is kept.
             SQLiteConnection con28 = new SQLiteConnection(DatabaseConfig.ConnectionString); string query28 = $@"UPDATE roundingof
             SET datesa =
                 strftime(
@@ -242,8 +241,7 @@ namespace valtanix
                     substr(datesa, 4, 2)
                 )
             WHERE
-                length(datesa) <> 10
-                OR datesa NOT GLOB '[0-3][0-9]-[0-1][0-9]-[1-2][0-9][0-9][0-9]'; ";
+                datesa LIKE '__/__/____'; ";
             SQLiteCommand cmd28 = new SQLiteCommand(query28, con28);
             try
             {
@@ -522,9 +520,9 @@ namespace valtanix
 
 
         /// <summary>
-        /// Adds column 0 (billamount) of every credit row into label11. credinv takes the column 3
-        /// value of the last row that parses, not a sum. Rows whose cells are null or non-numeric,
-        /// such as the grid's new-row line, are skipped by the empty catch.
+        /// Adds column 0 (billamount) of every credit row into label11. Each row is one credit
+        /// bill, so credinv counts the rows. Rows whose cells are null or non-numeric, such as the
+        /// grid's new-row line, are skipped by the empty catch.
         /// </summary>
         public void tota()
         {
@@ -535,7 +533,7 @@ namespace valtanix
                 try
                 {
                     sum1 = sum1 + double.Parse(dataGridView8.Rows[i].Cells[0].Value.ToString());
-                    sum18 = double.Parse(dataGridView8.Rows[i].Cells[3].Value.ToString());
+                    sum18 = sum18 + 1;
                 }
                 catch (Exception)
                 {
