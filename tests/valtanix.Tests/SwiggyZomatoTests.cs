@@ -246,6 +246,29 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void AnItemWithoutAPriceIsNotAddedAndTheErrorShows()
+        {
+            Seed();
+            Sql("update [fc].[dbo].[items] set swiggy = '', zomato = '' where ID = 102");
+            using (Form15 swiggy = Open<Form15>())
+            using (Form16 zomato = Open<Form16>())
+            {
+                foreach (Form form in new Form[] { swiggy, zomato })
+                {
+                    Tap(form, "Starters");
+                    Tap(form, "Paneer Tikka Masala");
+                    Tap(form, "Veg Soup");
+                    Ui.Get<TextBox>(form, "textBox4").Text = "102";
+                    Ui.Call(form, "textBox4_Leave", form, EventArgs.Empty);
+                    Ui.Get<TextBox>(form, "textBox1").Text = "1";
+                    Ui.Call(form, "button2_Click", form, EventArgs.Empty);
+                    Assert.Equal(new[] { "Paneer Tikka Masala" }, Bill(form).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                }
+            }
+            Assert.Equal(4, Ui.Messages.Count);
+        }
+
+        [Fact]
         public void Form15PlusMinusAndCloseChangeALine()
         {
             Seed();

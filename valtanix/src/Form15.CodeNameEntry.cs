@@ -353,8 +353,11 @@ namespace valtanix
 
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                MessageBox.Show(ex.Message);
+                                qw.Close();
+                                return;
                             }
                             qw.Close();
 
@@ -421,8 +424,11 @@ namespace valtanix
 
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
+                            qw.Close();
+                            return;
                         }
                         qw.Close();
 

@@ -81,7 +81,7 @@ namespace valtanix
 
                             // Dishes are matched by name, not ID. If several items share a name,
                             // the last row read supplies price, kitchen and tax. If the lookup
-                            // fails, these fields keep their previous values.
+                            // fails, the error is shown and the tap ends.
                             SqlCommand cmd2 = new SqlCommand("SELECT * FROM [fc].[dbo].[items] where Nameas = @name;", con1);
                             cmd2.Parameters.AddWithValue("@name", label13);
                             SqlDataReader rdr2;
@@ -104,6 +104,9 @@ namespace valtanix
                             }
                             catch (Exception rt)
                             {
+                                MessageBox.Show(rt.Message);
+                                con1.Close();
+                                return;
                             }
                             con1.Close();
 
@@ -183,6 +186,8 @@ namespace valtanix
                     catch (Exception rt)
                     {
                         MessageBox.Show(rt.Message);
+                        con2.Close();
+                        return;
                     }
                     con2.Close();
 
@@ -259,6 +264,8 @@ namespace valtanix
                         catch (Exception rt)
                         {
                             MessageBox.Show(rt.Message);
+                            con1.Close();
+                            return;
                         }
                         con1.Close();
 
@@ -329,6 +336,9 @@ namespace valtanix
                     }
                     catch (Exception rt)
                     {
+                        MessageBox.Show(rt.Message);
+                        con2.Close();
+                        return;
                     }
                     con2.Close();
 

@@ -646,8 +646,11 @@ namespace valtanix
 									this.label48 = sqldataReader["tax"].ToString();
 								}
 							}
-							catch (Exception)
+							catch (Exception ex)
 							{
+								MessageBox.Show(ex.Message);
+								sqlconnection.Close();
+								return;
 							}
 							sqlconnection.Close();
 							int quantity = Convert.ToInt32(this.dataGridView2.Rows[j].Cells[3].Value);
@@ -713,6 +716,8 @@ namespace valtanix
 					catch (Exception ex)
 					{
 						MessageBox.Show(ex.Message);
+						sqlconnection2.Close();
+						return;
 					}
 					sqlconnection2.Close();
 					string serial = (Convert.ToInt32(this.label38) + 1).ToString();
@@ -785,6 +790,8 @@ namespace valtanix
 						catch (Exception ex)
 						{
 							MessageBox.Show(ex.Message);
+							sqlconnection3.Close();
+							return;
 						}
 						sqlconnection3.Close();
 						int quantity = Convert.ToInt32(this.dataGridView2.Rows[k].Cells[3].Value);
@@ -845,8 +852,11 @@ namespace valtanix
 							this.label48 = sqldataReader4["tax"].ToString();
 						}
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						MessageBox.Show(ex.Message);
+						sqlconnection4.Close();
+						return;
 					}
 					sqlconnection4.Close();
 					string serial = (Convert.ToInt32(this.label38) + 1).ToString();

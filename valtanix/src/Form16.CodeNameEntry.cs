@@ -291,6 +291,9 @@ namespace valtanix
             }
             catch (Exception ex)
             {
+              MessageBox.Show(ex.Message);
+              connection.Close();
+              return;
             }
             connection.Close();
             string str1 = this.dataGridView2.Rows[rowIndex].Cells[0].Value.ToString();
@@ -346,6 +349,9 @@ namespace valtanix
           }
           catch (Exception ex)
           {
+            MessageBox.Show(ex.Message);
+            connection.Close();
+            return;
           }
           connection.Close();
           string str1 = (Convert.ToInt32(this.label38) + 1).ToString();
