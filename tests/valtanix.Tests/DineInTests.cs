@@ -105,6 +105,8 @@ namespace valtanix.Tests
                 Assert.NotEmpty(Ui.PdfsSince(start, 1));
                 var tea = Ui.Rows("select quantity, kot from reports where particulars = 'Tea' and Invoice = @p0 and (delet is null or delet != 'true')", invoice);
                 Assert.Equal("2 2", tea.Rows[0][0] + " " + tea.Rows[0][1]);
+                // The folded Tea keeps one kotsbills line for its round.
+                Assert.Equal(1L, Ui.Exec("select count(*) from kotsbills where particulars = 'Tea' and kot = '2'"));
             }
         }
     
@@ -140,6 +142,21 @@ namespace valtanix.Tests
             }
             Assert.Equal("5 500", Ui.Exec("select bills || ' ' || amount from modes where dates = @p0", tomorrow));
             Assert.Equal("1 125", Ui.Exec("select bills || ' ' || amount from modes where dates = @p0", Today));
+        }
+
+        [Fact]
+        public void EditOfASettledBillTakesItsOldLinesOffTheDaysItemTotals()
+        {
+            Seed();
+            using (Form41 order = Ordered("Soup", "Tea"))
+                Ui.Call(order, "guna2GradientButton3_Click", order, EventArgs.Empty);
+            string invoice = Ui.Exec("select Invoice from reports limit 1").ToString();
+            using (Form41 order = new Form41 { tab = "T1", invk = invoice, type = "Edit" })
+            {
+                order.Show();
+                Ui.Call(order, "guna2GradientButton3_Click", order, EventArgs.Empty);
+            }
+            Assert.Equal("Soup 1 105|Tea 1 20", string.Join("|", Ui.Rows("select particulars, dineqty, dineamt from itemwise order by particulars").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + " " + r[1] + " " + r[2])));
         }
 
         [Fact]

@@ -391,8 +391,8 @@ namespace valtanix
 
                     // dataGridView7 holds the lines as they stood before the edit. Cells[0] is the
                     // item, Cells[1] (read into itemname1) is passed as the quantity, Cells[1] ×
-                    // Cells[2] is the amount and Cells[3] the gst. All four cells must be
-                    // non-null, or ToString throws. Example: 2 × 150 removes 300 from that item's
+                    // Cells[2] is the amount and Cells[3], the stored line amount, the gst. All
+                    // four cells must be non-null, or ToString throws. Example: 2 × 150 removes 300 from that item's
                     // itemwise2 amount.
                     for (int i = 0; i < dataGridView7.Rows.Count; i++)
                     {
@@ -421,6 +421,10 @@ namespace valtanix
                             MessageBox.Show(ex.Message, "ok5");
                         }
                         conn.Close();
+
+                        // The save below adds each line to the day's itemwise row, so the old
+                        // line comes off it first.
+                        itemwiseback(itemname1, gstamtx, itname1);
 
                         // items stock add
                         conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
@@ -1291,9 +1295,9 @@ namespace valtanix
                             //connection kotsbills
                             // items
                             conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
-                            // kotsbills gets another row for the item here, in addition to the one
-                            // written in the first pass.
-                            cmd = new SQLiteCommand("insert into kotsbills (inv,datesa,dep,server,konumc,particulars,qty,rate,choices,kit,kot) values (@inv,@date,'Dine In','SERVER',@konumc,@item,@qty,@rate,@choices,@kit,@kot);", conn);
+                            // kotsbills gets a row for the item here only when the first pass has
+                            // not written this round's line.
+                            cmd = new SQLiteCommand("insert into kotsbills (inv,datesa,dep,server,konumc,particulars,qty,rate,choices,kit,kot) select @inv,@date,'Dine In','SERVER',@konumc,@item,@qty,@rate,@choices,@kit,@kot where not exists (select 1 from kotsbills where inv = @inv and datesa = @date and konumc = @konumc and particulars = @item);", conn);
                             cmd.Parameters.AddWithValue("@inv", this.textBox2);
                             cmd.Parameters.AddWithValue("@date", dateTimePicker1.Text);
                             cmd.Parameters.AddWithValue("@konumc", koin);
@@ -1507,7 +1511,7 @@ namespace valtanix
                             //connection kotsbills
                             // items
                             conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
-                            cmd = new SQLiteCommand("insert into kotsbills (inv,datesa,dep,server,konumc,particulars,qty,rate,choices,kit,kot) values (@inv,@date,'Dine In','SERVER',@konumc,@item,@qty,@rate,@choices,@kit,@kot);", conn);
+                            cmd = new SQLiteCommand("insert into kotsbills (inv,datesa,dep,server,konumc,particulars,qty,rate,choices,kit,kot) select @inv,@date,'Dine In','SERVER',@konumc,@item,@qty,@rate,@choices,@kit,@kot where not exists (select 1 from kotsbills where inv = @inv and datesa = @date and konumc = @konumc and particulars = @item);", conn);
                             cmd.Parameters.AddWithValue("@inv", this.textBox2);
                             cmd.Parameters.AddWithValue("@date", dateTimePicker1.Text);
                             cmd.Parameters.AddWithValue("@konumc", koin);
@@ -1930,6 +1934,32 @@ namespace valtanix
             label28.Text = "";
             textBox4.Focus();
             this.Close();
+        }
+
+        /// <summary>
+        /// Takes an old bill line off the day's itemwise row, in the dine or dineac columns as ac
+        /// says, where the save adds it: qty off the quantity and amount, the stored line amount,
+        /// off the amount.
+        /// </summary>
+        private void itemwiseback(string qty, string amount, string item)
+        {
+            string dinecols = ac == "A/C" ? "dineacqtys = dineacqtys - @qty,dineacamt = dineacamt - @amount" : "dineqty = dineqty - @qty,dineamt = dineamt - @amount";
+            SQLiteConnection conn = new SQLiteConnection(DatabaseConfig.ConnectionString);
+            SQLiteCommand cmd = new SQLiteCommand("update itemwise set " + dinecols + " where particulars = @item and date(substr(Dates,7,4) || '-' || substr(Dates,4,2) || '-' || substr(Dates,1,2)) = date(substr(@date,7,4) || '-' || substr(@date,4,2) || '-' || substr(@date,1,2));", conn);
+            cmd.Parameters.AddWithValue("@qty", qty);
+            cmd.Parameters.AddWithValue("@amount", amount);
+            cmd.Parameters.AddWithValue("@date", dateTimePicker1.Text);
+            cmd.Parameters.AddWithValue("@item", item);
+            try
+            {
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "ok5");
+            }
+            conn.Close();
         }
     }
 }

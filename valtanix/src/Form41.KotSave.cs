@@ -406,7 +406,7 @@ namespace valtanix
 
 
                             // dataGridView7 holds the old bill's items. Cell 0 is the item name, 1
-                            // the quantity, 2 the rate and 3 the tax amount. Example: 2 at 150
+                            // the quantity, 2 the rate and 3 the line amount. Example: 2 at 150
                             // takes 300 off the day's amounts for that item.
                             for (int i = 0; i < dataGridView7.Rows.Count; i++)
                             {
@@ -436,6 +436,10 @@ namespace valtanix
                                     MessageBox.Show(ek.Message, "ok5");
                                 }
                                 conn075.Close();
+
+                                // The itemwise loop below adds each line to the day's row, so the
+                                // old line comes off it first.
+                                itemwiseback(qty51, gstamt5, itemid5);
 
 
 
@@ -1350,7 +1354,7 @@ namespace valtanix
 
                                     SQLiteConnection conn56 = new SQLiteConnection(DatabaseConfig.ConnectionString);
 
-                                    SQLiteCommand cmd49 = new SQLiteCommand("insert into kotsbills (inv,datesa,dep,server,konumc,particulars,qty,rate,choices,kit,kot) values (@invoice,@date,'Dine In','SERVER',@konumc,@particulars,@qty,@rate,@choices,@kit,@kot);", conn56);
+                                    SQLiteCommand cmd49 = new SQLiteCommand("insert into kotsbills (inv,datesa,dep,server,konumc,particulars,qty,rate,choices,kit,kot) select @invoice,@date,'Dine In','SERVER',@konumc,@particulars,@qty,@rate,@choices,@kit,@kot where not exists (select 1 from kotsbills where inv = @invoice and datesa = @date and konumc = @konumc and particulars = @particulars);", conn56);
                                     cmd49.Parameters.AddWithValue("@invoice", textBox2);
                                     cmd49.Parameters.AddWithValue("@date", dateTimePicker1.Text);
                                     cmd49.Parameters.AddWithValue("@konumc", koin);
@@ -1570,7 +1574,7 @@ namespace valtanix
 
                                     SQLiteConnection conn329878 = new SQLiteConnection(DatabaseConfig.ConnectionString);
 
-                                    SQLiteCommand cmd598713a = new SQLiteCommand("insert into kotsbills (inv,datesa,dep,server,konumc,particulars,qty,rate,choices,kit,kot) values (@invoice,@date,'Dine In','SERVER',@konumc,@particulars,@qty,@rate,@choices,@kit,@kot);", conn329878);
+                                    SQLiteCommand cmd598713a = new SQLiteCommand("insert into kotsbills (inv,datesa,dep,server,konumc,particulars,qty,rate,choices,kit,kot) select @invoice,@date,'Dine In','SERVER',@konumc,@particulars,@qty,@rate,@choices,@kit,@kot where not exists (select 1 from kotsbills where inv = @invoice and datesa = @date and konumc = @konumc and particulars = @particulars);", conn329878);
                                     cmd598713a.Parameters.AddWithValue("@invoice", textBox2);
                                     cmd598713a.Parameters.AddWithValue("@date", dateTimePicker1.Text);
                                     cmd598713a.Parameters.AddWithValue("@konumc", koin);
