@@ -185,6 +185,17 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void DeveloperLoginClosesOnEscapeTypedInThePasswordBox()
+        {
+            Start();
+            Form56 form = new Form56();
+            form.Show();
+            TextBox box = Box(form, "guna2TextBox1");
+            Ui.Call(box, "ProcessKeyMessage", Message.Create(box.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero));
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
         public void UsersSavedAfterALookupLogIn()
         {
             Start();

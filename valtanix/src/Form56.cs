@@ -167,6 +167,9 @@ public class Form56 : Form
     /// </summary>
     private void Form56_Load(object sender, EventArgs e)
     {
+        // KeyPreview lets the form's KeyDown see keys typed in the password box, so Escape closes
+        // the form and the Caps Lock caption stays in step with the keyboard.
+        KeyPreview = true;
         if (Control.IsKeyLocked(Keys.Capital))
         {
             guna2GradientButton41.Text = "Caps Lock On";
