@@ -392,8 +392,8 @@ namespace valtanix
                     // dataGridView7 holds the lines as they stood before the edit. Cells[0] is the
                     // item, Cells[1] (read into itemname1) is passed as the quantity, Cells[1] ×
                     // Cells[2] is the amount and Cells[3], the stored line amount, the gst. All
-                    // four cells must be non-null, or ToString throws. Example: 2 × 150 removes 300 from that item's
-                    // itemwise2 amount.
+                    // four cells must be non-null, or ToString throws. Example: 2 × 150 removes
+                    // 300 from that item's itemwise2 amount.
                     for (int i = 0; i < dataGridView7.Rows.Count; i++)
                     {
                         string itemname1 = dataGridView7.Rows[i].Cells[1].Value.ToString();
@@ -1938,8 +1938,8 @@ namespace valtanix
 
         /// <summary>
         /// Takes an old bill line off the day's itemwise row, in the dine or dineac columns as ac
-        /// says, where the save adds it: qty off the quantity and amount, the stored line amount,
-        /// off the amount.
+        /// says, where the save adds it: the quantity off the quantity column and the stored line
+        /// amount off the amount column.
         /// </summary>
         private void itemwiseback(string qty, string amount, string item)
         {
