@@ -277,6 +277,11 @@ namespace valtanix.Tests
                 Assert.StartsWith("Last Added : Soup", Ui.Get<Label>(order, "label28").Text);
                 Click(order, 0, 2);
                 Assert.Equal("2", order.dataGridView2.Rows[0].Cells[3].Value.ToString());
+                // A typed quantity that is not a whole number is refused and leaves the line.
+                quantity.Text = "1.5";
+                order.OnClick1(null, EventArgs.Empty, "Tea");
+                Assert.Equal("Tea 1", order.dataGridView2.Rows[1].Cells[1].Value + " " + order.dataGridView2.Rows[1].Cells[3].Value);
+                quantity.Text = "";
 
                 // Esc clears the bill; the next tap on the same item adds it again.
                 Ui.Call(order, "Form41_KeyDown", order, new KeyEventArgs(Keys.Escape));

@@ -89,6 +89,11 @@ namespace valtanix.Tests
                 grid.CurrentCell = grid.Rows[1].Cells[7];
                 Ui.Call(form, "dataGridView2_CellContentClick_1", grid, new DataGridViewCellEventArgs(7, 1));
                 Assert.Equal(1, grid.Rows.Count);
+                // A typed quantity that is not a whole number is refused and leaves the line.
+                form.textBox1.Text = "1.5";
+                Tap(form, "Tea");
+                Assert.Equal("1", grid.Rows[0].Cells[3].Value.ToString());
+                form.textBox1.Text = "";
 
                 using (Form70 note = new Form70(form) { roid = "0", notes = "" })
                 {

@@ -175,6 +175,36 @@ namespace valtanix.Tests
         }
 
         [Fact]
+        public void TypedQuantityThatIsNotWholeOrForADelistedItemLeavesTheLineAsItIs()
+        {
+            Seed();
+            Form37 form = OpenRoom();
+            form.OnClick1(form, EventArgs.Empty, "Paneer Tikka");
+            form.textBox1.Text = "1.5";
+            form.OnClick1(form, EventArgs.Empty, "Paneer Tikka");
+            Assert.Single(Ui.Messages);
+            Ui.Exec("update items set delet = 'true' where ID = 101");
+            form.textBox1.Text = "2";
+            form.OnClick1(form, EventArgs.Empty, "Paneer Tikka");
+            Assert.Equal("Paneer Tikka 1", form.dataGridView2.Rows[0].Cells[1].Value + " " + form.dataGridView2.Rows[0].Cells[3].Value);
+            form.Close();
+        }
+
+        [Fact]
+        public void EveryButtonSoundTimerStops()
+        {
+            Seed();
+            Form37 form = OpenRoom();
+            form.buttonsound();
+            Timer first = Ui.Get<Timer>(form, "bellFadeTimer");
+            form.buttonsound();
+            Ui.Pump(500);
+            Assert.False(first.Enabled);
+            Assert.False(Ui.Get<Timer>(form, "bellFadeTimer").Enabled);
+            form.Close();
+        }
+
+        [Fact]
         public void VariationPickerShowsRoomPricesAndAddsThePick()
         {
             Seed();

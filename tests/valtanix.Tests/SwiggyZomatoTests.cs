@@ -246,7 +246,7 @@ namespace valtanix.Tests
         }
 
         [Fact]
-        public void AnItemWithoutAPriceIsNotAddedAndTheErrorShows()
+        public void AnItemWithoutAPriceOrNoLongerListedChangesNoLine()
         {
             Seed();
             Sql("update [fc].[dbo].[items] set swiggy = '', zomato = '' where ID = 102");
@@ -263,6 +263,14 @@ namespace valtanix.Tests
                     Ui.Get<TextBox>(form, "textBox1").Text = "1";
                     Ui.Call(form, "button2_Click", form, EventArgs.Empty);
                     Assert.Equal(new[] { "Paneer Tikka Masala" }, Bill(form).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+                }
+                // A quantity typed for a line whose item is no longer listed leaves the line.
+                Sql("delete from [fc].[dbo].[items] where ID = 101");
+                foreach (Form form in new Form[] { swiggy, zomato })
+                {
+                    Ui.Get<TextBox>(form, "textBox1").Text = "2";
+                    Tap(form, "Paneer Tikka Masala");
+                    Assert.Equal("1", Bill(form).Rows[0].Cells[3].Value.ToString());
                 }
             }
             Assert.Equal(4, Ui.Messages.Count);

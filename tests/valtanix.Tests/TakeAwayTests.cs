@@ -152,6 +152,11 @@ namespace valtanix.Tests
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 Ui.Call(form, "dataGridView2_CellContentClick", grid, new DataGridViewCellEventArgs(7, 0));
                 Assert.Equal("Veg Puff", grid.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
+                // A typed quantity that is not a whole number is refused and leaves the line.
+                form.textBox1.Text = "1.5";
+                Tap(form, "Veg Puff");
+                Assert.Equal("3", grid.Rows[0].Cells[3].Value.ToString());
+                Assert.Single(Ui.Messages);
 
                 Ui.Call(form, "Form10_KeyDown", form, new KeyEventArgs(Keys.Escape));
                 Assert.Equal(0, grid.Rows.Count);

@@ -212,7 +212,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((System.Windows.Forms.Timer)sender).Dispose();
             }
         }
 

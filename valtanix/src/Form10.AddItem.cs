@@ -599,6 +599,12 @@ namespace valtanix
                                     finally { conn.Close(); }
                                 }
                             }
+                            // A failed read, shown above, or an item no longer listed leaves the
+                            // cart as it is.
+                            if (this.label6 == "aa")
+                            {
+                                return;
+                            }
 
                             if (takwgst == "off")
                             {

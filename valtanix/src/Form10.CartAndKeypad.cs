@@ -425,7 +425,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((Timer)sender).Dispose();
             }
         }
         private void PlayAttractiveChime()

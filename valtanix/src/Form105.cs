@@ -444,7 +444,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((System.Windows.Forms.Timer)sender).Dispose();
             }
         }
         private void PlayAttractiveChime()

@@ -659,6 +659,12 @@ namespace valtanix
                             }
                             catch (Exception ex) { MessageBox.Show(ex.Message); }
                             cnow.Close();
+                            // A failed read, shown above, or an item no longer listed leaves the
+                            // bill as it is.
+                            if (label6 == "aa")
+                            {
+                                return;
+                            }
 
 
 
@@ -681,8 +687,7 @@ namespace valtanix
                             label18.ToString();
 
                             // With a typed quantity the row grows by that amount: typing 3 on a
-                            // row at 2 gives 5. This Convert runs outside any try, so a
-                            // non-numeric quantity throws out of the handler.
+                            // row at 2 gives 5.
                             label14 = (Convert.ToInt32(textBox1.Text) + label17).ToString();
                             // In the Exclude branch label15 is replaced by the recomputed total
                             // before it is written.

@@ -380,7 +380,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((Timer)sender).Dispose();
             }
         }
 

@@ -268,6 +268,11 @@ namespace valtanix
                             return;
                         }
                         con1.Close();
+                        // An item no longer listed leaves label6 "aa" and the bill as it is.
+                        if (label6 == "aa")
+                        {
+                            return;
+                        }
 
                         int cunt3 = Convert.ToInt32(dataGridView2.Rows[i].Cells[3].Value);
                         int cunt4 = Convert.ToInt32(dataGridView2.Rows[i].Cells[6].Value);

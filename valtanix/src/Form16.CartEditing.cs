@@ -794,6 +794,11 @@ namespace valtanix
 							return;
 						}
 						sqlconnection3.Close();
+						// An item no longer listed leaves label6 "aa" and the bill as it is.
+						if (this.label6 == "aa")
+						{
+							return;
+						}
 						int quantity = Convert.ToInt32(this.dataGridView2.Rows[k].Cells[3].Value);
 						int amount = Convert.ToInt32(this.dataGridView2.Rows[k].Cells[6].Value);
 						string serial = this.dataGridView2.Rows[k].Cells[0].Value.ToString();

@@ -285,7 +285,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((Timer)sender).Dispose();
             }
         }
 

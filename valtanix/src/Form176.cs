@@ -72,7 +72,7 @@ namespace valtanix
                 bellAmplitude -= 1;
                 return;
             }
-            bellFadeTimer.Stop();
+            ((System.Windows.Forms.Timer)sender).Dispose();
         }
         private void PlayAttractiveChime()
         {

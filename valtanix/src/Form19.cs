@@ -274,7 +274,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((Timer)sender).Dispose();
             }
         }
 

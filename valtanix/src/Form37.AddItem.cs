@@ -417,8 +417,8 @@ namespace valtanix
 				else
 				{
 					// "aa" is a sentinel. It is replaced by price x typed quantity only when a
-					// matching bill row was found and its item read. If it survives the loop, the
-					// typed quantity goes into a new row instead.
+					// matching bill row was found and its item read. If no bill row matches, it
+					// survives the loop and the typed quantity goes into a new row instead.
 					label6 = "aa";
 					for (int i = 0; i < dataGridView2.Rows.Count; i++)
 					{
@@ -456,6 +456,12 @@ namespace valtanix
 							MessageBox.Show(ex.Message);
 						}
 						sQLiteConnection3.Close();
+						// A failed read, shown above, or an item no longer listed leaves the bill
+						// as it is.
+						if (label6 == "aa")
+						{
+							return;
+						}
 						int qty = Convert.ToInt32(dataGridView2.Rows[i].Cells[3].Value);
 						decimal totdisc = Convert.ToDecimal(dataGridView2.Rows[i].Cells[6].Value);
 						string varlo = dataGridView2.Rows[i].Cells[0].Value.ToString();

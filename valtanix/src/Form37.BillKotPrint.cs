@@ -782,7 +782,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((Timer)sender).Dispose();
             }
         }
 

@@ -660,6 +660,12 @@ namespace valtanix
                                 MessageBox.Show(ex.Message);
                             }
                             ccc.Close();
+                            // A failed read, shown above, or an item no longer listed leaves the
+                            // bill as it is.
+                            if (label6 == "aa")
+                            {
+                                return;
+                            }
 
                             if (dinegst == "off")
                             {

@@ -238,7 +238,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((System.Windows.Forms.Timer)sender).Dispose();
             }
         }
 

@@ -439,7 +439,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop();
+                ((System.Windows.Forms.Timer)sender).Dispose();
             }
         }
         /// <summary>

@@ -1214,7 +1214,7 @@ namespace valtanix
             }
             else
             {
-                bellFadeTimer.Stop(); // End effect
+                ((System.Windows.Forms.Timer)sender).Dispose(); // End effect
             }
         }
         /// <summary>
